@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 
+namespace qm {
 public partial class QM : DataSet
 {
     public partial class REQUIREMENTDataTable : DataTable, IEnumerable
@@ -750,4 +751,5 @@ public partial class QM : DataSet
                 g(this, new REQUIREMENTTYPERowChangeEvent((REQUIREMENTTYPERow)e.Row, e.Action));
         }
     }
+}
 }

@@ -87,12 +87,12 @@ namespace qm {
 			
 			Issue[] issues =new Issue[1];
 			ArrayList list = comm.SelectArrayList(
-				new string[] {"ISSUEID","ISSUETYPEID","CUSTOMIZEDNAME","ISSUETITLE","ISSUEDESC","STEPSTOREP","REPORTERID","ASSIGNEDTOID","CONFIGDESC","STATUSID","PRIORITYID","SEVERITYID",
-				"REFERENCESISSUEID","BUILDID","RELEASEID","PROJID","FREQUENCYID","ASSIGNEDBYID","LOCKEDBY","VERSION","PLATFORMID","MODULEID","ISSUESTATUS"},
-				new string[] {"ISSUE  "},
+				new string[] {"ISSUE.ISSUEID","ISSUE.ISSUETYPEID","ISSUE.CUSTOMIZEDNAME","ISSUE.ISSUETITLE","ISSUE.ISSUEDESC","ISSUE.STEPSTOREP","ISSUE.REPORTERID","ISSUE.ASSIGNEDTOID","ISSUE.CONFIGDESC","ISSUE.STATUSID","ISSUE.PRIORITYID","ISSUE.SEVERITYID",
+				"ISSUE.REFERENCEISSUEID","ISSUE.BUILDID","ISSUE.RELEASEID","ISSUE.PROJID","ISSUE.FREQUENCYID","ISSUE.ASSIGNEDBYID","ISSUE.LOCKEDBY","ISSUE.VERSION","ISSUE.PLATFORMID","ISSUE.MODULEID","ISSUE.ISSUESTATUS"},
+				new string[] {"ISSUE","ISSUETYPE","BTUSER","STATUS","SEVERITY","BUILD","RELEASE","PROJECT","FREQUENCY  "},
 				new string[] {"IssueType.IssueTypeId = Issue.IssueTypeId"," AND Issue.ReporterId = btuser.UserId"," AND Issue.StatusId = Status.StatusId",
 				" AND Issue.SeverityId = Severity.SeverityId"," AND Issue.BuildId = Build.BuildId"," AND Issue.ReleaseId = Release.ReleaseId",
-				" AND Issue.ProjId = Project.ProjId", " AND Fissuency.FissuencyId = Issue.FissuencyId  "}, 
+				" AND Issue.ProjId = Project.ProjId", " AND Frequency.FrequencyId = Issue.FrequencyId  "}, 
 				new string[] {});
 			
 			issues=new Issue[list.Count];
@@ -106,19 +106,19 @@ namespace qm {
 				issues[i].issueTitle=subList[3].ToString();
 				issues[i].issueDesc=subList[4].ToString();
 				issues[i].stepsToRep=subList[5].ToString();
-				issues[i].reporter=int.Parse(subList[7].ToString());
-				issues[i].assignedTo=int.Parse(subList[8].ToString());
-				issues[i].configDesc=subList[9].ToString();
-				issues[i].statusId=int.Parse(subList[10].ToString());
-				issues[i].priority=int.Parse(subList[11].ToString());
-				issues[i].severity=int.Parse(subList[12].ToString());
-				issues[i].referenceIssue=int.Parse(subList[13].ToString());
-				issues[i].build=int.Parse(subList[14].ToString());
-				issues[i].release=int.Parse(subList[15].ToString());
-				issues[i].proj=int.Parse(subList[16].ToString());
-				issues[i].frequency=int.Parse(subList[17].ToString());
-				issues[i].assignedBy=int.Parse(subList[18].ToString());
-				issues[i].lockedBy=subList[19].ToString();
+				issues[i].reporter=int.Parse(subList[6].ToString());
+				issues[i].assignedTo=int.Parse(subList[7].ToString());
+				issues[i].configDesc=subList[8].ToString();
+				issues[i].statusId=int.Parse(subList[9].ToString());
+				issues[i].priority=int.Parse(subList[10].ToString());
+				issues[i].severity=int.Parse(subList[11].ToString());
+				issues[i].referenceIssue=int.Parse(subList[12].ToString());
+				issues[i].build=int.Parse(subList[13].ToString());
+				issues[i].release=int.Parse(subList[14].ToString());
+				issues[i].proj=int.Parse(subList[15].ToString());
+				issues[i].frequency=int.Parse(subList[16].ToString());
+				issues[i].assignedBy=int.Parse(subList[17].ToString());
+				issues[i].lockedBy=subList[18].ToString();
 				issues[i].SetDataCmd(comm);
 			}
 
@@ -277,7 +277,7 @@ namespace qm {
 				date1 = date1.AddSeconds(59);
 				query1 = query1.Replace("[date]", Convert.ToString(VrUtils.GetTimeSeconds(date1)));
 				DataTable dataTable = comm.SelectRawDataTable(query1);
-				int count = (int) dataTable.Rows[0][0];
+				int count = Convert.ToInt32(dataTable.Rows[0][0]);
 				counts.Add(count);
 			}
 		}
@@ -322,7 +322,7 @@ namespace qm {
 			DataTable dataTable = comm.SelectRawDataTable(query);
 			for (int i = 0; i < dataTable.Rows.Count; i++) {
 				string name = (string) dataTable.Rows[i][0];
-				int count = (int) dataTable.Rows[i][1];
+				int count = Convert.ToInt32(dataTable.Rows[i][1]);
 				textDates.Add(name);
 				counts.Add(count);
 			}

@@ -1,5 +1,5 @@
 using System;
-using qm.db;
+using dormetro.db;
 
 
 namespace qm
@@ -114,7 +114,7 @@ namespace qm
         public IssueLog[] Get(int issId)
         {
             IssueLog[] list = null;
-            QM result = comm.SelectDataSet(new QM(), false, new String[] { "*" }, new String[] { "ISSUELOG" }, new String[] { " ISSUEID = " }, new String[] { "" + issId }, new String[] { }, "", true, true);
+            QM result = comm.SelectDataSet(new QM(), false, new String[] { "*" }, new String[] { "ISSUELOG" }, new String[] { " ISSUEID = " }, new String[] { "" + issId }, new String[] { }, "ISSUELOG", true, true);
             list = new IssueLog[result.ISSUELOG.Rows.Count];
 
             for (int i = 0; i < list.Length; i++)

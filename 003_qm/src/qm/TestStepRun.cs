@@ -99,14 +99,14 @@ namespace qm
                                     "TESTSTEPRUN", true, true);
           ds.TESTSTEPRUN.AddTESTSTEPRUNRow(0, testRunId, teststepId, result, summary);
           if (
-              comm.Insert((QM)ds.GetChanges(), "TESTSTEPRUN",
+              (testStepRunId = (int)comm.Insert((QM)ds.GetChanges(), "TESTSTEPRUN",
                                          new string[] { "TESTSTEPRUNID", "TESTRUNID", "TESTSTEPID", "RESULT", "SUMMARY" }, 
                           new string[] { "", "", "", "", "" },
                           null
-                                         ) > 0
+                                         )) > 0
              )
           {
-            return testRunId;
+            return testStepRunId;
           }
           else
           {

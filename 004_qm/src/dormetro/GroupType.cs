@@ -4,6 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using dormetro.db;
 using dormetro;
+using qm;
 
 namespace dormetro
 {

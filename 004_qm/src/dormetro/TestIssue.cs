@@ -1,6 +1,7 @@
 using System;
 
 using dormetro.db;
+using qm;
 
 namespace dormetro
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
-using qm.db;
+using dormetro.db;
+using dormetro;
 
 
 
@@ -28,7 +29,7 @@ namespace qm
             
 			// The main object is read once above. Branches that show a related name read that
 			// related item again by its id, one extra query each.
-			if(objectType == VrObject.Project)
+			if(objectType == VrUtils.PROJECTS_INDEX)
 			{
 				
 				Project project = (Project) obj;
@@ -40,7 +41,7 @@ namespace qm
 				data_table.Add("Description", project.Description);
 				
 			}
-			else if(objectType == VrObject.Module)
+			else if(objectType == VrUtils.MODULES_INDEX)
 			{					
 				Module module = (Module) obj;
 
@@ -49,7 +50,7 @@ namespace qm
 				data_table.Add("Description", module.ModuleDesc);								
 				// The project name is looked up from the module's project id. If the lookup
 				// returns null, reading Name throws.
-				Project project = (Project) GetObjectFromId(dataCmd, VrObject.Project, module.ProjectId);
+				Project project = (Project) GetObjectFromId(dataCmd, VrUtils.PROJECTS_INDEX, module.ProjectId);
 				data_table.Add("Project", project.Name);
 				
 				// Active is stored as an integer. Only 1 shows as Yes; any other value shows as
@@ -57,34 +58,34 @@ namespace qm
 				data_table.Add("Active", (module.Active == 1) ? "Yes" : "No");
 
 			}
-			else if(objectType == VrObject.Build)
+			else if(objectType == VrUtils.BUILDS_INDEX)
 			{						
 				Build build = (Build) obj;
 
 				data_table.Add("Type", "Build");
 				data_table.Add("Name", build.BuildName);
 				data_table.Add("Description", build.BuildDesc);			
-				Project project = (Project) GetObjectFromId(dataCmd, VrObject.Project, build.ProjectId);
+				Project project = (Project) GetObjectFromId(dataCmd, VrUtils.PROJECTS_INDEX, build.ProjectId);
 				data_table.Add("Project", project.Name);
 				// A build shows both its project and its release, which takes two extra lookups.
-				Release release = (Release) GetObjectFromId(dataCmd, VrObject.Release, build.ReleaseId);
+				Release release = (Release) GetObjectFromId(dataCmd, VrUtils.RELEASES_INDEX, build.ReleaseId);
 				data_table.Add("Release", release.Name);
-				data_table.Add("Active", (release.Active == 1) ? "Yes" : "No");
+				data_table.Add("Active", (build.Active == 1) ? "Yes" : "No");
 			
 			}
-			else if(objectType == VrObject.Release)
+			else if(objectType == VrUtils.RELEASES_INDEX)
 			{					
 				Release release = (Release) obj;
 
 				data_table.Add("Type", "Release");
 				data_table.Add("Name", release.Name);
 				data_table.Add("Description", release.Description);			
-				Project project = (Project) GetObjectFromId(dataCmd, VrObject.Project, release.ProjectId);
+				Project project = (Project) GetObjectFromId(dataCmd, VrUtils.PROJECTS_INDEX, release.ProjectId);
 				data_table.Add("Project", project.Name);
 				data_table.Add("Active", (release.Active == 1) ? "Yes" : "No");
 			
 			}
-			else if(objectType == VrObject.User )
+			else if(objectType == VrUtils.USERS_INDEX )
 			{
 											
 				User user = (User) obj;
@@ -92,13 +93,13 @@ namespace qm
 				data_table.Add("Type", "User");
 				data_table.Add("Name", user.UserName);				
 				// A user shows the name of their group instead of the group id.
-				Group group = (Group) GetObjectFromId(dataCmd, VrObject.Group, user.GroupId);
+				Group group = (Group) GetObjectFromId(dataCmd, VrUtils.GROUPS_INDEX, user.GroupId);
 				data_table.Add("Group", group.Name);
 				data_table.Add("Email", user.Email);
 				data_table.Add("Active", (user.Active == 1) ? "Yes" : "No");
 			
 			}
-			else if(objectType == VrObject.Group )
+			else if(objectType == VrUtils.GROUPS_INDEX )
 			{
 
 				Group group = (Group) obj;
@@ -107,11 +108,11 @@ namespace qm
 				data_table.Add("Name", group.Name);
 				data_table.Add("Description", group.Desc);				
 				// A group shows its group type name, looked up by GroupTypeId.
-				GroupType groupType = (GroupType) GetObjectFromId(dataCmd, VrObject.GroupType, group.GroupTypeId);
+				GroupType groupType = (GroupType) GetObjectFromId(dataCmd, VrUtils.GROUPTYPES_INDEX, group.GroupTypeId);
 				data_table.Add("GroupType", groupType.Name);
 								
 			}
-			else if(objectType == VrObject.GroupType)
+			else if(objectType == VrUtils.GROUPTYPES_INDEX)
 			{
 				
 				GroupType groupType = (GroupType) obj;
@@ -122,7 +123,7 @@ namespace qm
 				data_table.Add("Active", (groupType.Active == 1) ? "Yes" : "No");
 			
 			}
-			else if(objectType == VrObject.Permission)
+			else if(objectType == VrUtils.PERMISSIONS_INDEX)
 			{
 				
 				Permission permission = (Permission) obj;
@@ -133,7 +134,7 @@ namespace qm
 				
 
 			}
-			else if(objectType == VrObject.RequirementType)
+			else if(objectType == VrUtils.REQUIREMENTTYPE_INDEX)
 			{
 				
 				RequirementType reqType = (RequirementType) obj;
@@ -144,7 +145,7 @@ namespace qm
 				data_table.Add("Active", (reqType.Active == 1) ? "Yes" : "No");
 			
 			}
-			else if(objectType == VrObject.TestType)
+			else if(objectType == VrUtils.TESTTYPE_INDEX)
 			{
 				
 				TestType testType = (TestType) obj;
@@ -155,7 +156,7 @@ namespace qm
 				data_table.Add("Active", (testType.Active == 1) ? "Yes" : "No");
 			
 			}
-			else if(objectType == VrObject.IssueType)
+			else if(objectType == VrUtils.ISSUETYPE_INDEX)
 			{
 				
 				IssueType issueType = (IssueType) obj;
@@ -166,7 +167,7 @@ namespace qm
 				data_table.Add("Active", (issueType.Active == 1) ? "Yes" : "No");
 			
 			}
-			else if(objectType == VrObject.Priority)
+			else if(objectType == VrUtils.PRIORITY_INDEX)
 			{
 				
 				Priority priority = (Priority) obj;
@@ -177,7 +178,7 @@ namespace qm
 				data_table.Add("Active", (priority.Active == 1) ? "Yes" : "No");
 			
 			}
-			else if(objectType == VrObject.Frequency)
+			else if(objectType == VrUtils.FREQUENCY_INDEX)
 			{
 				Frequency frequency = (Frequency) obj;
 
@@ -188,7 +189,7 @@ namespace qm
 				
 				
 			}
-			else if(objectType == VrObject.Severity)
+			else if(objectType == VrUtils.SEVERITY_INDEX)
 			{
 					
 				Severity severity = (Severity) obj;
@@ -199,7 +200,7 @@ namespace qm
 				data_table.Add("Active", (severity.Active == 1) ? "Yes" : "No");
 			
 			}
-			else if(objectType == VrObject.Status)
+			else if(objectType == VrUtils.STATUS_INDEX)
 			{
 				Status status = (Status) obj;
 
@@ -208,7 +209,7 @@ namespace qm
 				data_table.Add("Description", status.Description);	
 				data_table.Add("Active", (status.Active == 1) ? "Yes" : "No");
 			}
-			else if(objectType == VrObject.Platform)
+			else if(objectType == VrUtils.PLATFORM_INDEX)
 			{
 					
 				Platform platform = (Platform) obj;
@@ -218,7 +219,7 @@ namespace qm
 				data_table.Add("Description", platform.PlatformDesc);	
 				data_table.Add("Active", (platform.Active == 1) ? "Yes" : "No");
 			}
-			else if(objectType == VrObject.TestResult)
+			else if(objectType == VrUtils.TESTRESULT_INDEX)
 			{
 				TestResult result = (TestResult) obj;
 
@@ -227,7 +228,7 @@ namespace qm
 				data_table.Add("Description", result.TestResultDesc);	
 				data_table.Add("Active", (result.Active == 1) ? "Yes" : "No");
 			}
-			else if(objectType == VrObject.Resolution)
+			else if(objectType == VrUtils.RESOLUTIONS_INDEX)
 			{
 					
 				Resolution resolution = (Resolution) obj;
@@ -257,113 +258,113 @@ namespace qm
 			// Null is returned when the object type matches no branch.
 			object obj = null;
 
-			if (objectType == VrObject.Project)
+			if (objectType == VrUtils.PROJECTS_INDEX)
 			{
 				Project proj = new Project();
 				proj.SetDataCmd(dataCmd);
 				obj = proj.GetFromKey(id);
 			}
 
-			else if(objectType == VrObject.Module)
+			else if(objectType == VrUtils.MODULES_INDEX)
 			{
 				Module module = new Module();
 				module.SetDataCmd(dataCmd);
 				obj = module.GetFromKey(id);			
 			}
-			else if(objectType == VrObject.Build)
+			else if(objectType == VrUtils.BUILDS_INDEX)
 			{
 				Build build = new Build();
 				build.SetDataCmd(dataCmd);
 				obj = build.GetFromKey(id);				
 			}		
-			else if(objectType == VrObject.Release)
+			else if(objectType == VrUtils.RELEASES_INDEX)
 			{
 				Release release = new Release();
 				release.SetDataCmd(dataCmd);
 				obj = release.GetFromKey(id);								
 			}
-			else if(objectType == VrObject.User )
+			else if(objectType == VrUtils.USERS_INDEX )
 			{
 				User user = new User();
 				user.SetDataCmd(dataCmd);
 				obj = user.GetFromKey(id);						
 			}
-			else if(objectType == VrObject.Group )
+			else if(objectType == VrUtils.GROUPS_INDEX )
 			{
 				Group group = new Group();
 				group.SetDataCmd(dataCmd);
 				obj = group.GetFromKey(id);
 			}
-			else if(objectType == VrObject.GroupType )
+			else if(objectType == VrUtils.GROUPTYPES_INDEX )
 			{
 				GroupType groupType = new GroupType();
 				groupType.SetDataCmd(dataCmd);
 				obj = groupType.GetFromKey(id);
 			}
-			else if(objectType == VrObject.Permission)
+			else if(objectType == VrUtils.PERMISSIONS_INDEX)
 			{
 				Permission permission = new Permission();
 				permission.SetDataCmd(dataCmd);
 				obj = permission.GetFromKey(id);
 				
 			}
-			else if(objectType == VrObject.RequirementType)
+			else if(objectType == VrUtils.REQUIREMENTTYPE_INDEX)
 			{
 				RequirementType reqType = new RequirementType();
 				reqType.SetDataCmd(dataCmd);
 				obj = reqType.GetFromKey(id);
 			}
-			else if(objectType == VrObject.TestType)
+			else if(objectType == VrUtils.TESTTYPE_INDEX)
 			{
 				TestType testType = new TestType();
 				testType.SetDataCmd(dataCmd);
 				obj = testType.GetFromKey(id);
 			
 			}
-			else if(objectType == VrObject.IssueType)
+			else if(objectType == VrUtils.ISSUETYPE_INDEX)
 			{
 				IssueType issueType = new IssueType();
 				issueType.SetDataCmd(dataCmd);
 				obj = issueType.GetFromKey(id);
 			}
-			else if(objectType == VrObject.Priority)
+			else if(objectType == VrUtils.PRIORITY_INDEX)
 			{
 				Priority priority = new Priority();
 				priority.SetDataCmd(dataCmd);
 				obj = priority.GetFromKey(id);
 			}
-			else if(objectType == VrObject.Frequency)
+			else if(objectType == VrUtils.FREQUENCY_INDEX)
 			{
 				Frequency	frequency = new Frequency();
 				frequency.SetDataCmd(dataCmd);
 				obj = frequency.GetFromKey(id);
 								
 			}
-			else if(objectType == VrObject.Severity)
+			else if(objectType == VrUtils.SEVERITY_INDEX)
 			{	
 				Severity severity = new Severity();
 				severity.SetDataCmd(dataCmd);
 				obj = severity.GetFromKey(id);
 			}
-			else if(objectType == VrObject.Status)
+			else if(objectType == VrUtils.STATUS_INDEX)
 			{
 				Status status = new Status();
 				status.SetDataCmd(dataCmd);
 				obj = status.GetFromKey(id);
 			}
-			else if(objectType == VrObject.Platform)
+			else if(objectType == VrUtils.PLATFORM_INDEX)
 			{
 				Platform platform = new Platform();
 				platform.SetDataCmd(dataCmd);
 				obj = platform.GetFromKey(id);
 			}
-			else if(objectType == VrObject.TestResult)
+			else if(objectType == VrUtils.TESTRESULT_INDEX)
 			{
 				TestResult result = new TestResult();
 				result.SetDataCmd(dataCmd);
 				obj = result.GetFromKey(id);
 			}
-			else if(objectType == VrObject.Resolution)
+			else if(objectType == VrUtils.RESOLUTIONS_INDEX)
 			{	
 				Resolution resolution = new Resolution();
 				resolution.SetDataCmd(dataCmd);

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using qm.db;
+using dormetro.db;
 namespace qm{
 	/// <summary>
 	/// An attachment belongs to one owner kind given by objType: 1 requirement, 2 test, 3 issue.
@@ -121,7 +121,7 @@ namespace qm{
 				ds.ATTACHMENT.AddATTACHMENTRow( 0, name, path, file );
 				// The returned value is taken as the new ATTACHMENTID, and only a positive value
 				// leads to the link row being written.
-				int temp = comm.Insert(ds.GetChanges(), "ATTACHMENT", new string[]{"ATTACHMENTID","ATTACHMENTNAME","ATTACHMENTPATH","ATTACHMENTFILE"}, new string[]{"","","",""}, new DbType[]{DbType.String,DbType.String,DbType.String,DbType.Binary});
+				int temp = (int)comm.Insert(ds.GetChanges(), "ATTACHMENT", new string[]{"ATTACHMENTID","ATTACHMENTNAME","ATTACHMENTPATH","ATTACHMENTFILE"}, new string[]{"","","",""}, new DbType[]{DbType.String,DbType.String,DbType.String,DbType.Binary});
 				if(temp > 0){
 					QM ds2 = new QM();
 					switch(objType){
@@ -131,18 +131,18 @@ namespace qm{
 						case 1:
 							ds2 = comm.SelectDataSet(ds2, false, new string[]{"*"}, new string[]{"REQUIREMENTATTACHMENT"}, new string[]{}, new string[]{}, new string[]{}, "REQUIREMENTATTACHMENT", true, true);
 							ds2.REQUIREMENTATTACHMENT.AddREQUIREMENTATTACHMENTRow( 0, objId, temp );
-							id = comm.Insert( ds2.GetChanges(), "REQUIREMENTATTACHMENT", new string[]{"ID","REQUIREMENTID","ATTACHMENTID"},new string[]{"","",""},null );
+							id = (int)comm.Insert( ds2.GetChanges(), "REQUIREMENTATTACHMENT", new string[]{"ID","REQUIREMENTID","ATTACHMENTID"},new string[]{"","",""},null );
 							break;
 						case 2:
 							ds2 = comm.SelectDataSet(ds2, false, new string[]{"*"}, new string[]{"TESTATTACHMENT"}, new string[]{}, new string[]{}, new string[]{}, "TESTATTACHMENT", true, true);
 							ds2.TESTATTACHMENT.AddTESTATTACHMENTRow( 0, objId, temp);
-							id = comm.Insert( ds2.GetChanges(), "TESTATTACHMENT", new string[]{"ID","TESTID","ATTACHMENTID"},new string[]{"","",""},null );
+							id = (int)comm.Insert( ds2.GetChanges(), "TESTATTACHMENT", new string[]{"ID","TESTID","ATTACHMENTID"},new string[]{"","",""},null );
 							Console.WriteLine("TestAttachment added at "+id);
 							break;
 						case 3:
 							ds2 = comm.SelectDataSet(ds2, false, new string[]{"*"}, new string[]{"ISSUEATTACHMENT"}, new string[]{}, new string[]{}, new string[]{}, "ISSUEATTACHMENT", true, true);
 							ds2.ISSUEATTACHMENT.AddISSUEATTACHMENTRow( 0, objId, temp );
-							id = comm.Insert( ds2.GetChanges(), "ISSUEATTACHMENT", new string[]{"ID","ISSUEID","ATTACHMENTID"},new string[]{"","",""},null );
+							id = (int)comm.Insert( ds2.GetChanges(), "ISSUEATTACHMENT", new string[]{"ID","ISSUEID","ATTACHMENTID"},new string[]{"","",""},null );
 							break;
 					}
 				}
@@ -171,7 +171,7 @@ namespace qm{
 			if(dt.Tables["TEMPTABLE"].Rows.Count == 0){
 				this.ds = comm.SelectDataSet(ds, true, new string[]{"*"}, new string[]{"ATTACHMENT"}, new string[]{}, new string[]{}, new string[]{}, "ATTACHMENT", true, true);
 				ds.ATTACHMENT.AddATTACHMENTRow( 0, name, path, file );
-				int temp = comm.Insert(ds.GetChanges(), "ATTACHMENT", new string[]{"ATTACHMENTID","ATTACHMENTNAME","ATTACHMENTPATH","ATTACHMENTFILE"}, new string[]{"","","",""}, new DbType[]{DbType.String,DbType.String,DbType.String,DbType.Binary});
+				int temp = (int)comm.Insert(ds.GetChanges(), "ATTACHMENT", new string[]{"ATTACHMENTID","ATTACHMENTNAME","ATTACHMENTPATH","ATTACHMENTFILE"}, new string[]{"","","",""}, new DbType[]{DbType.String,DbType.String,DbType.String,DbType.Binary});
 				if(temp > 0){
 					if(temp > 0){
 						QM ds2 = new QM();
@@ -179,17 +179,17 @@ namespace qm{
 							case 1:
 								ds2 = comm.SelectDataSet(ds2, false, new string[]{"*"}, new string[]{"REQUIREMENTATTACHMENT"}, new string[]{}, new string[]{}, new string[]{}, "REQUIREMENTATTACHMENT", true, true);
 								ds2.REQUIREMENTATTACHMENT.AddREQUIREMENTATTACHMENTRow( 0, objId, temp );
-								id = comm.Insert( ds2.GetChanges(), "REQUIREMENTATTACHMENT", new string[]{"ID","REQUIREMENTID","ATTACHMENTID"},new string[]{"","",""},null );
+								id = (int)comm.Insert( ds2.GetChanges(), "REQUIREMENTATTACHMENT", new string[]{"ID","REQUIREMENTID","ATTACHMENTID"},new string[]{"","",""},null );
 								break;
 							case 2:
 								ds2 = comm.SelectDataSet(ds2, false, new string[]{"*"}, new string[]{"TESTATTACHMENT"}, new string[]{}, new string[]{}, new string[]{}, "TESTATTACHMENT", true, true);
 								ds2.TESTATTACHMENT.AddTESTATTACHMENTRow( 0, objId, temp);
-								id = comm.Insert( ds2.GetChanges(), "TESTATTACHMENT", new string[]{"ID","TESTID","ATTACHMENTID"},new string[]{"","",""},null );
+								id = (int)comm.Insert( ds2.GetChanges(), "TESTATTACHMENT", new string[]{"ID","TESTID","ATTACHMENTID"},new string[]{"","",""},null );
 								break;
 							case 3:
 								ds2 = comm.SelectDataSet(ds2, false, new string[]{"*"}, new string[]{"ISSUEATTACHMENT"}, new string[]{}, new string[]{}, new string[]{}, "ISSUEATTACHMENT", true, true);
 								ds2.ISSUEATTACHMENT.AddISSUEATTACHMENTRow( 0, objId, temp );
-								id = comm.Insert( ds2.GetChanges(), "ISSUEATTACHMENT", new string[]{"ID","ISSUEID","ATTACHMENTID"},new string[]{"","",""},null );
+								id = (int)comm.Insert( ds2.GetChanges(), "ISSUEATTACHMENT", new string[]{"ID","ISSUEID","ATTACHMENTID"},new string[]{"","",""},null );
 								break;
 						}
 					}

@@ -2,7 +2,7 @@ namespace qm{
     using System.Web;
     using System.Security.Cryptography;
     using System.Drawing.Drawing2D;
-    using qm.db;
+    using dormetro.db;
 
     public class ClientUtils : VrUtils
     {
@@ -18,14 +18,14 @@ namespace qm{
             {
                 Requirement req = new Requirement();
                 req.SetDataCmd(dataCmd);
-                Requirement[] reqs = req.Get(id);
+                Requirement[] reqs = req.Get((long)id);
                 if(reqs.Length > 0)
                     obj = reqs[0];
             }else if(objectType == 4)
             {
                 Schedule sched = new Schedule();
                 sched.SetDataCmd(dataCmd);
-                obj = sched.Get(id);
+                obj = sched.Get((long)id);
             }else if(objectType == 2)
             {
                 Test test = new Test();
@@ -35,7 +35,7 @@ namespace qm{
             {
                 Issue issue = new Issue();
                 issue.SetDataCmd(dataCmd);
-                obj = issue.Get(id);
+                obj = issue.Get((long)id);
             }else if(objectType == 41)
             {
                 Filter filter = new Filter();
@@ -57,7 +57,7 @@ namespace qm{
             {
                 TestStep testStp = new TestStep();
                 testStp.SetDataCmd(dataCmd);
-                obj = testStp.Get(id);
+                obj = testStp.Get((long)id);
             }
 
             return obj;

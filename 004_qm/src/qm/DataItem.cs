@@ -2,7 +2,7 @@ using System.Data;
 using System.Resources;
 using System.Reflection;
 
-using qm.db;
+using dormetro.db;
 
 
 namespace qm

@@ -42,7 +42,7 @@ namespace qm
 				strPath = strPath.Substring( 0, 1+strPath.LastIndexOf( "/" ) );
 				// Any failure here is swallowed, so the application still starts without a string
 				// table.
-				qm.WebPages.VrPage.InitStringTable( strPath );
+				dormetro.WebPages.VrPage.InitStringTable( strPath );
 			}
 			catch{}
 		}
@@ -68,8 +68,9 @@ namespace qm
 				string relPath = "staging";
 				string absPath = Server.MapPath( relPath );
 				// Recursive delete of the whole staging folder; errors such as a missing folder
-				// are ignored.
+				// are ignored. The folder is then made again, empty, for ReportView's images.
 				System.IO.Directory.Delete( absPath, true );
+				System.IO.Directory.CreateDirectory( absPath );
 			}
 			catch
 			{
@@ -130,7 +131,7 @@ namespace qm
 			{				
 				// The connection is closed first so that a failure reading the counter below
 				// cannot leave it open.
-				qm.db.DataCmd dcT = (qm.db.DataCmd)Session[ "DataCmd" ];
+				dormetro.db.DataCmd dcT = (dormetro.db.DataCmd)Session[ "DataCmd" ];
 				if( dcT != null )
 					dcT.Close();
 

@@ -1,7 +1,8 @@
 namespace qm
 {
     using System;
-    using qm.db;
+    using dormetro.db;
+    using dormetro;
     using System.Data;
     using System.Collections;
     using System.Data.SQLite;

@@ -1,6 +1,6 @@
 using System;
 
-using qm.db;
+using dormetro.db;
 
 namespace qm
 {

@@ -1,6 +1,6 @@
 using System.Data.SQLite;
 using System.Web.Configuration;
-using qm.db;
+using dormetro.db;
 
 namespace qm
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using qm.db;
+using dormetro.db;
 
 namespace qm
 {

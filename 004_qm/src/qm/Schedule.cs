@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Data.SQLite;
 
-using qm.db;
+using dormetro.db;
 
 namespace qm
 {
@@ -120,8 +120,8 @@ namespace qm
 				t.SetDataCmd(comm);
 				t = t.Get(testId);
 				// The row is stored before the test is registered. If registering throws, the row
-				// stays in the table.
-				t.Schedule(UserId, dbName, systemUser, systemPassword, machineName, DateTime.Parse(runtime), false);
+				// stays in the table; so it does when Schedule refuses the test, and Add then returns -1.
+				if (!t.Schedule(UserId, dbName, systemUser, systemPassword, machineName, DateTime.Parse(runtime), false)) return -1;
 				return scheduleId;
 			}
 			return -1;

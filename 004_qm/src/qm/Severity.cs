@@ -224,7 +224,7 @@ namespace qm
 		private string severityName;
 		private string severityDesc;
 		private int active;
-		private qm.QM ds = new QM();
+		private QM ds = new QM();
 
 		#endregion Attributes
 		#region Methods

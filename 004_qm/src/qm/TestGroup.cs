@@ -44,7 +44,7 @@ namespace qm
         {
             TestGroup testgroup = null;
             this.ds = comm.SelectDataSet(ds, false,
-                   new String[] { "TESTGROUPID", "TESTGROUPNAME", "TESTGROUPDESC", "TESTLIST", "ACTIVE" },
+                   new String[] { "TESTGROUPID", "TESTGROUPNAME", "TESTGROUPDESC", "TESTLIST", "PROJID", "ACTIVE" },
                    new String[] { "TESTGROUP   " }, new String[] { " TESTGROUPID   = " },
                    new String[] { System.Convert.ToString(id) },
                    new String[] { }, "TESTGROUP", true, true);
@@ -88,12 +88,12 @@ namespace qm
             return ds.Tables["TEMP"];
         }
         /// <summary>
-        /// Inserts only when the ACTIVE = 1 query returns no rows; otherwise it returns -1 and
+        /// Inserts only when no active group has the same name; otherwise it returns -1 and
         /// writes nothing.
         /// </summary>
         public int Add()
         { 
-            if (comm.SelectDataSet(ds, false, new String[] { "*" }, new String[] { "TESTGROUP" }, new String[] { " ACTIVE   =  " }, new String[] { "1" }, new String[] { }, "TESTGROUP", true, true).TESTGROUP.Rows.Count == 0)
+            if (comm.SelectDataSet(ds, false, new String[] { "*" }, new String[] { "TESTGROUP" }, new String[] { " TESTGROUPNAME = ", " AND ACTIVE   =  " }, new String[] { "" + testGroupName, "1" }, new String[] { }, "TESTGROUP", true, true).TESTGROUP.Rows.Count == 0)
             {
                 // The local row uses id 0 and ACTIVE 1; the id returned by Insert replaces the 0
                 // on this object.

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
-using qm.db;
+using dormetro.db;
 
 namespace qm 
 {
@@ -128,9 +128,9 @@ namespace qm
 		/// <returns></returns>
 		public int Add()
 		{
-			// A row is inserted only when no active test result exists yet; otherwise -1 is
+			// A row is inserted only when no active test result has the same name; otherwise -1 is
 			// returned and nothing is written.
-			if(comm.SelectDataSet(ds, false, new string[]{"*"}, new string[]{"TESTRESULT"}, new string[]{" ACTIVE   =  "}, new string[]{"1"}, new string[0], "TESTRESULT", true, true).TESTRESULT.Rows.Count == 0)
+			if(comm.SelectDataSet(ds, false, new string[]{"*"}, new string[]{"TESTRESULT"}, new string[]{" TESTRESULTNAME = ", " AND ACTIVE   =  "}, new string[]{testResultName==null?"":testResultName, "1"}, new string[0], "TESTRESULT", true, true).TESTRESULT.Rows.Count == 0)
 			{
 				ds.TESTRESULT.AddTESTRESULTRow(0,testResultName,testResultDesc,1);
 				// The 0 is a placeholder id; the id assigned by the insert is returned. A null

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 
-using qm.db;
+using dormetro.db;
 
 namespace qm
 {

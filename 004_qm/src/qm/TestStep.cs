@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using qm.db;
+using dormetro.db;
 
 namespace qm {
 	/// <summary>
@@ -19,7 +19,7 @@ namespace qm {
 		#region getters/setters
 		
 
-		public qm.db.DataCmd Comm 
+		public dormetro.db.DataCmd Comm 
 		{
 			get { return comm; }
 			set { comm = value; }

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
-using qm.db;
+using dormetro.db;
 namespace qm
 {
 	/// <summary>

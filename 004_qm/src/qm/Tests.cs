@@ -3,9 +3,7 @@ using System.Diagnostics;
 using System.Data;
 using System.Collections;
 using qm.config;
-using qm.db;
-using qm.components;
-using qm.errors;
+using dormetro.db;
 using qm;
 using TaskScheduler;
 
@@ -413,11 +411,11 @@ namespace qm
 			string path = ScriptPath;
 			
 				// resolve the application based on the test type
-				if (TestType == (int)DefaultNames.TestTypeEnum.Manual)
+				if (TestType == 1)
 					return false;
-				else if (TestType == (int)DefaultNames.TestTypeEnum.Rft ||
-					TestType == (int)DefaultNames.TestTypeEnum.ManualTest ||
-					TestType == (int)DefaultNames.TestTypeEnum.Robot)
+				else if (TestType == 2 ||
+					TestType == 3 ||
+					TestType == 4)
 				{
 					appName = RegistryAccess.GetTestRunnerPath();
 								

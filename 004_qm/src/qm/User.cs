@@ -335,7 +335,7 @@ namespace qm
 		private string email;
 		private int active;	
 
-		private qm.QM ds = new QM();
+		private QM ds = new QM();
 		
 		private string passPhrase = "PASSPHRASE_PLACEHOLDER";        // can be any string
 		private string saltValue = "SALT_PLACEHOLDER";        // can be any string

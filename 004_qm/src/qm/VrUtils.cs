@@ -139,19 +139,22 @@ namespace qm
 
 
 		/// <summary>
-		/// Writes are serialized by the mutex. If the write throws, the mutex is never released, so
-		/// later callers block.
+		/// Writes are serialized by the mutex, which is released even when the write throws.
 		/// </summary>
 		public static void DebugOutput(string sMessage)
 		{
 			m_mutex.WaitOne();
-
-			FileStream file = new FileStream(m_logPath, FileMode.Append);
-			StreamWriter writer = new StreamWriter(file);
-			writer.WriteLine(sMessage);
-			writer.Close();
-
-			m_mutex.ReleaseMutex();
+			try
+			{
+				FileStream file = new FileStream(m_logPath, FileMode.Append);
+				StreamWriter writer = new StreamWriter(file);
+				writer.WriteLine(sMessage);
+				writer.Close();
+			}
+			finally
+			{
+				m_mutex.ReleaseMutex();
+			}
 
 		}
 

@@ -7,6 +7,7 @@ using System.Data;
 
 using System.Xml.Serialization;
 
+namespace qm {
 public partial class QM : System.Data.DataSet {
     public delegate void FILTERRowChangeEventHandler(object sender, FILTERRowChangeEvent e);
     public delegate void FREQUENCYRowChangeEventHandler(object sender, FREQUENCYRowChangeEvent e);
@@ -47,6 +48,7 @@ public partial class QM : System.Data.DataSet {
     public delegate void TESTSTEPRUNRowChangeEventHandler(object sender, TESTSTEPRUNRowChangeEvent e);
     public delegate void TESTSTEPRowChangeEventHandler(object sender, TESTSTEPRowChangeEvent e);
     public delegate void TESTTYPERowChangeEventHandler(object sender, TESTTYPERowChangeEvent e);
+}
 }
 
 namespace qm {
@@ -536,7 +538,7 @@ namespace qm {
                                     new string[1]{"ISSUEHISTORY"}, 
                                     new string[1]{" ISSUEID = "}, 
                                     new string[1]{issId.ToString()}, 
-                                    new string[0], "", true, true);
+                                    new string[0], "ISSUEHISTORY", true, true);
             int            i;
     
             // One history object per ISSUEHISTORY row of the issue; an issue with no history gives

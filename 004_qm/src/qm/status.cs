@@ -1,6 +1,6 @@
 namespace qm
 {
-   using qm.db;
+   using dormetro.db;
    using System;
    using System.Collections;
    using System.Data;

@@ -3,6 +3,8 @@ using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
+using qm;
+using qm.WebPages;
 
 namespace dormetro.WebPages
 {

@@ -7,8 +7,9 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using qmCore;
-using qmDB;
+using qm;
+using qm.WebPages;
+using dormetro.db;
 
 namespace dormetro.WebPages
 {
@@ -100,7 +101,7 @@ namespace dormetro.WebPages
 					// the file name without a path.
 					if (m_attachmentMap.Contains (myfile.Value))
 					{
-						DisplayMessage ("Attachment_Name_Exists", VrUtils.ERROR);
+						DisplayMessage ("Attachment_Name_Exists", VrPage.MSG_ERROR);
 						// The return still runs the finally block, which commits.
 						return;
 					}
@@ -123,7 +124,7 @@ namespace dormetro.WebPages
 				}
 				else
 				{
-					DisplayMessage ("File_Upload_Failed", VrUtils.ERROR);
+					DisplayMessage ("File_Upload_Failed", VrPage.MSG_ERROR);
 				}
 			}
 			catch (Exception ex)
@@ -155,7 +156,7 @@ namespace dormetro.WebPages
 				attachment.SetDataCmd (GetDataCmd());
 				if (attachment.Delete (attId, GetActiveId (true), GetObjectType()))
 				{
-					DisplayMessage ("Remove_Attachment_Success", VrUtils.OK);
+					DisplayMessage ("Remove_Attachment_Success", VrPage.MSG_INFO);
 				}
 				else
 				{

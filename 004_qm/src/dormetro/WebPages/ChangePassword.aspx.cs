@@ -4,6 +4,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
+using qm;
+using qm.WebPages;
 
 namespace dormetro.WebPages
 {

@@ -9,7 +9,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Cylalio.Graphs;
-using dormetro.config;
+using qm.config;
+using qm;
+using qm.WebPages;
 
 namespace dormetro.WebPages
 {

@@ -2,7 +2,8 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Component;
+using qm;
+using qm.WebPages;
 using Cylalio.Graphs;
 
 namespace dormetro.WebPages

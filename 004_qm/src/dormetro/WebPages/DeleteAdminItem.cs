@@ -7,8 +7,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using dormetro;
-using qmCore;
-using qmDB;
+using qm;
+using qm.WebPages;
+using dormetro.db;
 
 namespace dormetro.WebPages
 {
@@ -74,7 +75,7 @@ namespace dormetro.WebPages
 				
 				if (bOK)
 				{
-					DisplayMessage ("Delete_Item_Success", VrUtils.OK);
+					DisplayMessage ("Delete_Item_Success", VrPage.MSG_INFO);
 				}
 				else
 				{

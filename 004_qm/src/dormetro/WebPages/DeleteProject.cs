@@ -6,8 +6,9 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using qmCore;
-using qmDB;
+using qm;
+using qm.WebPages;
+using dormetro.db;
 
 namespace dormetro.WebPages
 {
@@ -31,8 +32,9 @@ namespace dormetro.WebPages
 				// With an active project the page hands off to Client.aspx and no list is shown.
 				if (GetProjectId () < 0)
 				{
+					if (IsPostBack) return;
 					cmbProjects.Items.Clear();
-					Project project = (Project) CreateDataItem (VrTable.PROJECT_TABLE);
+					Project project = (Project) CreateDataItem (VrUtils.PROJECTS_INDEX);
 					list = project.Get ();
 					for (int ndx = 0; ndx < list.Length; ndx++)
 					{
@@ -101,7 +103,7 @@ namespace dormetro.WebPages
 				aProject.ProjecId = Int32.Parse (cmbProjects.SelectedItem.Value);
 				if ( aProject.Delete() )
 				{
-					DisplayMessage ("Delete_Project_Success", VrUtils.OK);
+					DisplayMessage ("Delete_Project_Success", VrPage.MSG_INFO);
 				}
 				else
 				{

@@ -8,9 +8,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using dormetro;
-using qmCore;
-using qmDB;
-using qmSecurity;
+using qm;
+using qm.WebPages;
+using dormetro.db;
 
 namespace dormetro.WebPages
 {
@@ -114,7 +114,7 @@ namespace dormetro.WebPages
 		private void PopulateReleases (int projectId, int selectedReleaseId)
 		{
 			cmbTwo.Items.Clear();
-			Release release = (Release) CreateDataItem (VrTable.RELEASE_TABLE);
+			Release release = (Release) CreateDataItem (VrUtils.RELEASES_INDEX);
 			Release [] releaseList = release.Get (projectId);
 			ListItem theItem;
 			foreach (Release rls in releaseList)
@@ -132,7 +132,7 @@ namespace dormetro.WebPages
 		private void PopulateUsers (Hashtable userMap)
 		{
 			lstUsers.Items.Clear();
-			User user = (User) CreateDataItem (VrTable.USER_TABLE);
+			User user = (User) CreateDataItem (VrUtils.USERS_INDEX);
 			User [] userList = user.Get ();
 			ListItem theItem;
 			foreach (User usr in userList)
@@ -157,7 +157,7 @@ namespace dormetro.WebPages
 		private void PopulateGroups (int selectedGroupId)
 		{
 			cmbThree.Items.Clear();
-			Group grp= (Group) CreateDataItem (VrTable.GROUP_TABLE);
+			Group grp= (Group) CreateDataItem (VrUtils.GROUPS_INDEX);
 			Group [] groupList =grp.Get ();
 			ListItem theItem;
 			foreach (Group grp2 in groupList)
@@ -177,25 +177,25 @@ namespace dormetro.WebPages
 			int nTable = GetObjectType();
 			switch (nTable)
 			{
-				case VrTable.MODULE_TABLE:
+				case VrUtils.MODULES_INDEX:
 				{
 					InitLabels (GetString ("Project"), null, null);
 					break;
 				}
 
-				case VrTable.BUILD_TABLE:
+				case VrUtils.BUILDS_INDEX:
 				{
 					InitLabels (GetString ("Project"), GetString ("Release"), null);
 					break;
 				}
 
-				case VrTable.RELEASE_TABLE:
+				case VrUtils.RELEASES_INDEX:
 				{
 					InitLabels (GetString ("Project"), null, null);
 					break;
 				}
 
-				case VrTable.PERMISSION_TABLE:
+				case VrUtils.PERMISSIONS_INDEX:
 				{
 					InitLabels (GetString ("PermissionType"), null, null);
 					break;
@@ -215,7 +215,7 @@ namespace dormetro.WebPages
             lblUsers.Visible = false;
             lstUsers.Visible = false;
 			int nTable = GetObjectType ();
-            if (nTable == VrTable.PROJECT_TABLE)
+            if (nTable == VrUtils.PROJECTS_INDEX)
 			{
 				Project theProj = (Project) obj;
 				lblActive.Visible = false;
@@ -239,7 +239,7 @@ namespace dormetro.WebPages
 				}
 				PopulateUsers (userMap);
 			}
-			else if (nTable == VrTable.MODULE_TABLE)
+			else if (nTable == VrUtils.MODULES_INDEX)
 			{
 				Module theModule = (Module) obj;
 				if (bEdit)
@@ -255,7 +255,7 @@ namespace dormetro.WebPages
 					PopulateProjects (0);
 				}
 			}
-            else if (nTable == VrTable.BUILD_TABLE )
+            else if (nTable == VrUtils.BUILDS_INDEX )
 			{
 				Build theBuild = (Build) obj;
 				if (bEdit)
@@ -277,7 +277,7 @@ namespace dormetro.WebPages
 				// the releases for the new project.
 				cmbOne.AutoPostBack = true;
 			}
-            else if (nTable == VrTable.RELEASE_TABLE )
+            else if (nTable == VrUtils.RELEASES_INDEX )
 			{
 				Release theRelease = (Release) obj;
 				if (bEdit)
@@ -292,7 +292,7 @@ namespace dormetro.WebPages
 					PopulateProjects (0);
 				}
 			}
-			else if ( nTable == VrTable.GROUP_TABLE )
+			else if ( nTable == VrUtils.GROUPS_INDEX )
 			{
 				Group group = (Group) obj;
 				if (bEdit)
@@ -303,7 +303,7 @@ namespace dormetro.WebPages
                 
 				// In add mode group is null, but bEdit short-circuits the comparison so group is
 				// never dereferenced.
-				GroupType theType = (GroupType) CreateDataItem (VrTable.GROUP_TYPE);
+				GroupType theType = (GroupType) CreateDataItem (VrUtils.GROUPTYPES_INDEX);
                 GroupType [] allTypes = theType.Get();       
 				foreach (GroupType item in allTypes)
 				{
@@ -316,7 +316,7 @@ namespace dormetro.WebPages
 					cmbOne.Items.Add (listItem);
 				}
 			}
-			else if (nTable == VrTable.PERMISSION_TABLE)
+			else if (nTable == VrUtils.PERMISSIONS_INDEX)
 			{
 				Permission theObj = (Permission) obj;
 				if (bEdit)
@@ -325,7 +325,7 @@ namespace dormetro.WebPages
 					txtDescription.Text = theObj.Description;
 				}
 			}
-			else if (nTable == VrTable.REQUIREMENT_TYPE)
+			else if (nTable == VrUtils.REQUIREMENTTYPE_INDEX)
 			{
 				RequirementType theObj = (RequirementType) obj;
 				if (bEdit)
@@ -335,7 +335,7 @@ namespace dormetro.WebPages
 					cmbActive.SelectedIndex = (theObj.Active == 1) ? 0 : 1;
 				}
 			}
-			else if (nTable == VrTable.TEST_TYPE)
+			else if (nTable == VrUtils.TESTTYPE_INDEX)
 			{
 				TestType theObj = (TestType) obj;
 				if (bEdit)
@@ -345,7 +345,7 @@ namespace dormetro.WebPages
 					cmbActive.SelectedIndex = (theObj.Active == 1) ? 0 : 1;
 				}
 			}
-			else if (nTable == VrTable.ISSUE_TYPE)
+			else if (nTable == VrUtils.ISSUETYPE_INDEX)
 			{
 				IssueType theObj = (IssueType) obj;
 				if (bEdit)
@@ -355,7 +355,7 @@ namespace dormetro.WebPages
 					cmbActive.SelectedIndex = (theObj.Active == 1) ? 0 : 1;
 				}
 			}
-			else if (nTable == VrTable.PRIORITY)
+			else if (nTable == VrUtils.PRIORITY_INDEX)
 			{
 				Priority theObj = (Priority) obj;
 				if (bEdit)
@@ -365,7 +365,7 @@ namespace dormetro.WebPages
 					cmbActive.SelectedIndex = (theObj.Active == 1) ? 0 : 1;
 				}
 			}
-			else if (nTable == VrTable.FREQUENCY)
+			else if (nTable == VrUtils.FREQUENCY_INDEX)
 			{
 				Frequency theObj = (Frequency) obj;
 				if (bEdit)
@@ -375,7 +375,7 @@ namespace dormetro.WebPages
 					cmbActive.SelectedIndex = (theObj.Active == 1) ? 0 : 1;
 				}
 			}
-			else if (nTable == VrTable.SEVERITY)
+			else if (nTable == VrUtils.SEVERITY_INDEX)
 			{
 				Severity theObj = (Severity) obj;
 				if (bEdit)
@@ -385,7 +385,7 @@ namespace dormetro.WebPages
 					cmbActive.SelectedIndex = (theObj.Active == 1) ? 0 : 1;
 				}
 			}
-			else if (nTable == VrTable.STATUS)
+			else if (nTable == VrUtils.STATUS_INDEX)
 			{
 				Status theObj = (Status) obj;
 				if (bEdit)
@@ -395,7 +395,7 @@ namespace dormetro.WebPages
 					cmbActive.SelectedIndex = (theObj.Active == 1) ? 0 : 1;
 				}
 			}
-			else if (nTable == VrTable.PLATFORM)
+			else if (nTable == VrUtils.PLATFORM_INDEX)
 			{
 				Platform theObj = (Platform) obj;
 				if (bEdit)
@@ -405,7 +405,7 @@ namespace dormetro.WebPages
 					cmbActive.SelectedIndex = (theObj.Active == 1) ? 0 : 1;
 				}
 			}
-			else if (nTable == VrTable.TEST_RESULT)
+			else if (nTable == VrUtils.TESTRESULT_INDEX)
 			{
 				TestResult theObj = (TestResult) obj;
 				if (bEdit)
@@ -420,7 +420,7 @@ namespace dormetro.WebPages
 		//-------------------------------------------------------------------------
 		private void PopulateProjects (int projectId)
 		{
-			Project project = (Project) CreateDataItem (VrTable.PROJECT_TABLE);
+			Project project = (Project) CreateDataItem (VrUtils.PROJECTS_INDEX);
 			Project [] projectList = project.Get ();
 			ListItem theItem;
 			foreach (Project prj in projectList)
@@ -440,7 +440,7 @@ namespace dormetro.WebPages
 			ListItem li = cmbOne.SelectedItem;
 			if (li == null)
 			{
-				DisplayMessage ("No_Project_Selected", VrUtils.ERROR);
+				DisplayMessage ("No_Project_Selected", VrPage.MSG_ERROR);
 				return -1;
 			}
 			return Convert.ToInt32 (li.Value);
@@ -560,7 +560,7 @@ namespace dormetro.WebPages
 
 
                 // ------------------------------------------------------
-				if (nType == VrTable.PROJECT_TABLE)
+				if (nType == VrUtils.PROJECTS_INDEX)
 				{
 					bool bRetVal = true;
                     Project aProject = new Project (_name, _desc, GetActiveUser().UserId);
@@ -591,11 +591,11 @@ namespace dormetro.WebPages
 					{
 						if (bEdit)
 						{
-							DisplayMessage("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage("Add_Item_Success", VrUtils.OK);
+							DisplayMessage("Add_Item_Success", VrPage.MSG_INFO);
 						}
 					}
 					else
@@ -607,7 +607,7 @@ namespace dormetro.WebPages
 						throw new VrException (GetString("Add_Item_Failure"));
 					}
 				}
-				else if (nType == VrTable.MODULE_TABLE)
+				else if (nType == VrUtils.MODULES_INDEX)
 				{
 					int projectId = GetSelectedProject();
 					Module theModule = new Module (_name, _desc, projectId);
@@ -617,26 +617,26 @@ namespace dormetro.WebPages
 						theModule.ModuleId = nEditId;
 						if (theModule.Update (_name, _desc, projectId, nActive))
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ("Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ("Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if (theModule.Add () > 0)
 						{
-							DisplayMessage ("Add_Item_Success", VrUtils.OK);
+							DisplayMessage ("Add_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ("Add_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ("Add_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 				}
-				else if (nType == VrTable.BUILD_TABLE)
+				else if (nType == VrUtils.BUILDS_INDEX)
 				{
 					int projectId = GetSelectedProject();
 					// Throws when the release list is empty because SelectedItem is then null; the
@@ -649,26 +649,26 @@ namespace dormetro.WebPages
 						build.BuildId = nEditId;
 						if (build.Update (releaseId, projectId, _name, _desc, nActive))
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ("Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ("Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if (build.Add () > 0)
 						{
-							DisplayMessage ("Add_Item_Success", VrUtils.OK);
+							DisplayMessage ("Add_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ("Add_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ("Add_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 				}
-				else if (nType == VrTable.RELEASE_TABLE)
+				else if (nType == VrUtils.RELEASES_INDEX)
 				{
 					int projectId = GetSelectedProject();
 					Release release = new Release (projectId, _name, _desc);
@@ -678,26 +678,26 @@ namespace dormetro.WebPages
 						release.ReleaseId = nEditId;
 						if (release.Update (projectId, _name, _desc, nActive))
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ("Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ("Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if (release.Add () > 0)
 						{
-							DisplayMessage ("Add_Item_Success", VrUtils.OK);
+							DisplayMessage ("Add_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ("Add_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ("Add_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 				}
-				else if ( nType == VrTable.GROUP_TABLE )
+				else if ( nType == VrUtils.GROUPS_INDEX )
 				{
 					// For the time being we only allow PROJECT groups
 					int groupTypeId = 1;
@@ -708,11 +708,11 @@ namespace dormetro.WebPages
 						group.GroupId = nEditId;
 						if (group.Edit (groupTypeId, _name, _desc, nActive))
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ("Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ("Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
@@ -722,19 +722,19 @@ namespace dormetro.WebPages
 						{
 							// Commit this transaction before moving on to the permissions page.
 							String strURL = "EditPermissions.aspx?gid=" + nNewId;
-							// Commits before the redirect so the new group is stored;
-							// Response.Redirect ends the request, so the finally block still runs.
+							// Commits before the redirect so the new group is stored; the redirect
+							// does not end the request, so the finally block still runs.
 							Commit();
 							LoadTable();
-							Response.Redirect (strURL);
+							Response.Redirect (strURL, false);
 						}
 						else
 						{
-							DisplayMessage ("Add_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ("Add_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 				}
-				else if (nType == VrTable.REQUIREMENT_TYPE )
+				else if (nType == VrUtils.REQUIREMENTTYPE_INDEX )
 				{
 					RequirementType reqType = new RequirementType (_name, _desc);
 					reqType.SetDataCmd (GetDataCmd());
@@ -743,26 +743,26 @@ namespace dormetro.WebPages
 						reqType.RequirementTypeId = nEditId;
 						if ( reqType.Update( _name, _desc, nActive ) )
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ( "Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ( "Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if ( reqType.Add () > 0 )
 						{
-							DisplayMessage ( "Add_Item_Success", VrUtils.OK );
+							DisplayMessage ( "Add_Item_Success", VrPage.MSG_INFO );
 						}
 						else
 						{
-							DisplayMessage ( "Add_Item_Failure", VrUtils.ERROR );
+							DisplayMessage ( "Add_Item_Failure", VrPage.MSG_ERROR );
 						}
 					}
 				}
-				else if (nType == VrTable.TEST_TYPE )
+				else if (nType == VrUtils.TESTTYPE_INDEX )
 				{
 					TestType testType = new TestType (_name, _desc);
 					testType.SetDataCmd (GetDataCmd());
@@ -771,26 +771,26 @@ namespace dormetro.WebPages
 						testType.TestTypeId = nEditId;
 						if ( testType.Update( _name, _desc, nActive ) )
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ( "Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ( "Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if ( testType.Add () > 0 )
 						{
-							DisplayMessage ( "Add_Item_Success", VrUtils.OK );
+							DisplayMessage ( "Add_Item_Success", VrPage.MSG_INFO );
 						}
 						else
 						{
-							DisplayMessage ( "Add_Item_Failure", VrUtils.ERROR );
+							DisplayMessage ( "Add_Item_Failure", VrPage.MSG_ERROR );
 						}
 					}
 				}
-				else if (nType == VrTable.ISSUE_TYPE )
+				else if (nType == VrUtils.ISSUETYPE_INDEX )
 				{
 					IssueType issueType = new IssueType (_name, _desc);
 					issueType.SetDataCmd (GetDataCmd());
@@ -799,26 +799,26 @@ namespace dormetro.WebPages
 						issueType.IssueTypeId = nEditId;
 						if ( issueType.Update( _name, _desc, nActive ) )
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ( "Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ( "Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if ( issueType.Add () > 0 )
 						{
-							DisplayMessage ( "Add_Item_Success", VrUtils.OK );
+							DisplayMessage ( "Add_Item_Success", VrPage.MSG_INFO );
 						}
 						else
 						{
-							DisplayMessage ( "Add_Item_Failure", VrUtils.ERROR );
+							DisplayMessage ( "Add_Item_Failure", VrPage.MSG_ERROR );
 						}
 					}
 				}
-				else if (nType == VrTable.PRIORITY)
+				else if (nType == VrUtils.PRIORITY_INDEX)
 				{
 					Priority priority = new Priority (_name, _desc);
 					priority.SetDataCmd (GetDataCmd());
@@ -827,26 +827,26 @@ namespace dormetro.WebPages
 						priority.PriorityId = nEditId;
 						if ( priority.Update( _name, _desc, nActive ) )
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ( "Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ( "Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if ( priority.Add () > 0 )
 						{
-							DisplayMessage ( "Add_Item_Success", VrUtils.OK );
+							DisplayMessage ( "Add_Item_Success", VrPage.MSG_INFO );
 						}
 						else
 						{
-							DisplayMessage ( "Add_Item_Failure", VrUtils.ERROR );
+							DisplayMessage ( "Add_Item_Failure", VrPage.MSG_ERROR );
 						}
 					}
 				}
-				else if (nType == VrTable.FREQUENCY)
+				else if (nType == VrUtils.FREQUENCY_INDEX)
 				{
 					Frequency freq = new Frequency (_name, _desc);
 					freq.SetDataCmd (GetDataCmd());
@@ -855,26 +855,26 @@ namespace dormetro.WebPages
 						freq.FrequencyId = nEditId;
 						if ( freq.Update( _name, _desc, nActive ) )
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ( "Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ( "Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if ( freq.Add () > 0 )
 						{
-							DisplayMessage ( "Add_Item_Success", VrUtils.OK );
+							DisplayMessage ( "Add_Item_Success", VrPage.MSG_INFO );
 						}
 						else
 						{
-							DisplayMessage ( "Add_Item_Failure", VrUtils.ERROR );
+							DisplayMessage ( "Add_Item_Failure", VrPage.MSG_ERROR );
 						}
 					}
 				}
-				else if (nType == VrTable.SEVERITY)
+				else if (nType == VrUtils.SEVERITY_INDEX)
 				{
 					Severity severity = new Severity (_name, _desc);
 					severity.SetDataCmd (GetDataCmd());
@@ -883,26 +883,26 @@ namespace dormetro.WebPages
 						severity.SeverityId = nEditId;
 						if ( severity.Update( _name, _desc, nActive ) )
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ( "Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ( "Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if ( severity.Add () > 0 )
 						{
-							DisplayMessage ( "Add_Item_Success", VrUtils.OK );
+							DisplayMessage ( "Add_Item_Success", VrPage.MSG_INFO );
 						}
 						else
 						{
-							DisplayMessage ( "Add_Item_Failure", VrUtils.ERROR );
+							DisplayMessage ( "Add_Item_Failure", VrPage.MSG_ERROR );
 						}
 					}
 				}
-				else if (nType == VrTable.STATUS)
+				else if (nType == VrUtils.STATUS_INDEX)
 				{
 					Status status = new Status (_name, _desc);
 					status.SetDataCmd (GetDataCmd());
@@ -911,26 +911,26 @@ namespace dormetro.WebPages
 						status.StatusId = nEditId;
 						if ( status.Update( _name, _desc, nActive ) )
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ( "Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ( "Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if ( status.Add () > 0 )
 						{
-							DisplayMessage ( "Add_Item_Success", VrUtils.OK );
+							DisplayMessage ( "Add_Item_Success", VrPage.MSG_INFO );
 						}
 						else
 						{
-							DisplayMessage ( "Add_Item_Failure", VrUtils.ERROR );
+							DisplayMessage ( "Add_Item_Failure", VrPage.MSG_ERROR );
 						}
 					}
 				}
-				else if (nType == VrTable.PLATFORM)
+				else if (nType == VrUtils.PLATFORM_INDEX)
 				{
 					Platform platform = new Platform (_name, _desc);
 					platform.SetDataCmd (GetDataCmd());
@@ -939,26 +939,26 @@ namespace dormetro.WebPages
 						platform.PlatformId = nEditId;
 						if ( platform.Update( _name, _desc, nActive ) )
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ( "Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ( "Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if ( platform.Add () > 0 )
 						{
-							DisplayMessage ( "Add_Item_Success", VrUtils.OK );
+							DisplayMessage ( "Add_Item_Success", VrPage.MSG_INFO );
 						}
 						else
 						{
-							DisplayMessage ( "Add_Item_Failure", VrUtils.ERROR );
+							DisplayMessage ( "Add_Item_Failure", VrPage.MSG_ERROR );
 						}
 					}
 				}
-				else if (nType == VrTable.TEST_RESULT)
+				else if (nType == VrUtils.TESTRESULT_INDEX)
 				{
 					TestResult testResult = new TestResult (_name, _desc);
 					testResult.SetDataCmd (GetDataCmd());
@@ -967,22 +967,22 @@ namespace dormetro.WebPages
 						testResult.TestResultId = nEditId;
 						if ( testResult.Update( _name, _desc, nActive ) )
 						{
-							DisplayMessage ("Edit_Item_Success", VrUtils.OK);
+							DisplayMessage ("Edit_Item_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
-							DisplayMessage ( "Edit_Item_Failure", VrUtils.ERROR);
+							DisplayMessage ( "Edit_Item_Failure", VrPage.MSG_ERROR);
 						}
 					}
 					else
 					{
 						if ( testResult.Add () > 0 )
 						{
-							DisplayMessage ( "Add_Item_Success", VrUtils.OK );
+							DisplayMessage ( "Add_Item_Success", VrPage.MSG_INFO );
 						}
 						else
 						{
-							DisplayMessage ( "Add_Item_Failure", VrUtils.ERROR );
+							DisplayMessage ( "Add_Item_Failure", VrPage.MSG_ERROR );
 						}
 					}
 				}
@@ -1006,7 +1006,7 @@ namespace dormetro.WebPages
 			// Only the build dialog depends on the project choice, so other types ignore the
 			// change.
 			int nType = GetObjectType();
-			if (nType == VrTable.BUILD_TABLE)
+			if (nType == VrUtils.BUILDS_INDEX)
 			{
 				PopulateReleases (GetSelectedProject(), -1);
 			}

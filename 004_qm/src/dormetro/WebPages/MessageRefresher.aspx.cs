@@ -5,6 +5,8 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
+using qm;
+using qm.WebPages;
 
 namespace dormetro.WebPages
 {

@@ -1,7 +1,8 @@
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Component;
+using qm;
+using qm.WebPages;
 
 namespace dormetro.WebPages
 {

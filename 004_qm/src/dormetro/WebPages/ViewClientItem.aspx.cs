@@ -6,6 +6,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
+using qm;
+using qm.WebPages;
 
 namespace dormetro.WebPages
 {
@@ -92,7 +94,7 @@ namespace dormetro.WebPages
 				{
 					Issue issue = new Issue();
 					issue.SetDataCmd(GetDataCmd());
-					issue = issue.Get(m_nId);
+					issue = issue.Get((long)m_nId);
 					AddHeader(issue.CustomizedName);
 
 					if (strAssociatedObjectType == null)
@@ -105,7 +107,7 @@ namespace dormetro.WebPages
 				{
 					Requirement requirement = new Requirement();
 					requirement.SetDataCmd(GetDataCmd());
-					requirement = requirement.Get(m_nId)[0];
+					requirement = requirement.Get((long)m_nId)[0];
 
 					if (strAssociatedObjectType == null)
 					{

@@ -6,9 +6,11 @@ using System.Data;
 using System.Reflection;
 using System.Resources;
 using dormetro.mail;
+using qm.mail;
 using System.Web.Caching;
 using System.Collections;
-using dormetro.db.query;
+using qm;
+using qm.WebPages;
 using System.Web.SessionState;
 
 namespace dormetro.WebPages
@@ -22,6 +24,7 @@ namespace dormetro.WebPages
 
 		public const int MSG_INFO = 0;
 		public const int MSG_ERROR = 1;
+		public const int INVALID_OBJECT_ID = -1;
 
 		// Controls
 		protected VrTable mainVrTable = new VrTable();
@@ -934,7 +937,7 @@ namespace dormetro.WebPages
 			// Removing the cache entry makes CheckLogin reject any other request still carrying
 			// this session for the user.
 			string username = (string) Session[ "Username" ];
-			Cache.Remove( username );
+			if ( username != null ) Cache.Remove( username );
 			Session[ "Username" ] = null;
 			Session[ "User" ] = null;
 			Session[ "DataCmd" ] = null;
@@ -1149,7 +1152,7 @@ namespace dormetro.WebPages
 			else if ( objectType == 11 )
 				item = new Project();
 			else if ( objectType == 12 )
-				item = new Module();
+				item = new qm.Module();
 			else if ( objectType == 13 )
 				item = new Build();
 			else if ( objectType == 14 )

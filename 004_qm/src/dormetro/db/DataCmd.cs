@@ -11,6 +11,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.SQLite;
 using System.Threading;
+using qm;
 
 namespace dormetro.db
 {
@@ -367,7 +368,7 @@ namespace dormetro.db
 				// other field gets a String parameter.
 				if (values[i].Equals("binary"))
 				{
-				    param = adapter.UpdateCommand.Parameters.Add("@" + fields[i], DbType.Binary);
+				    param = adapter.UpdateCommand.Parameters.Add("@" + fields[i], DbType.Binary, 0, fields[i]);
 				    param.Value = new byte[1] {0};
 				}
 				else
@@ -447,7 +448,8 @@ namespace dormetro.db
 		public long CreateSequence(string tableName)
 		{
             m_mutex.WaitOne();
-
+            try
+            {
 		    QM id = new QM();
 		    // The trailing spaces in the table name pass straight into the SQL text. The rows are
 		    // filled into the dataset's "Sequence" table.
@@ -470,6 +472,13 @@ namespace dormetro.db
             
             m_mutex.ReleaseMutex();			
 			return -1;
+            }
+            catch
+            {
+                // A failure on the way releases the mutex too, so later calls do not block.
+                m_mutex.ReleaseMutex();
+                throw;
+            }
 		}
 
 		/// <summary>
@@ -598,8 +607,8 @@ namespace dormetro.db
                     
 			        query += conditionFields[i] + " ";
                 }
+                query = query.Substring(0, query.Length - 2);
             }
-            query = query.Substring(0, query.Length - 2);
 			
 			IDbCommand cmd = GetCommand(query, con);      // Get the command
 
@@ -738,8 +747,8 @@ namespace dormetro.db
                     
 			        query += conditionFields[i] + " ";
                 }
+                query = query.Substring(0, query.Length - 2);
             }
-            query = query.Substring(0, query.Length - 2);
 			
 			IDbCommand cmd = GetCommand(query, con);      // Get the command
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
-using qm.db;
+using dormetro;
+using dormetro.db;
+using dormetro.WebPages;
 
 namespace qm.WebPages
 {
@@ -111,7 +113,7 @@ namespace qm.WebPages
 			mainVrTable.SetActions(false, true, true );
 			mainVrTable.ActionVerb = GetString("Action");
 
-			if (otype == AdminUtils.eObjectType.Project)
+			if (otype == VrUtils.PROJECTS_INDEX)
 			{
 				Project proj = new Project();
 				proj.SetDataCmd(GetDataCmd());
@@ -123,12 +125,12 @@ namespace qm.WebPages
 				{
 					// ProjecId needs a cast to int for MakeKey, while the other types' ids are
 					// passed as they are.
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Project, (int)projs[i].ProjecId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.PROJECTS_INDEX, (int)projs[i].ProjecId), 
 						Convert.ToString(projs[i].ProjecId),
 						projs[i].Name);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Module)
+			else if (otype == VrUtils.MODULES_INDEX)
 			{
 				Module module = new Module();
 				module.SetDataCmd(GetDataCmd());
@@ -142,13 +144,13 @@ namespace qm.WebPages
 				Hashtable projs = GetProjects();
 				for (int i=0; i<modules.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Module, modules[i].ModuleId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.MODULES_INDEX, modules[i].ModuleId), 
 						Convert.ToString(modules[i].ModuleId),
 						modules[i].ModuleName,
 						(string)projs[modules[i].ProjectId]);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Build)
+			else if (otype == VrUtils.BUILDS_INDEX)
 			{
 				Build build = new Build();
 				build.SetDataCmd(GetDataCmd());
@@ -160,13 +162,13 @@ namespace qm.WebPages
 				Hashtable projs = GetProjects();
 				for (int i=0; i<builds.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Build, builds[i].BuildId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.BUILDS_INDEX, builds[i].BuildId), 
 						Convert.ToString(builds[i].BuildId),
 						builds[i].BuildName,
 						(string)projs[builds[i].ProjectId]);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Release)
+			else if (otype == VrUtils.RELEASES_INDEX)
 			{
 				Release release = new Release();
 				release.SetDataCmd(GetDataCmd());
@@ -178,13 +180,13 @@ namespace qm.WebPages
 				Hashtable projs = GetProjects();
 				for (int i=0; i<releases.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Release, releases[i].ReleaseId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.RELEASES_INDEX, releases[i].ReleaseId), 
 						Convert.ToString(releases[i].ReleaseId),
 						releases[i].Name,
 						(string)projs[releases[i].ProjectId]);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.User)
+			else if (otype == VrUtils.USERS_INDEX)
 			{
 				User user = new User();
 				user.SetDataCmd(GetDataCmd());
@@ -194,13 +196,13 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<users.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.User, users[i].UserId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.USERS_INDEX, users[i].UserId), 
 						Convert.ToString(users[i].UserId),
 						users[i].UserName,
 						users[i].Email);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Group)
+			else if (otype == VrUtils.GROUPS_INDEX)
 			{
 				Group group = new Group();
 				group.SetDataCmd(GetDataCmd());
@@ -210,12 +212,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<groups.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Group, groups[i].GroupId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.GROUPS_INDEX, groups[i].GroupId), 
 						Convert.ToString(groups[i].GroupId),
 						groups[i].Name);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.GroupType)
+			else if (otype == VrUtils.GROUPTYPES_INDEX)
 			{
 				GroupType groupType = new GroupType();
 				groupType.SetDataCmd(GetDataCmd());
@@ -225,12 +227,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<groupTypes.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.GroupType, groupTypes[i].GroupTypeId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.GROUPTYPES_INDEX, groupTypes[i].GroupTypeId), 
 						Convert.ToString(groupTypes[i].GroupTypeId),
 						groupTypes[i].Name);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Permission)
+			else if (otype == VrUtils.PERMISSIONS_INDEX)
 			{
 				Permission permission = new Permission();
 				permission.SetDataCmd(GetDataCmd());
@@ -241,12 +243,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<permissions.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Permission, permissions[i].PermissionId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.PERMISSIONS_INDEX, permissions[i].PermissionId), 
 						Convert.ToString(permissions[i].PermissionId),
 						permissions[i].Name);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.RequirementType)
+			else if (otype == VrUtils.REQUIREMENTTYPE_INDEX)
 			{
 				RequirementType type = new RequirementType();
 				type.SetDataCmd(GetDataCmd());
@@ -256,12 +258,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.RequirementType, types[i].RequirementTypeId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.REQUIREMENTTYPE_INDEX, types[i].RequirementTypeId), 
 						Convert.ToString(types[i].RequirementTypeId),
 						types[i].RequirementTypeName);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.TestType)
+			else if (otype == VrUtils.TESTTYPE_INDEX)
 			{
 				TestType type = new TestType();
 				type.SetDataCmd(GetDataCmd());
@@ -271,12 +273,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.TestType, types[i].TestTypeId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.TESTTYPE_INDEX, types[i].TestTypeId), 
 						Convert.ToString(types[i].TestTypeId),
 						types[i].TestTypeName);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.IssueType)
+			else if (otype == VrUtils.ISSUETYPE_INDEX)
 			{
 				IssueType type = new IssueType();
 				type.SetDataCmd(GetDataCmd());
@@ -286,12 +288,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.IssueType, types[i].IssueTypeId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.ISSUETYPE_INDEX, types[i].IssueTypeId), 
 						Convert.ToString(types[i].IssueTypeId),
 						types[i].IssueTypeName);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Priority)
+			else if (otype == VrUtils.PRIORITY_INDEX)
 			{
 				Priority type = new Priority();
 				type.SetDataCmd(GetDataCmd());
@@ -301,12 +303,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Priority, types[i].PriorityId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.PRIORITY_INDEX, types[i].PriorityId), 
 						Convert.ToString(types[i].PriorityId),
 						types[i].Name);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Frequency)
+			else if (otype == VrUtils.FREQUENCY_INDEX)
 			{
 				Frequency type = new Frequency();
 				type.SetDataCmd(GetDataCmd());
@@ -316,12 +318,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Frequency, types[i].FrequencyId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.FREQUENCY_INDEX, types[i].FrequencyId), 
 						Convert.ToString(types[i].FrequencyId),
 						types[i].Name);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Severity)
+			else if (otype == VrUtils.SEVERITY_INDEX)
 			{
 				Severity type = new Severity();
 				type.SetDataCmd(GetDataCmd());
@@ -331,12 +333,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Severity, types[i].SeverityId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.SEVERITY_INDEX, types[i].SeverityId), 
 						Convert.ToString(types[i].SeverityId),
 						types[i].Name);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Status)
+			else if (otype == VrUtils.STATUS_INDEX)
 			{
 				Status type = new Status();
 				type.SetDataCmd(GetDataCmd());
@@ -346,12 +348,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Status, types[i].StatusId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.STATUS_INDEX, types[i].StatusId), 
 						Convert.ToString(types[i].StatusId),
 						types[i].Name);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Platform)
+			else if (otype == VrUtils.PLATFORM_INDEX)
 			{
 				Platform type = new Platform();
 				type.SetDataCmd(GetDataCmd());
@@ -361,12 +363,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Platform, types[i].PlatformId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.PLATFORM_INDEX, types[i].PlatformId), 
 						Convert.ToString(types[i].PlatformId),
 						types[i].PlatformName);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.TestResult)
+			else if (otype == VrUtils.TESTRESULT_INDEX)
 			{
 				TestResult type = new TestResult();
 				type.SetDataCmd(GetDataCmd());
@@ -376,12 +378,12 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.TestResult, types[i].TestResultId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.TESTRESULT_INDEX, types[i].TestResultId), 
 						Convert.ToString(types[i].TestResultId),
 						types[i].TestResultName);
 				}
 			}
-			else if (otype == AdminUtils.eObjectType.Resolution)
+			else if (otype == VrUtils.RESOLUTIONS_INDEX)
 			{
 				Resolution type = new Resolution();
 				type.SetDataCmd(GetDataCmd());
@@ -391,7 +393,7 @@ namespace qm.WebPages
 				mainVrTable.SetHeader(headers);
 				for (int i=0; i<types.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(AdminUtils.eObjectType.Resolution, types[i].ResolutionId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.RESOLUTIONS_INDEX, types[i].ResolutionId), 
 						Convert.ToString(types[i].ResolutionId),
 						types[i].ResolutionName);
 				}
@@ -415,16 +417,16 @@ namespace qm.WebPages
 				// The last argument comes from GetButtonState for the type each button shows.
 				// Buttons without it, such as the actions and tools buttons, get the default
 				// state.
-				mainToolbar.AddButton(GetString("Projects"), "projects.gif"        , ButtonNames.viewprojects, GetButtonState(AdminUtils.eObjectType.Project));
-				mainToolbar.AddButton(GetString("Modules"), "modules.gif"          , ButtonNames.viewmodules, GetButtonState(AdminUtils.eObjectType.Module));
-				mainToolbar.AddButton(GetString("Builds"), "build.gif"             , ButtonNames.viewbuilds, GetButtonState(AdminUtils.eObjectType.Build));
-				mainToolbar.AddButton(GetString("Releases"), "releases.gif"        , ButtonNames.viewreleases, GetButtonState(AdminUtils.eObjectType.Release));
-				mainToolbar.AddButton(GetString("RequirementTypes"), "requirement_types.gif", ButtonNames.viewrequirementtypes, GetButtonState(AdminUtils.eObjectType.RequirementType));
-				mainToolbar.AddButton(GetString("IssueTypes"), "issue-types.gif"      , ButtonNames.viewissuetypes, GetButtonState(AdminUtils.eObjectType.IssueType));
-				mainToolbar.AddButton(GetString("Priority"), "priority.gif"        , ButtonNames.viewpriority, GetButtonState(AdminUtils.eObjectType.Priority));
-				mainToolbar.AddButton(GetString("Frequency"), "frequency.gif"      , ButtonNames.viewfrequency, GetButtonState(AdminUtils.eObjectType.Frequency));
-				mainToolbar.AddButton(GetString("Severity"), "severity.gif"        , ButtonNames.viewseverity, GetButtonState(AdminUtils.eObjectType.Severity));
-				mainToolbar.AddButton(GetString("Platforms"), "platform.gif"       , ButtonNames.viewplatforms, GetButtonState(AdminUtils.eObjectType.Platform));
+				mainToolbar.AddButton(GetString("Projects"), "projects.gif"        , ButtonNames.viewprojects, GetButtonState(VrUtils.PROJECTS_INDEX));
+				mainToolbar.AddButton(GetString("Modules"), "modules.gif"          , ButtonNames.viewmodules, GetButtonState(VrUtils.MODULES_INDEX));
+				mainToolbar.AddButton(GetString("Builds"), "build.gif"             , ButtonNames.viewbuilds, GetButtonState(VrUtils.BUILDS_INDEX));
+				mainToolbar.AddButton(GetString("Releases"), "releases.gif"        , ButtonNames.viewreleases, GetButtonState(VrUtils.RELEASES_INDEX));
+				mainToolbar.AddButton(GetString("RequirementTypes"), "requirement_types.gif", ButtonNames.viewrequirementtypes, GetButtonState(VrUtils.REQUIREMENTTYPE_INDEX));
+				mainToolbar.AddButton(GetString("IssueTypes"), "issue-types.gif"      , ButtonNames.viewissuetypes, GetButtonState(VrUtils.ISSUETYPE_INDEX));
+				mainToolbar.AddButton(GetString("Priority"), "priority.gif"        , ButtonNames.viewpriority, GetButtonState(VrUtils.PRIORITY_INDEX));
+				mainToolbar.AddButton(GetString("Frequency"), "frequency.gif"      , ButtonNames.viewfrequency, GetButtonState(VrUtils.FREQUENCY_INDEX));
+				mainToolbar.AddButton(GetString("Severity"), "severity.gif"        , ButtonNames.viewseverity, GetButtonState(VrUtils.SEVERITY_INDEX));
+				mainToolbar.AddButton(GetString("Platforms"), "platform.gif"       , ButtonNames.viewplatforms, GetButtonState(VrUtils.PLATFORM_INDEX));
 
 				secondaryToolbar.InitTable();
 				secondaryToolbar.ImagePath = GetImagePath();
@@ -433,8 +435,8 @@ namespace qm.WebPages
 				secondaryToolbar.AddButton(GetString("Delete"),		"delete.gif",			ButtonNames.actionsdelete );
 				secondaryToolbar.AddSeparator();
 
-				secondaryToolbar.AddButton(GetString("Users"), "users.gif",           ButtonNames.viewusers, GetButtonState(AdminUtils.eObjectType.User));
-				secondaryToolbar.AddButton(GetString("Groups"), "groups.gif",         ButtonNames.viewgroups, GetButtonState(AdminUtils.eObjectType.Group));
+				secondaryToolbar.AddButton(GetString("Users"), "users.gif",           ButtonNames.viewusers, GetButtonState(VrUtils.USERS_INDEX));
+				secondaryToolbar.AddButton(GetString("Groups"), "groups.gif",         ButtonNames.viewgroups, GetButtonState(VrUtils.GROUPS_INDEX));
 				secondaryToolbar.AddSeparator();
 				secondaryToolbar.AddButton(GetString("Configure"), "configure-db.gif",		ButtonNames.toolsconfigure );
 				secondaryToolbar.AddButton(GetString("Options"),		"options.gif",			ButtonNames.toolsoptions );
@@ -488,71 +490,71 @@ namespace qm.WebPages
 			{
 				// Each view command only records the new type. The Transfer at the end reloads
 				// Admin.aspx to show it.
-				SetObjectType(AdminUtils.eObjectType.Project);
+				SetObjectType(VrUtils.PROJECTS_INDEX);
 			}
 			else if (cmdName.Equals("viewmodules"))
 			{
-				SetObjectType(AdminUtils.eObjectType.Module);
+				SetObjectType(VrUtils.MODULES_INDEX);
 			}
 			else if (cmdName.Equals("viewbuilds"))
 			{
-				SetObjectType(AdminUtils.eObjectType.Build);
+				SetObjectType(VrUtils.BUILDS_INDEX);
 			}
 			else if (cmdName.Equals("viewreleases"))
 			{
-				SetObjectType(AdminUtils.eObjectType.Release);
+				SetObjectType(VrUtils.RELEASES_INDEX);
 			}
 			else if (cmdName.Equals("viewusers"))
 			{
-                SetObjectType(AdminUtils.eObjectType.User);
+                SetObjectType(VrUtils.USERS_INDEX);
 			}
 			else if (cmdName.Equals("viewgroups"))
 			{
-                SetObjectType(AdminUtils.eObjectType.Group);
+                SetObjectType(VrUtils.GROUPS_INDEX);
 			}
 			else if (cmdName.Equals("viewgrouptypes"))
 			{
-                SetObjectType(AdminUtils.eObjectType.GroupType);
+                SetObjectType(VrUtils.GROUPTYPES_INDEX);
 			}
 			else if (cmdName.Equals("viewrequirementtypes"))
 			{
-                SetObjectType(AdminUtils.eObjectType.RequirementType);
+                SetObjectType(VrUtils.REQUIREMENTTYPE_INDEX);
 			}
 			else if (cmdName.Equals("viewtesttypes"))
 			{
-                SetObjectType(AdminUtils.eObjectType.TestType);
+                SetObjectType(VrUtils.TESTTYPE_INDEX);
 			}
 			else if (cmdName.Equals("viewissuetypes"))
 			{
-                SetObjectType(AdminUtils.eObjectType.IssueType);
+                SetObjectType(VrUtils.ISSUETYPE_INDEX);
 			}
 			else if (cmdName.Equals("viewpriority"))
 			{
-                SetObjectType(AdminUtils.eObjectType.Priority);
+                SetObjectType(VrUtils.PRIORITY_INDEX);
 			}
 			else if (cmdName.Equals("viewfrequency"))
 			{
-                SetObjectType(AdminUtils.eObjectType.Frequency);
+                SetObjectType(VrUtils.FREQUENCY_INDEX);
 			}
 			else if (cmdName.Equals("viewseverity"))
 			{
-                SetObjectType(AdminUtils.eObjectType.Severity);
+                SetObjectType(VrUtils.SEVERITY_INDEX);
 			}
 			else if (cmdName.Equals("viewstatus"))
 			{
-                SetObjectType(AdminUtils.eObjectType.Status);
+                SetObjectType(VrUtils.STATUS_INDEX);
 			}
 			else if (cmdName.Equals("viewplatforms"))
 			{
-                SetObjectType(AdminUtils.eObjectType.Platform);
+                SetObjectType(VrUtils.PLATFORM_INDEX);
 			}
 			else if (cmdName.Equals("viewtestresults"))
 			{
-                SetObjectType(AdminUtils.eObjectType.TestResult);
+                SetObjectType(VrUtils.TESTRESULT_INDEX);
 			}
 			else if (cmdName.Equals("viewresolutions"))
 			{
-                SetObjectType(AdminUtils.eObjectType.Resolution);
+                SetObjectType(VrUtils.RESOLUTIONS_INDEX);
 			}
 			else if (cmdName.Equals("viewpermissions"))
 			{
@@ -564,7 +566,7 @@ namespace qm.WebPages
 			{
 				string url = null;
 				// Users get their own page.
-				if (objectType == AdminUtils.eObjectType.User)
+				if (objectType == VrUtils.USERS_INDEX)
 				{
 					url = "EditAddUser.aspx";
 				}

@@ -11,6 +11,7 @@ namespace qm.WebPages
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
+    using dormetro.WebPages;
 
 	public class ClientPage : VrPage
 	{
@@ -150,7 +151,7 @@ namespace qm.WebPages
 			}
 			mainVrTable.SetActions(false, true, true);
 			mainVrTable.ActionVerb = VrPage.GetString("Action");
-			if (objType == TAB_FILTERS)
+			if (objType == VrUtils.FILTERS_INDEX)
 			{
 				Filter filter = new Filter();
 				filter.SetDataCmd(GetDataCmd());
@@ -164,7 +165,7 @@ namespace qm.WebPages
 				for (int i = 0; i < filterArray.Length; i++)
 				{
 					string str = VrPage.GetString(VrUtils.DecodeObject(int.Parse(filterArray[i].Description)));				
-					mainVrTable.AddRow(MakeKey(TAB_FILTERS, filterArray[i].Id), 
+					mainVrTable.AddRow(MakeKey(VrUtils.FILTERS_INDEX, filterArray[i].Id), 
 						new string[]
 						{
 							System.Convert.ToString(filterArray[i].Id), 
@@ -172,7 +173,7 @@ namespace qm.WebPages
 							filterArray[i].Name});
 				}
 			}
-			else if (objType == TAB_REQUIREMENT)
+			else if (objType == VrUtils.REQUIREMENTS_INDEX)
 			{
 				mainVrTable.SetActions(true, true, true);
 				Requirement req = new Requirement();
@@ -182,7 +183,7 @@ namespace qm.WebPages
 					new int[] {2, 1});
 				for (int i = 0; i < requirementArray.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(TAB_REQUIREMENT, requirementArray[i].RequirmentId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.REQUIREMENTS_INDEX, requirementArray[i].RequirmentId), 
 						new string[] 
 						{
 							Convert.ToString(requirementArray[i].RequirmentId),
@@ -190,7 +191,7 @@ namespace qm.WebPages
 						});
 				}
 			}
-			else if (objType == TAB_SCHEDULE)
+			else if (objType == VrUtils.SCHEDULES_INDEX)
 			{
 				Schedule sched = new Schedule();
 				sched.SetDataCmd(GetDataCmd());
@@ -199,7 +200,7 @@ namespace qm.WebPages
 					new int[] {2, 1});
 				for (int i = 0; i < schedArray.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(TAB_SCHEDULE, schedArray[i].ScheduleId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.SCHEDULES_INDEX, schedArray[i].ScheduleId), 
 						new string[] 
 						{
 							Convert.ToString(schedArray[i].ScheduleId),
@@ -207,7 +208,7 @@ namespace qm.WebPages
 						});
 				}
 			}
-			else if (objType == TAB_TEST)
+			else if (objType == VrUtils.TESTS_INDEX)
 			{
 				mainVrTable.SetActions(true, true, true);
 				Test test = new Test();
@@ -217,7 +218,7 @@ namespace qm.WebPages
 					new int[] {2, 1});
 				for (int i = 0; i < testArray.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(TAB_TEST, testArray[i].TestId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.TESTS_INDEX, testArray[i].TestId), 
 						new string[] 
 						{
 							Convert.ToString(testArray[i].TestId),
@@ -225,7 +226,7 @@ namespace qm.WebPages
 						});
 				}
 			}
-			else if (objType == TAB_ISSUE)
+			else if (objType == VrUtils.ISSUES_INDEX)
 			{
 				mainVrTable.SetActions(true, true, true);
 				Issue issue = new Issue();
@@ -235,7 +236,7 @@ namespace qm.WebPages
 					new int[] {2, 1});
 				for (int i = 0; i < issueArray.Length; i++)
 				{
-					mainVrTable.AddRow(MakeKey(TAB_ISSUE, issueArray[i].IssueId), 
+					mainVrTable.AddRow(MakeKey(VrUtils.ISSUES_INDEX, issueArray[i].IssueId), 
 						new string[] 
 						{
 							Convert.ToString(issueArray[i].IssueId),
@@ -304,7 +305,7 @@ namespace qm.WebPages
 
 		protected virtual void LoadTestStepsList()
 		{
-			if(GetActiveId() >= 0 && GetObjectType() == TAB_TEST)
+			if(GetActiveId() >= 0 && GetObjectType() == VrUtils.TESTS_INDEX)
 			{
 				LoadTestStepsList(GetActiveId());
 			}
@@ -343,7 +344,7 @@ namespace qm.WebPages
 										});
 			for (int i = 0; i < tsArray.Length; i++)
 			{
-				testStepsTable.AddRow(MakeKey(VrPage.TAB_TEST_STEP, tsArray[i].TestStepId), 
+				testStepsTable.AddRow(MakeKey(VrUtils.TESTSTEP_INDEX, tsArray[i].TestStepId), 
 					new string[] 
 					{
 						tsArray[i].Step,
@@ -380,12 +381,12 @@ namespace qm.WebPages
 
 				secondaryToolbar.InitTable();
 				secondaryToolbar.ImagePath = GetImagePath();
-				secondaryToolbar.AddButton(VrPage.GetString("Requirements"), "requirements.gif", "viewrequirements", GetButtonState(VrPage.TAB_REQUIREMENT));
-				secondaryToolbar.AddButton(VrPage.GetString("Issues"), "issues.gif", "viewissues", GetButtonState(VrPage.TAB_ISSUE));
-				secondaryToolbar.AddButton(VrPage.GetString("Schedules"), "schedule.gif", "viewschedules", GetButtonState(VrPage.TAB_SCHEDULE));
-				secondaryToolbar.AddButton(VrPage.GetString("Tests"), "tests.gif", "viewtests", GetButtonState(VrPage.TAB_TEST));
-				secondaryToolbar.AddButton(VrPage.GetString("Filters"), "filters.gif", "viewfilters", GetButtonState(VrPage.TAB_FILTERS));
-				if (objType == VrPage.TAB_ISSUE)
+				secondaryToolbar.AddButton(VrPage.GetString("Requirements"), "requirements.gif", "viewrequirements", GetButtonState(VrUtils.REQUIREMENTS_INDEX));
+				secondaryToolbar.AddButton(VrPage.GetString("Issues"), "issues.gif", "viewissues", GetButtonState(VrUtils.ISSUES_INDEX));
+				secondaryToolbar.AddButton(VrPage.GetString("Schedules"), "schedule.gif", "viewschedules", GetButtonState(VrUtils.SCHEDULES_INDEX));
+				secondaryToolbar.AddButton(VrPage.GetString("Tests"), "tests.gif", "viewtests", GetButtonState(VrUtils.TESTS_INDEX));
+				secondaryToolbar.AddButton(VrPage.GetString("Filters"), "filters.gif", "viewfilters", GetButtonState(VrUtils.FILTERS_INDEX));
+				if (objType == VrUtils.ISSUES_INDEX)
 				{
 					secondaryToolbar.AddSeparator();
 					secondaryToolbar.AddButton(VrPage.GetString("Assign"), "assign-issues.gif", "actionsissueassign");
@@ -395,7 +396,7 @@ namespace qm.WebPages
 					secondaryToolbar.AddButton(VrPage.GetString("Reopen"), "reopen-issues.gif", "actionsissuereopen");
 					secondaryToolbar.AddButton(VrPage.GetString("Comment"), "add-comments-to-issue.gif", "actionsissueaddcomment");					
 				}
-				else if (objType == VrPage.TAB_TEST)
+				else if (objType == VrUtils.TESTS_INDEX)
 				{
 					secondaryToolbar.AddSeparator();
 					secondaryToolbar.AddButton(VrPage.GetString("AddStep"), "teststeps.gif", "actionsaddstep");
@@ -436,35 +437,35 @@ namespace qm.WebPages
 			}
 			else if (cmdName.Equals("viewrequirements"))
 			{
-				SetObjectType(VrPage.TAB_REQUIREMENT);
+				SetObjectType(VrUtils.REQUIREMENTS_INDEX);
 			}
 			else if (cmdName.Equals("viewissues"))
 			{
-				SetObjectType(VrPage.TAB_ISSUE);
+				SetObjectType(VrUtils.ISSUES_INDEX);
 			}
 			else if (cmdName.Equals("viewschedules"))
 			{
-				SetObjectType(VrPage.TAB_SCHEDULE);
+				SetObjectType(VrUtils.SCHEDULES_INDEX);
 			}
 			else if (cmdName.Equals("viewtests"))
 			{
-				SetObjectType(VrPage.TAB_TEST);
+				SetObjectType(VrUtils.TESTS_INDEX);
 			}
 			else if (cmdName.Equals("actionsadd"))
 			{
-				if (objectType == VrPage.TAB_REQUIREMENT)
+				if (objectType == VrUtils.REQUIREMENTS_INDEX)
 				{
 					Server.Transfer("EditAddRequirement.aspx?m=a");
 				}
-				else if (objectType == VrPage.TAB_SCHEDULE)
+				else if (objectType == VrUtils.SCHEDULES_INDEX)
 				{
 					Server.Transfer("EditAddSchedule.aspx?m=a");
 				}
-				else if (objectType == VrPage.TAB_TEST)
+				else if (objectType == VrUtils.TESTS_INDEX)
 				{
 					Server.Transfer("EditAddTest.aspx?m=a");
 				}
-				else if (objectType == VrPage.TAB_ISSUE)
+				else if (objectType == VrUtils.ISSUES_INDEX)
 				{
 					Server.Transfer("EditAddIssue.aspx?m=a");
 				}
@@ -473,19 +474,19 @@ namespace qm.WebPages
 			{
 				if (GetActiveId() > 0)
 				{
-					if (objectType == VrPage.TAB_REQUIREMENT)
+					if (objectType == VrUtils.REQUIREMENTS_INDEX)
 					{
 						Server.Transfer("EditAddRequirement.aspx?m=e");
 					}
-					else if (objectType == VrPage.TAB_SCHEDULE)
+					else if (objectType == VrUtils.SCHEDULES_INDEX)
 					{
 						Server.Transfer("EditAddSchedule.aspx?m=e");
 					}
-					else if (objectType == VrPage.TAB_TEST)
+					else if (objectType == VrUtils.TESTS_INDEX)
 					{
 						Server.Transfer("EditAddTest.aspx?m=e");
 					}
-					else if (objectType == VrPage.TAB_ISSUE)
+					else if (objectType == VrUtils.ISSUES_INDEX)
 					{
 						Server.Transfer("EditAddIssue.aspx?m=e");
 					}
@@ -523,7 +524,7 @@ namespace qm.WebPages
 				|| cmdName.Equals("actionsissueaddcomment")
 				|| cmdName.Equals("actionsissuefix"))
 			{
-				if(objectType == VrPage.TAB_ISSUE)
+				if(objectType == VrUtils.ISSUES_INDEX)
 				{
 					Server.Transfer("ActionIssue.aspx?cmd=" + cmdName);
 				}
@@ -542,7 +543,7 @@ namespace qm.WebPages
 			}
 			else if (cmdName.Equals("viewfilters"))
 			{
-				SetObjectType(VrPage.TAB_FILTERS);
+				SetObjectType(VrUtils.FILTERS_INDEX);
 				Server.Transfer("FilterItems.aspx");
 			}
 			else if (cmdName.Equals("reportsshow"))
@@ -574,7 +575,7 @@ namespace qm.WebPages
 				int projectId = GetProjectId();
 				if(id > 0 && projectId > 0)
 				{
-					ViewItem(VrPage.TAB_ISSUE_HISTORY, id, projectId);
+					ViewItem(VrUtils.ISSUEHISTORY_INDEX, id, projectId);
 				}
 			}
 			else if(cmdName.Equals("viewissueworkflow"))
@@ -583,14 +584,14 @@ namespace qm.WebPages
 				int projectId = GetProjectId();
 				if(id > 0 && projectId > 0)
 				{
-					ViewItem(VrPage.TAB_ISSUE_WORKFLOW, id, projectId);
+					ViewItem(VrUtils.ISSUEWORKFLOW_INDEX, id, projectId);
 				}
 			}
 			return true;
 		}
 		private bool GetTableItem(object sender, out int projectId, out int objectType, out int id)
 		{
-			objectType = (int)VrPage.TAB_NOOBJECT;
+			objectType = (int)VrUtils.UNKNOWN_INDEX;
 			id = (int)VrPage.INVALID_OBJECT_ID;
 			projectId = GetProjectId();
 			if(projectId < 0)
@@ -608,17 +609,17 @@ namespace qm.WebPages
 			// Validate selection...
 			if(!GetTableItem(sender, out projectId, out objectType, out id))
 				return;
-			if(objectType == VrPage.TAB_FILTERS)
+			if(objectType == VrUtils.FILTERS_INDEX)
 			{
 				ViewFilter(id, projectId);
 				return;
 			}
 			SetActiveId(id);
-			if(GetObjectType() != VrPage.TAB_SCHEDULE)
+			if(GetObjectType() != VrUtils.SCHEDULES_INDEX)
 			{
 				LoadAttachmentList(id);
 			}
-			if(GetObjectType() == VrPage.TAB_TEST)
+			if(GetObjectType() == VrUtils.TESTS_INDEX)
 			{
 				LoadTestStepsList(id);
 			}
@@ -632,17 +633,17 @@ namespace qm.WebPages
 			if(!GetTableItem(sender, out projectId, out objectType, out id))
 				return;
 
-			if(objectType == VrPage.TAB_FILTERS)
+			if(objectType == VrUtils.FILTERS_INDEX)
 			{
 				ViewFilter(id, projectId);
 				return;
 			}
 			SetActiveId(id);
-			if(GetObjectType() != VrPage.TAB_SCHEDULE)
+			if(GetObjectType() != VrUtils.SCHEDULES_INDEX)
 			{
 				LoadAttachmentList(id);
 			}
-			if(GetObjectType() == VrPage.TAB_TEST)
+			if(GetObjectType() == VrUtils.TESTS_INDEX)
 			{
 				LoadTestStepsList(id);
 			}
@@ -721,11 +722,11 @@ namespace qm.WebPages
 				att.SetDataCmd(GetDataCmd());
 				if(att.Delete(int.Parse(id), GetActiveId(true), GetObjectType()))
 				{
-					DisplayMessage("Remove_Attachment_Success", (int)DISPLAY_MSG_TYPE.QM_MSG_INFO);
+					DisplayMessage("Remove_Attachment_Success", VrPage.MSG_INFO);
 				}
 				else
 				{
-					DisplayMessage("Remove_Attachment_Failure", (int)DISPLAY_MSG_TYPE.QM_MSG_ERROR);
+					DisplayMessage("Remove_Attachment_Failure", VrPage.MSG_ERROR);
 				}
 			}
 			catch(Exception ex)
@@ -827,19 +828,19 @@ namespace qm.WebPages
 			string condition = ParseCondition(filter.Condition);
 			// Activate the type of item in the filter...
 			SetCondition(condition);
-			if(objectType == VrPage.TAB_ISSUE)
+			if(objectType == VrUtils.ISSUES_INDEX)
 			{
 				ExecuteCommand("viewissues", objectType);
 			}
-			else if(objectType == VrPage.TAB_REQUIREMENT)
+			else if(objectType == VrUtils.REQUIREMENTS_INDEX)
 			{
 				ExecuteCommand("viewrequirements", objectType);
 			}
-			else if(objectType == VrPage.TAB_TEST)
+			else if(objectType == VrUtils.TESTS_INDEX)
 			{
 				ExecuteCommand("viewtests", objectType);
 			}
-			else if(objectType == VrPage.TAB_SCHEDULE)
+			else if(objectType == VrUtils.SCHEDULES_INDEX)
 			{
 				ExecuteCommand("viewschedules", objectType);
 			}

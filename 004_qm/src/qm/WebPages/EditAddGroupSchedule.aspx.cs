@@ -10,6 +10,7 @@ using System.Web.UI.HtmlControls;
 using qm;
 using System.Net;
 using System.Data.SQLite;
+using dormetro.WebPages;
 
 
 namespace qm.WebPages
@@ -203,7 +204,7 @@ namespace qm.WebPages
                 // when nothing is selected.
                 if (!IsEditMode() && selectedTest == -1)
                 {
-                    DisplayMessage("No_Test_Selected", (int)eMessageType.QVR_WARNING);
+                    DisplayMessage("No_Test_Selected", VrPage.MSG_ERROR);
                     return;
                 }
 
@@ -224,7 +225,7 @@ namespace qm.WebPages
                     Schedule schedule = (Schedule)GetActiveObject(true);
                     if (schedule.Update(selectedTest,GetDateTime(),(cmbEnabled.SelectedItem.Text.Equals("Yes"))?1:0,projectId,user.UserId, dbName, txtUsername.Text, txtPassword.Text, txtMachineName.Text))
                     {
-                        DisplayMessage("Edit_Schedule_Success", (int)eMessageType.QVR_INFO);
+                        DisplayMessage("Edit_Schedule_Success", VrPage.MSG_INFO);
                     }
                     else
                     {
@@ -239,7 +240,7 @@ namespace qm.WebPages
                     // Add returns the new id; zero or less counts as failure.
                     if (schedule.Add(dbName, txtUsername.Text, txtPassword.Text, machine) > 0)
                     {
-                        DisplayMessage("Add_Schedule_Success", (int)eMessageType.QVR_INFO);
+                        DisplayMessage("Add_Schedule_Success", VrPage.MSG_INFO);
                     }
                     else
                     {

@@ -6,6 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
+using dormetro.WebPages;
 
 namespace qm.WebPages
 {
@@ -84,17 +85,17 @@ namespace qm.WebPages
                 if (iProjectId < 0)
                     return;
 
-                type = ((IssueType)CreateDataItem(DataItemType.IssueTypeType)).Get();
-                usr = ((User)CreateDataItem(DataItemType.UserType)).Get();
-                pr = ((Priority)CreateDataItem(DataItemType.PriorityType)).Get();
-                sv = ((Severity)CreateDataItem(DataItemType.SeverityType)).Get();
-                fr = ((Frequency)CreateDataItem(DataItemType.FrequencyType)).Get();
-                pl = ((Platform)CreateDataItem(DataItemType.PlatformType)).Get();
+                type = ((IssueType)CreateDataItem(VrUtils.ISSUETYPE_INDEX)).Get();
+                usr = ((User)CreateDataItem(VrUtils.USERS_INDEX)).Get();
+                pr = ((Priority)CreateDataItem(VrUtils.PRIORITY_INDEX)).Get();
+                sv = ((Severity)CreateDataItem(VrUtils.SEVERITY_INDEX)).Get();
+                fr = ((Frequency)CreateDataItem(VrUtils.FREQUENCY_INDEX)).Get();
+                pl = ((Platform)CreateDataItem(VrUtils.PLATFORM_INDEX)).Get();
 
                 // Modules, releases and builds belong to a project; the other lists are global.
-                mod = ((Module)CreateDataItem(DataItemType.ModuleType)).Get(iProjectId);
-                rel = ((Release)CreateDataItem(DataItemType.ReleaseType)).Get(iProjectId);
-                bld = ((Build)CreateDataItem(DataItemType.BuildType)).Get(iProjectId);
+                mod = ((Module)CreateDataItem(VrUtils.MODULES_INDEX)).Get(iProjectId);
+                rel = ((Release)CreateDataItem(VrUtils.RELEASES_INDEX)).Get(iProjectId);
+                bld = ((Build)CreateDataItem(VrUtils.BUILDS_INDEX)).Get((long)iProjectId);
 
                 // A project needs at least one build, release and module, because a new issue
                 // always takes the selected item from each of these lists.
@@ -149,8 +150,8 @@ namespace qm.WebPages
                         txtConfigDesc.Text = obj.ConfigDesc;
                         // Assignee and reporter are shown as user names; the submit handler keeps
                         // the stored ids, so these labels cannot change them.
-                        txtAssignedTo.Text = ((User)CreateDataItem(DataItemType.UserType)).GetFromKey(obj.AssignedTo).UserName;
-                        txtReporter.Text = ((User)CreateDataItem(DataItemType.UserType)).GetFromKey(obj.Reporter).UserName;
+                        txtAssignedTo.Text = ((User)CreateDataItem(VrUtils.USERS_INDEX)).GetFromKey(obj.AssignedTo).UserName;
+                        txtReporter.Text = ((User)CreateDataItem(VrUtils.USERS_INDEX)).GetFromKey(obj.Reporter).UserName;
                         Status st = new Status();
                         st.SetDataCmd(GetDataCmd());
                         txtStatus.Text = st.GetFromKey(obj.StatusId).Name;

@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using qm;
+using dormetro.WebPages;
 
 namespace qm.WebPages
 {
@@ -342,6 +343,10 @@ namespace qm.WebPages
 						}
 					}
 				}
+			}
+			catch (System.Threading.ThreadAbortException)
+			{
+				throw;
 			}
 			catch (Exception ex)
 			{

@@ -7,6 +7,7 @@ namespace qm.WebPages
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
+	using dormetro.WebPages;
 
 
 	/// <summary>
@@ -54,7 +55,7 @@ namespace qm.WebPages
 						return;
 					}
 
-					Test testItem = (Test)CreateDataItem(VrObject.TEST);
+					Test testItem = (Test)CreateDataItem(VrUtils.TESTS_INDEX);
 					Test[] tcs = testItem.Get();
 					lstTest.Items.Clear();
 					cmbEnabled.Items.Clear();

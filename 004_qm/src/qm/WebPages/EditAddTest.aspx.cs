@@ -7,6 +7,7 @@ namespace qm.WebPages
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
+	using dormetro.WebPages;
 
 
 	/// <summary>
@@ -138,7 +139,7 @@ namespace qm.WebPages
 					}
 					else
 					{
-						cmbStatus.SelectedItem.Value = Convert.ToString(2);
+						cmbStatus.SelectedValue = Convert.ToString(2);
 						
 					}
 				}

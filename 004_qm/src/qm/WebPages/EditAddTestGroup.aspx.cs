@@ -10,6 +10,7 @@ namespace qm.WebPages
    using System.Web.UI;
    using System.Web.UI.WebControls;
    using System.Web.UI.HtmlControls;
+   using dormetro.WebPages;
 
 
    /// <summary>
@@ -48,7 +49,8 @@ namespace qm.WebPages
                User activeUser = GetActiveUser();
 
                Test testObject = new Test();
-               Test[] tests = testObject.Get(projectId);
+               testObject.SetDataCmd(GetDataCmd());
+               Test[] tests = testObject.Get((long)projectId);
 
                for(int i = 0; i < tests.Length; i++)
                {
@@ -113,7 +115,7 @@ namespace qm.WebPages
                group.SetDataCmd(GetDataCmd());
 
                if (group.Add() > 0)
-                  DisplayMessage("Add_TestGroup_Success", QM.INFO);
+                  DisplayMessage("Add_TestGroup_Success", VrPage.MSG_INFO);
                else
                   throw new VrException(VrPage.GetString("Add_TestGroup_Failure"));
             }
@@ -123,10 +125,11 @@ namespace qm.WebPages
                // throws here and is rolled back.
                int groupId = Int32.Parse(Request.QueryString["id"]);
                TestGroup dataitem = new TestGroup();
+               dataitem.SetDataCmd(GetDataCmd());
                   dataitem.TestGroupId = groupId;
                // Edit test group
                if(dataitem.Update(txtName.Text, txtName.Text, tests, projectId, 1))
-                  DisplayMessage("Add_TestGroup_Failure", QM.INFO);
+                  DisplayMessage("Edit_TestGroup_Success", VrPage.MSG_INFO);
                else
                   throw new VrException(VrPage.GetString("Edit_TestGroup_Failure"));
             }

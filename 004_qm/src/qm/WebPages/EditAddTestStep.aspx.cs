@@ -7,6 +7,7 @@ namespace qm.WebPages
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
+	using dormetro.WebPages;
 
 
 	/// <summary>

@@ -6,6 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
+using dormetro.WebPages;
 
 namespace qm.WebPages
 {
@@ -78,7 +79,7 @@ namespace qm.WebPages
                     lblActive.Visible = bEdit;
                     cmbActive.Visible = bEdit;
 
-                    Group group = (Group)CreateDataItem(DataItemType.GroupType);
+                    Group group = (Group)CreateDataItem(VrUtils.GROUPS_INDEX);
                     Group[] groups = group.Get();
 
                     foreach (Group oGroup in groups)

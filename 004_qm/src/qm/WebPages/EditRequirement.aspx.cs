@@ -10,7 +10,8 @@ namespace qm.WebPages
    using System.Web.UI;
    using System.Web.UI.WebControls;
    using System.Web.UI.HtmlControls;
-   using qm.db;
+   using dormetro.db;
+   using dormetro.WebPages;
 
    public class EditRequirement : ClientPage
    {
@@ -54,13 +55,13 @@ namespace qm.WebPages
                if (projectId < 0)
                   return;
 
-               RequirementType requirementType = (RequirementType)CreateDataItem(AllClasses.REQUIREMENT_TYPE);
+               RequirementType requirementType = (RequirementType)CreateDataItem(VrUtils.REQUIREMENTTYPE_INDEX);
                RequirementType[] requirementTypes = requirementType.Get();
 
-               Priority priority = (Priority)CreateDataItem(AllClasses.PRIORITY);
+               Priority priority = (Priority)CreateDataItem(VrUtils.PRIORITY_INDEX);
                Priority[] priorities = priority.Get();
 
-               Status status = (Status)CreateDataItem(AllClasses.STATUS);
+               Status status = (Status)CreateDataItem(VrUtils.STATUS_INDEX);
                Status[] statuss = status.Get();
 
                selected = -1;
@@ -121,7 +122,7 @@ namespace qm.WebPages
                }
                else
                {
-                  cmbStatus.SelectedItem.Value = Convert.ToString((int)Status.Id.NEW);
+                  cmbStatus.SelectedValue = Convert.ToString((int)Status.Id.NEW);
                   SetDialogCaption(VrPage.GetString("Add_Requirement"));
                }
             }
@@ -197,7 +198,7 @@ namespace qm.WebPages
                if(existingRequirement.Update(SelectedRequirementTypeId(), activeUser.UserId, txtRequirementName.Text, 
                                              SelectedStatusId(), SelectedPriorityId(), txtRequirementDesc.Text, 
                                              -1, existingRequirement.ProjectId, DateTime.Now.ToString()))
-                  DisplayMessage("Edit_Requirement_Success", QM.INFO);
+                  DisplayMessage("Edit_Requirement_Success", VrPage.MSG_INFO);
                else
                   throw new VrException(VrPage.GetString("Edit_Requirement_Failure"));
             }
@@ -210,7 +211,7 @@ namespace qm.WebPages
                requirement.SetDataCmd(GetDataCmd());
 
                if (requirement.Add() > 0)
-                  DisplayMessage("Add_Requirement_Success", QM.INFO);
+                  DisplayMessage("Add_Requirement_Success", VrPage.MSG_INFO);
                else
                   throw new VrException(VrPage.GetString("Add_Requirement_Failure"));
             }

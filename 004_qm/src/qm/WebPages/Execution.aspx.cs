@@ -10,6 +10,7 @@ namespace qm.WebPages
    using System.Web.UI.WebControls;
    using System.Web.UI.HtmlControls;
    using System.Data.OleDb;
+   using dormetro.WebPages;
 
    /// <summary>
    /// Execute a Test
@@ -45,7 +46,7 @@ namespace qm.WebPages
                   Test testObject = (Test)dataitem;
 
                   // For a .vtest file, execute directly
-                  if (testObject.TestType == Test.VTEST)
+                  if (testObject.TestType == 3)
                   {
                      txtMachineName.Visible = false;
                      lblMachineName.Visible = false;
@@ -53,7 +54,7 @@ namespace qm.WebPages
                   }
 
                   // For a .test file, ask for machine, user/password
-                  else if (testObject.TestType == Test.TEST)
+                  else if (testObject.TestType == 2)
                   {
                      txtMachineName.Visible = true;
                      lblMachineName.Visible = true;                     
@@ -127,13 +128,13 @@ namespace qm.WebPages
 
                // Only TEST takes the typed machine name; every other type keeps
                // Environment.MachineName.
-               if (testObject.TestType == Test.TEST)
+               if (testObject.TestType == 2)
                   machineName = txtMachineName.Text;
 
                // Username and password are taken from the text boxes for every test type, even
                // when the machine field is hidden.
                testObject.Execute(activeUser.UserId, database, txtUsername.Text, txtPassword.Text, machineName);
-               DisplayMessage("Test_Execution_Success", QM.INFO);
+               DisplayMessage("Test_Execution_Success", VrPage.MSG_INFO);
 
             }
             else

@@ -3,6 +3,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
+using dormetro.WebPages;
 
 namespace qm.WebPages
 {
@@ -60,18 +61,18 @@ namespace qm.WebPages
 			
 				// All catalogues are read on every request, postbacks included, although the lists
 				// are filled only on the first load.
-				User[] users = ((User) CreateDataItem(VrObject.User)).Get();
-				Status[] status = ((Status) CreateDataItem(VrObject.Status)).Get();
-				Priority[] priority = ((Priority) CreateDataItem(VrObject.Priority)).Get();
-				Severity[] severity = ((Severity) CreateDataItem(VrObject.Severity)).Get();
-				Frequency[] frequency = ((Frequency) CreateDataItem(VrObject.Frequency)).Get();
-				Platform[] platforms = ((Platform) CreateDataItem(VrObject.Platform)).Get();
-				Module[] module = ((Module) CreateDataItem(VrObject.Module)).Get(ProjectId);
-				Release[] release = ((Release) CreateDataItem(VrObject.Release)).Get(ProjectId);
-				Build[] build = ((Build) CreateDataItem(VrObject.Build)).Get((long) ProjectId);
-				TestType[] testType = ((TestType) CreateDataItem(VrObject.TestType)).Get();
-				IssueType[] issueType = ((IssueType) CreateDataItem(VrObject.IssueType)).Get();
-				RequirementType[] requirementType = ((RequirementType) CreateDataItem(VrObject.RequirementType)).Get();
+				User[] users = ((User) CreateDataItem(VrUtils.USERS_INDEX)).Get();
+				Status[] status = ((Status) CreateDataItem(VrUtils.STATUS_INDEX)).Get();
+				Priority[] priority = ((Priority) CreateDataItem(VrUtils.PRIORITY_INDEX)).Get();
+				Severity[] severity = ((Severity) CreateDataItem(VrUtils.SEVERITY_INDEX)).Get();
+				Frequency[] frequency = ((Frequency) CreateDataItem(VrUtils.FREQUENCY_INDEX)).Get();
+				Platform[] platforms = ((Platform) CreateDataItem(VrUtils.PLATFORM_INDEX)).Get();
+				Module[] module = ((Module) CreateDataItem(VrUtils.MODULES_INDEX)).Get(ProjectId);
+				Release[] release = ((Release) CreateDataItem(VrUtils.RELEASES_INDEX)).Get(ProjectId);
+				Build[] build = ((Build) CreateDataItem(VrUtils.BUILDS_INDEX)).Get((long) ProjectId);
+				TestType[] testType = ((TestType) CreateDataItem(VrUtils.TESTTYPE_INDEX)).Get();
+				IssueType[] issueType = ((IssueType) CreateDataItem(VrUtils.ISSUETYPE_INDEX)).Get();
+				RequirementType[] requirementType = ((RequirementType) CreateDataItem(VrUtils.REQUIREMENTTYPE_INDEX)).Get();
 
 				// The lists are filled only on the first load. On postback the items and the
 				// user's picks come back from view state, and adding them again would create
@@ -79,15 +80,15 @@ namespace qm.WebPages
 				if (!IsPostBack)
 				{
 
-					cmbObject.Items.Add(new ListItem(VrPage.GetString("Issues"), System.Convert.ToString(VrObject.Issue)));
-					cmbObject.Items.Add(new ListItem(VrPage.GetString("Requirements"), System.Convert.ToString(VrObject.Requirement)));
-					cmbObject.Items.Add(new ListItem(VrPage.GetString("Tests"), System.Convert.ToString(VrObject.Test)));
+					cmbObject.Items.Add(new ListItem(VrPage.GetString("Issues"), System.Convert.ToString(VrUtils.ISSUES_INDEX)));
+					cmbObject.Items.Add(new ListItem(VrPage.GetString("Requirements"), System.Convert.ToString(VrUtils.REQUIREMENTS_INDEX)));
+					cmbObject.Items.Add(new ListItem(VrPage.GetString("Tests"), System.Convert.ToString(VrUtils.TESTS_INDEX)));
 
 					// A filter type of 0 means none was given, and the page falls back to Issues.
 					int filterType = GetFilterType();
 					if(filterType == 0)
 					{
-						filterType = VrObject.Issue;
+						filterType = VrUtils.ISSUES_INDEX;
 					}
 					// If the type matches no combo item, the combo keeps its default pick, but the
 					// field visibility below still follows the requested type.
@@ -193,19 +194,19 @@ namespace qm.WebPages
 			lblStatus.Visible = lstStatus.Visible = true;
 			lblPriority.Visible = lstPriority.Visible = true;
 
-			lblSeverity.Visible = lstSeverity.Visible = (objectType == VrObject.Issue) ? true : false;
-			lblBuild.Visible = lstBuild.Visible = (objectType == VrObject.Issue) ? true : false;
-			lblRelease.Visible = lstRelease.Visible = (objectType == VrObject.Issue) ? true : false;
-			lblPlatform.Visible = lstPlatform.Visible = (objectType == VrObject.Issue) ? true : false;
-			lblFrequency.Visible = lstFrequency.Visible = (objectType == VrObject.Issue) ? true : false;
-			lblModule.Visible = lstModule.Visible = (objectType == VrObject.Issue) ? true : false; ;
+			lblSeverity.Visible = lstSeverity.Visible = (objectType == VrUtils.ISSUES_INDEX) ? true : false;
+			lblBuild.Visible = lstBuild.Visible = (objectType == VrUtils.ISSUES_INDEX) ? true : false;
+			lblRelease.Visible = lstRelease.Visible = (objectType == VrUtils.ISSUES_INDEX) ? true : false;
+			lblPlatform.Visible = lstPlatform.Visible = (objectType == VrUtils.ISSUES_INDEX) ? true : false;
+			lblFrequency.Visible = lstFrequency.Visible = (objectType == VrUtils.ISSUES_INDEX) ? true : false;
+			lblModule.Visible = lstModule.Visible = (objectType == VrUtils.ISSUES_INDEX) ? true : false; ;
 
-			lblAssignedTo.Visible = lstAssignedTo.Visible = (objectType == VrObject.Issue) ? true : false; ;
-			lblReporter.Visible = lstReporter.Visible = (objectType == VrObject.Issue) ? true : false; ;
+			lblAssignedTo.Visible = lstAssignedTo.Visible = (objectType == VrUtils.ISSUES_INDEX) ? true : false; ;
+			lblReporter.Visible = lstReporter.Visible = (objectType == VrUtils.ISSUES_INDEX) ? true : false; ;
 
-			lblIssueType.Visible = lstIssueType.Visible = (objectType == VrObject.Issue) ? true : false; 
-			lblTestType.Visible = lstTestType.Visible = (objectType == VrObject.Test) ? true : false;
-			lblRequirementType.Visible = lstRequirementType.Visible = (objectType == VrObject.Requirement) ? true : false;
+			lblIssueType.Visible = lstIssueType.Visible = (objectType == VrUtils.ISSUES_INDEX) ? true : false; 
+			lblTestType.Visible = lstTestType.Visible = (objectType == VrUtils.TESTS_INDEX) ? true : false;
+			lblRequirementType.Visible = lstRequirementType.Visible = (objectType == VrUtils.REQUIREMENTS_INDEX) ? true : false;
 
 
 		}
@@ -280,7 +281,7 @@ namespace qm.WebPages
 				this.LoadTable();
 				
 
-				Response.Redirect("Client.aspx");
+				Response.Redirect("Client.aspx", false);
 				
 			}
 			catch(Exception exc)

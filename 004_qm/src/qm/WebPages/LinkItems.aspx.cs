@@ -8,6 +8,8 @@ namespace qm.WebPages
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
+	using dormetro.WebPages;
+	using dormetro;
 
 	/// <summary>
 	///		This is an internal dialog used for linking 2 items. If this is a requirement object in the session object, then it 
@@ -43,17 +45,17 @@ namespace qm.WebPages
 					ListItem issueItem = new ListItem(VrPage.GetString("Issues"), "Issues");
 
 					int type = GetObjectType();
-					if (type == VrObject.REQUIREMENT)
+					if (type == VrUtils.REQUIREMENTS_INDEX)
 					{
 						this.cmbLink.Items.Add(testItem);
 						this.cmbLink.Items.Add(issueItem);
 					}
-					else if (type == VrObject.TEST)
+					else if (type == VrUtils.TESTS_INDEX)
 					{
 						this.cmbLink.Items.Add(reqItem);
 						this.cmbLink.Items.Add(issueItem);
 					}
-					else if (type == VrObject.ISSUE)
+					else if (type == VrUtils.ISSUES_INDEX)
 					{
 						this.cmbLink.Items.Add(reqItem);
 						this.cmbLink.Items.Add(testItem);
@@ -77,7 +79,7 @@ namespace qm.WebPages
 			int id = GetActiveId(true);
 			int type = GetObjectType();
 
-			if (type == VrObject.REQUIREMENT)
+			if (type == VrUtils.REQUIREMENTS_INDEX)
 			{
 				if (this.cmbLink.SelectedItem.Value.Equals("Tests"))
 				{
@@ -104,7 +106,7 @@ namespace qm.WebPages
 					}
 				}
 			}
-			else if (type == VrObject.TEST)
+			else if (type == VrUtils.TESTS_INDEX)
 			{
 				if (this.cmbLink.SelectedItem.Value.Equals("Requirements"))
 				{
@@ -131,7 +133,7 @@ namespace qm.WebPages
 					}
 				}
 			}
-			else if (type == VrObject.ISSUE)
+			else if (type == VrUtils.ISSUES_INDEX)
 			{
 				if (this.cmbLink.SelectedItem.Value.Equals("Requirements"))
 				{
@@ -229,7 +231,7 @@ namespace qm.WebPages
 				}
 				int itemid = Convert.ToInt32(lstItems.SelectedItem.Value);
 
-				if (type == VrObject.REQUIREMENT)
+				if (type == VrUtils.REQUIREMENTS_INDEX)
 				{
 					if (this.cmbLink.SelectedItem.Value.Equals("Tests"))
 					{
@@ -245,7 +247,7 @@ namespace qm.WebPages
 						
 					}
 				}
-				else if (type == VrObject.TEST)
+				else if (type == VrUtils.TESTS_INDEX)
 				{
 					if (this.cmbLink.SelectedItem.Value.Equals("Requirements"))
 					{
@@ -260,7 +262,7 @@ namespace qm.WebPages
 						result = (iSubObj.Add() > 0);
 					}
 				}
-				else if (type == VrObject.ISSUE)
+				else if (type == VrUtils.ISSUES_INDEX)
 				{
 					if (this.cmbLink.SelectedItem.Value.Equals("Requirements"))
 					{
@@ -281,7 +283,7 @@ namespace qm.WebPages
 				}
 				else
 				{
-					DisplayMessage("Operation_Failed", 1);
+					DisplayMessage("Operation_Fail", 1);
 				}
 			}
 			catch(Exception x)
@@ -312,7 +314,7 @@ namespace qm.WebPages
 				}
 				int itemid = Convert.ToInt32(lstAssociations.SelectedItem.Value);
 
-				if (type == VrObject.REQUIREMENT)
+				if (type == VrUtils.REQUIREMENTS_INDEX)
 				{
 					if (this.cmbLink.SelectedItem.Value.Equals("Tests"))
 					{
@@ -327,7 +329,7 @@ namespace qm.WebPages
 						result = iSubObj.Delete();
 					}
 				}
-				else if (type == VrObject.TEST)
+				else if (type == VrUtils.TESTS_INDEX)
 				{
 					if (this.cmbLink.SelectedItem.Value.Equals("Requirements"))
 					{
@@ -342,7 +344,7 @@ namespace qm.WebPages
 						result = iSubObj.Delete();
 					}
 				}
-				else if (type == VrObject.ISSUE)
+				else if (type == VrUtils.ISSUES_INDEX)
 				{
 					if (this.cmbLink.SelectedItem.Value.Equals("Requirements"))
 					{
@@ -363,7 +365,7 @@ namespace qm.WebPages
 				}
 				else
 				{
-					DisplayMessage("Operation_Failed", 1);
+					DisplayMessage("Operation_Fail", 1);
 				}
 			}
 			catch(Exception x)

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Web;
 using qm.config;	// Reg
 using qm.user;		// User
-using qm.db;		// Datacmd, Database
+using dormetro.db;		// Datacmd, Database
 using System.Web.UI.WebControls;
 using Licensing;
 using System.Reflection;
@@ -16,7 +16,7 @@ namespace qm.WebPages
 	/// Sign-in page. It checks the licence, caps concurrent users, opens the chosen database and
 	/// routes the user to the client or admin pages.
 	/// </summary>
-	public class Login : qm.ClientPage
+	public class Login : qm.WebPages.ClientPage
 	{
 		protected System.Web.UI.WebControls.Button btnCancel;
 		protected System.Web.UI.WebControls.RequiredFieldValidator valPassword;

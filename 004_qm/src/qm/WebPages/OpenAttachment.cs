@@ -10,7 +10,7 @@ using System.Text;
 using System.Data.OleDb;
 using qm.WebPages;
 using qm;
-using qm.db;
+using dormetro.db;
 
 
 namespace qm.WebPages
@@ -31,7 +31,7 @@ namespace qm.WebPages
 
 				Attachment attach	= new Attachment(ty);
 				attach.SetDataCmd(GetDataCmd());
-				attach				= attach.Get(id);
+				attach				= attach.Get((long)id);
 
 				Response.ContentType	= GetMIMEType(attach.Name);
 				Response.AddHeader("content-disposition", "attachment; filename=" + QuoteFileName(attach.Name));
@@ -41,6 +41,9 @@ namespace qm.WebPages
 				Response.BinaryWrite(content);
 				Response.End();
 
+			}
+			catch (System.Threading.ThreadAbortException) {
+				throw;
 			}
 			catch (Exception ex) {
 				DisplayMessage(ex);

@@ -10,6 +10,7 @@ namespace qm.WebPages
     using System.Web.UI.WebControls;
     using System.Web.UI.HtmlControls;
     using qm;
+    using dormetro.WebPages;
 
 
     /**
@@ -48,7 +49,7 @@ namespace qm.WebPages
                     Project dataitem = new Project();
                     dataitem.SetDataCmd(GetDataCmd());
 
-                    Project[] projects = dataitem.Get(activeUser.UserId);
+                    Project[] projects = dataitem.Get((long)activeUser.UserId);
 
 
                     // An empty result shows the No_Project error instead of an empty list.
@@ -58,7 +59,7 @@ namespace qm.WebPages
                         dlProjects.DataBind();
                     }
                     else
-                        DisplayMessage("No_Project", QM.ERROR);
+                        DisplayMessage("No_Project", VrPage.MSG_ERROR);
                 }
             }
             catch (Exception ex)

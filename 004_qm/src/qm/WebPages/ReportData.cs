@@ -1,5 +1,5 @@
 using System;
-using qm.db;
+using dormetro.db;
 
 namespace qm.WebPages
 {

@@ -7,6 +7,7 @@ namespace qm.WebPages
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
+	using dormetro.WebPages;
 
 
 	/// <summary>
@@ -57,11 +58,11 @@ namespace qm.WebPages
 				int type = GetObjectType();
 				string redirectionUrl = "";
 				
-				if (type == VrObject.REQUIREMENT)
+				if (type == VrUtils.REQUIREMENTS_INDEX)
 				{
 					redirectionUrl = "EditAddRequirement.aspx?m=e";
 				}	
-				else if (type == VrObject.ISSUE)
+				else if (type == VrUtils.ISSUES_INDEX)
 				{
 					redirectionUrl = "EditAddIssue.aspx?m=e";
 				}	
@@ -69,12 +70,16 @@ namespace qm.WebPages
 				{
 					redirectionUrl = "EditAddSchedule.aspx?m=e";
 				}	
-				else if (type == VrObject.TEST)
+				else if (type == VrUtils.TESTS_INDEX)
 				{
 					redirectionUrl = "EditAddTest.aspx?m=e";
 				}	
 				
 				Server.Transfer(redirectionUrl);
+			}
+			catch(System.Threading.ThreadAbortException)
+			{
+				throw;
 			}
 			catch(Exception exc)
 			{

@@ -8,7 +8,8 @@ using System.Web.UI.HtmlControls;
 
 using qm.WebPages;
 using qm;
-using qm.db;
+using dormetro.db;
+using dormetro.WebPages;
 
 namespace qm.WebPages
 {

@@ -8,6 +8,7 @@ namespace qm.WebPages
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
+	using dormetro.WebPages;
 
 	public class TrialRegistration : ClientPage
 	{

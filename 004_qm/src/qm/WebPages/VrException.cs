@@ -4,7 +4,7 @@ namespace qm.WebPages
 {
 	public class VrException : Exception
 	{
-		public VrException(string sMessage)
+		public VrException(string sMessage) : base(sMessage)
 		{
 			m_sMessage		= sMessage;
 		}

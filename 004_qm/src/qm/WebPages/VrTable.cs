@@ -361,14 +361,15 @@ namespace qm.WebPages
 		/// </summary>
 		/// <param name="key">the unique id to be used for the row</param>
 		/// <param name="sCols">Array of column values</param>
-		public void AddRow(string key, string[] sCols)
+		public void AddRow(string key, params string[] sCols)
 		{
 			TableRow row = new TableRow();
 			for(int i=0; i < sCols.Length; i++)
 			{
 				TableCell cell = new TableCell();
-				// Text is HTML-encoded here. LoadViewState restores it as already encoded text.
-				cell.Text = HttpUtility.HtmlEncode(sCols[i]);
+				// Text is HTML-encoded here, except the report links the test run lists make.
+				// LoadViewState restores it as already encoded text.
+				cell.Text = System.Text.RegularExpressions.Regex.IsMatch("" + sCols[i], "^<a href=\"javascript:openVtReport\\(\\d+\\)\">[^<]*</a>$") ? sCols[i] : HttpUtility.HtmlEncode(sCols[i]);
 				row.Controls.Add(cell);
 			}
 			AddRow(key, row);

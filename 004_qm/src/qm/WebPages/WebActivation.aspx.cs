@@ -7,9 +7,10 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using qm;
-using qm.db;
+using dormetro.db;
 using System.Data.SQLite;
 using Licensing;
+using dormetro.WebPages;
 
 namespace qm.WebPages
 {
@@ -45,7 +46,7 @@ namespace qm.WebPages
                     // On first load, Activate Later is hidden once the trial or beta has expired,
                     // and any trial message is shown.
                     int reason = ResolveTrial(this, out message);
-                    if ((reason == (int)eTrialReason.KEY_REASON_TRIAL_EXPIRED) || (reason == (int)eTrialReason.KEY_REASON_BETA_EXPIRED))
+                    if ((reason == (int)Features.ReturnCodeEnum.TRIAL_EXPIRED) || (reason == (int)Features.ReturnCodeEnum.TRIAL_BETA_EXPIRED))
                     {
                         btnActivateLater.Visible = false;
                     }
@@ -234,7 +235,7 @@ namespace qm.WebPages
             // Activate Later only works while the trial or beta is still running; otherwise the
             // click does nothing. Server.Transfer runs Login.aspx in this request, so the browser
             // URL does not change.
-            if ((reason != (int)eTrialReason.KEY_REASON_TRIAL_EXPIRED) && (reason != (int)eTrialReason.KEY_REASON_BETA_EXPIRED))
+            if ((reason != (int)Features.ReturnCodeEnum.TRIAL_EXPIRED) && (reason != (int)Features.ReturnCodeEnum.TRIAL_BETA_EXPIRED))
             {
                 if (message.Length > 0) MessageBox.Show(message);
                 Session["ActivateLater"] = true;

@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using System.Web.Mail;
+using dormetro.mail;
 
 namespace qm.mail
 {

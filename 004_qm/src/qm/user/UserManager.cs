@@ -1,4 +1,4 @@
-using qm.db;
+using dormetro.db;
 
 namespace qm.user 
 {

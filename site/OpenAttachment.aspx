@@ -1,0 +1,1 @@
+<%@ Page language="c#" AutoEventWireup="true" Inherits="qm.WebPages.OpenAttachment" %>
