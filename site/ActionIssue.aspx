@@ -13,7 +13,7 @@
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblNotes" runat="server">Notes</asp:Label></td>
-		<td><asp:TextBox id="txtNotes" runat="server" Width="300px" TextMode="MultiLine" Rows="5"></asp:TextBox></td>
+		<td><asp:TextBox id="txtNotes" runat="server" Width="300px"></asp:TextBox></td>
 	</tr>
 	<tr>
 		<td class="buttons" colspan="2"><asp:Button id="btnSubmit" runat="server" Text="Submit" OnClick="btnSubmit_Click"></asp:Button></td>

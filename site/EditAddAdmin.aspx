@@ -21,7 +21,7 @@
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblDescription" runat="server">Description</asp:Label></td>
-		<td><asp:TextBox id="txtDescription" runat="server" Width="300px" TextMode="MultiLine" Rows="4"></asp:TextBox></td>
+		<td><asp:TextBox id="txtDescription" runat="server" Width="300px"></asp:TextBox></td>
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblUsers" runat="server">Users</asp:Label></td>

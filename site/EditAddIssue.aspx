@@ -53,15 +53,15 @@
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblStepsToReproduce" runat="server">Steps to reproduce</asp:Label></td>
-		<td><asp:TextBox id="txtStepsToRep" runat="server" Width="300px" TextMode="MultiLine" Rows="4"></asp:TextBox></td>
+		<td><asp:TextBox id="txtStepsToRep" runat="server" Width="300px"></asp:TextBox></td>
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblConfigurationDescription" runat="server">Configuration</asp:Label></td>
-		<td><asp:TextBox id="txtConfigDesc" runat="server" Width="300px" TextMode="MultiLine" Rows="4"></asp:TextBox></td>
+		<td><asp:TextBox id="txtConfigDesc" runat="server" Width="300px"></asp:TextBox></td>
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblDescription" runat="server">Description</asp:Label></td>
-		<td><asp:TextBox id="txtDesc" runat="server" Width="300px" TextMode="MultiLine" Rows="4"></asp:TextBox></td>
+		<td><asp:TextBox id="txtDesc" runat="server" Width="300px"></asp:TextBox></td>
 	</tr>
 	<tr>
 		<td class="buttons" colspan="2"><asp:Button id="btnSubmit" runat="server" Text="Submit" OnClick="btnSubmit_Click"></asp:Button></td>

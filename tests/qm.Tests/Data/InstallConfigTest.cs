@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -37,6 +36,7 @@ namespace qm.Tests.Data
 		public void RegistersDefaultAndLogs()
 		{
 			Database[] dbs = RegistryAccess.GetDatabases();
+			// Mono gives key names back lower-cased once a process reads them from its store.
 			Database db = Array.Find(dbs, delegate(Database d) { return d.Name.ToLower() == "default"; });
 			Assert.NotNull(db);
 			Assert.Equal(DataSite.DefaultDb, db.DataSource);

@@ -197,7 +197,7 @@ namespace qm.Tests.Http
 		{
 			return Html.Contains(message)
 				|| Html.Contains(WebUtility.HtmlEncode(message))
-				|| Html.Contains(message.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\""))
+				|| Html.Contains(System.Web.HttpUtility.JavaScriptStringEncode(message))
 				|| WebUtility.HtmlDecode(Html).Contains(message);
 		}
 
