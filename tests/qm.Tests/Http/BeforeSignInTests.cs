@@ -29,12 +29,20 @@ namespace qm.Tests.Http
 				next = c.Post(c.Get("Intro.aspx"), "btnContinue", "chkShowOnStartup", "on");
 				Assert.Equal("Login.aspx", next.RedirectNames[0]);
 				Assert.Equal("0", c.Cookie("DemoOnStartup"));
+			}
+		}
 
-				// The cookie skips the page at startup, but not when opened from the menu.
-				Assert.Equal("Login.aspx", c.Get("Intro.aspx").RedirectNames[0]);
+		[Fact]
+		public void IntroIsSkippedWithTheCookieButNotFromTheMenu()
+		{
+			using (SiteClient c = site.Client())
+			{
+				c.Cookies.Add(new System.Uri(site.BaseUrl), new System.Net.Cookie("DemoOnStartup", "0"));
 				WebPage shown = c.Get("Intro.aspx?show=1");
 				Assert.Equal("Intro.aspx", shown.Name);
 				Assert.False(shown.Has("btnContinue"));
+				WebPage skipped = c.Get("Intro.aspx");
+				Assert.True(skipped.RedirectNames.Contains("Login.aspx"), skipped.ToString());
 			}
 		}
 

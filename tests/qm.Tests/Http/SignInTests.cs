@@ -21,7 +21,7 @@ namespace qm.Tests.Http
 		public static WebPage SignIn(SiteClient c, string user, string password, string application)
 		{
 			return c.Post(c.Get(TestSignIn.FileName), "btnLogin",
-				"txtUserName", user, "txtPassword", password, "cmbApplications", application, "cmbDatabases", "Default");
+				"txtUserName", user, "txtPassword", password, "cmbApplications", application);
 		}
 
 		[Fact]
@@ -44,7 +44,7 @@ namespace qm.Tests.Http
 				WebPage page = SignIn(c, AdminName, AdminPassword, "Client");
 				Assert.Equal(new[] { "OpenProject.aspx" }, page.RedirectNames.ToArray());
 				Assert.Equal(200, (int) page.Status);
-				Assert.True(page.Has("dialogcaption"), page.ToString());
+				Assert.True(page.Has("MainToolbar"), page.ToString());
 			}
 		}
 

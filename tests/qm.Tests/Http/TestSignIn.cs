@@ -4,9 +4,9 @@ namespace qm.Tests.Http
 	/// A test-only page, written only into the tests' own run site (never into site/). The
 	/// licensing stand-in refuses every check, so the tests begin behind it: on a post this page
 	/// puts the session in place the way Login.btnLogin_Click does after CheckLicense (the cache
-	/// entry and user name of CheckUsers, the DataCmd on the chosen database, AuthenticateUser,
-	/// the tab) and goes to Admin.aspx or OpenProject.aspx; a failed sign-in stays here. It
-	/// passes no licence check; it skips them.
+	/// entry and user name of CheckUsers, the DataCmd on the database chosen from the registry's
+	/// list, AuthenticateUser, the tab) and goes to Admin.aspx or OpenProject.aspx; a failed
+	/// sign-in stays here. It passes no licence check; it skips them (and the user count).
 	/// </summary>
 	public static class TestSignIn
 	{
@@ -42,6 +42,8 @@ namespace qm.Tests.Http
 			Session.Abandon();
 			return;
 		}
+		// A test's earlier session of the same name is replaced (CheckUsers would refuse it).
+		Cache.Remove(name);
 		Cache.Insert(name, Session.SessionID, null, DateTime.MaxValue, new TimeSpan(0, Session.Timeout, 0),
 			System.Web.Caching.CacheItemPriority.NotRemovable, null);
 		Session[""Username""] = name;
@@ -52,7 +54,7 @@ namespace qm.Tests.Http
 <html><body><form method=""post"" action=""TestSignIn.aspx"">
 <input type=""text"" name=""txtUserName"" /> <input type=""password"" name=""txtPassword"" />
 <select name=""cmbApplications""><option value=""Client"">Client</option><option value=""Admin"">Admin</option></select>
-<select name=""cmbDatabases""><option value=""Default"">Default</option></select>
+<select name=""cmbDatabases""><% foreach (qm.Database d in qm.config.RegistryAccess.GetDatabases()) { %><option value=""<%= HttpUtility.HtmlAttributeEncode(d.Name) %>""><%= HttpUtility.HtmlEncode(d.Name) %></option><% } %></select>
 <input type=""submit"" name=""btnLogin"" value=""Login"" />
 </form></body></html>
 ";

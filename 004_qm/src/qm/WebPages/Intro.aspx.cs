@@ -47,6 +47,10 @@ namespace qm.WebPages
 					btnContinue.Visible = false;
 				}
 			}
+			catch (System.Threading.ThreadAbortException)
+			{
+				throw;
+			}
 			catch (Exception exc)
 			{
 				this.DisplayMessage(exc);
