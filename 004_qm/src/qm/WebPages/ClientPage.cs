@@ -543,6 +543,7 @@ namespace qm.WebPages
 			}
 			else if (cmdName.Equals("viewfilters"))
 			{
+				SetFilterType(objectType);
 				SetObjectType(VrUtils.FILTERS_INDEX);
 				Server.Transfer("FilterItems.aspx");
 			}
