@@ -283,6 +283,8 @@ namespace qm.Tests.Http
 
 			public Smtp()
 			{
+				// Another test's listener may have left connections of this port in TIME_WAIT.
+				listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
 				listener.Start();
 				new Thread(Serve) {IsBackground = true}.Start();
 			}
