@@ -79,16 +79,16 @@ namespace qm
 			priorityDesc = desc;
 		}
 		/// <summary>
-		/// The first row is read unchecked, so id must exist. Active is not read, so it stays 0 on
-		/// the result.
+		/// The first row is read unchecked, so id must exist.
 		/// </summary>
 		public Priority GetFromKey(int id)
 		{
 			Priority p = null;
 			// The return value is not assigned; ds is read afterwards as filled by this call.
-			comm.SelectDataSet(ds,false, new string[] {"PRIORITYID","PRIORITYNAME","PRIORITYDESC"},new string[] {"BTPRIORITY   "}, new string[]{" PRIORITYID =  "}, new string[]{System.Convert.ToString(id)}, new string[]{},"BTPRIORITY",true,true);
+			comm.SelectDataSet(ds,false, new string[] {"PRIORITYID","PRIORITYNAME","PRIORITYDESC","ACTIVE"},new string[] {"BTPRIORITY   "}, new string[]{" PRIORITYID =  "}, new string[]{System.Convert.ToString(id)}, new string[]{},"BTPRIORITY",true,true);
 			p = new Priority(ds.BTPRIORITY[0].PRIORITYNAME, ds.BTPRIORITY[0].PRIORITYDESC);
 			p.priorityId = ds.BTPRIORITY[0].PRIORITYID;
+			p.active = Convert.ToInt32(ds.BTPRIORITY[0]["ACTIVE"]);
 			p.SetDataCmd(comm);
 			return p;
 		}
