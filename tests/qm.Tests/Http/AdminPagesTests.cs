@@ -22,7 +22,7 @@ namespace qm.Tests.Http
 		}
 
 		/// <summary>Clicks the toolbar link of a command (viewprojects, actionsadd, toolsoptions...).</summary>
-		private static WebPage Tab(SiteClient c, WebPage page, string command)
+		internal static WebPage Tab(SiteClient c, WebPage page, string command)
 		{
 			Match m = Regex.Match(page.Html, "__doPostBack\\(&#39;([^&]*" + command + ")&#39;");
 			Assert.True(m.Success, "no " + command + " on " + page);
@@ -211,26 +211,6 @@ namespace qm.Tests.Http
 		}
 
 		[Fact]
-		public void NewDatabaseIsRegisteredAndOffered()
-		{
-			using (SiteClient c = site.Client())
-			{
-				WebPage page = c.Post(Tab(c, SignIn(c), "toolsconfigure"), "btnSubmit", "txtName", "Second");
-				Assert.True(page.Shows(Strings.Get("Database_Operation_Success")), page.ToString());
-			}
-			Assert.True(File.Exists(Path.Combine(site.RunFolder, "db", "Second.db")));
-			using (SiteClient c = site.Client())
-			{
-				// Mono's registry lower-cases key names.
-				WebPage signIn = c.Get(TestSignIn.FileName);
-				Assert.Contains("<option value=\"second\">", signIn.Html);
-				WebPage home = c.Post(signIn, "btnLogin", "txtUserName", "admin", "txtPassword", "admin",
-					"cmbApplications", "Admin", "cmbDatabases", "second");
-				Assert.Equal("Admin.aspx", home.Name);
-			}
-		}
-
-		[Fact]
 		public void OptionsAreSavedAndLoadedAgain()
 		{
 			using (SiteClient c = site.Client())
@@ -249,6 +229,41 @@ namespace qm.Tests.Http
 				page = Tab(c, c.Post(page, "btnSubmit", "chkAutomaticIssueCreation", null), "toolsoptions");
 				Assert.False(Checked(page, "chkAutomaticIssueCreation"));
 				Assert.Contains("value=\"mailer\"", page.Html);
+			}
+		}
+	}
+
+	/// <summary>
+	/// A6 on a site of its own: a new database joins the sign-in list, whose first entry the
+	/// other tests sign in to.
+	/// </summary>
+	public class NewDatabaseTests : IClassFixture<SiteFixture>
+	{
+		private readonly SiteFixture site;
+
+		public NewDatabaseTests(SiteFixture site)
+		{
+			this.site = site;
+		}
+
+		[Fact]
+		public void NewDatabaseIsRegisteredAndOffered()
+		{
+			using (SiteClient c = site.Client())
+			{
+				WebPage page = SignInTests.SignIn(c, SignInTests.AdminName, SignInTests.AdminPassword, "Admin");
+				page = c.Post(AdminPagesTests.Tab(c, page, "toolsconfigure"), "btnSubmit", "txtName", "Second");
+				Assert.True(page.Shows(Strings.Get("Database_Operation_Success")), page.ToString());
+			}
+			Assert.True(File.Exists(Path.Combine(site.RunFolder, "db", "Second.db")));
+			using (SiteClient c = site.Client())
+			{
+				// Mono's registry lower-cases key names.
+				WebPage signIn = c.Get(TestSignIn.FileName);
+				Assert.Contains("<option value=\"second\">", signIn.Html);
+				WebPage home = c.Post(signIn, "btnLogin", "txtUserName", "admin", "txtPassword", "admin",
+					"cmbApplications", "Admin", "cmbDatabases", "second");
+				Assert.Equal("Admin.aspx", home.Name);
 			}
 		}
 	}
