@@ -194,19 +194,31 @@ namespace qm.Tests.Http
 				WebPage page = c.Post(AddForm(c, SignIn(c), "viewgroups"), "btnSubmit", "txtName", "Reviewers");
 				Assert.Equal("EditPermissions.aspx", page.Name);
 				Assert.NotNull(Row(page, "Reviewers"));
-				Assert.False(Checked(page, "chk1"));
-				string url = page.Url.PathAndQuery;
+				Match platform = Regex.Match(page.Html,
+					"<td>Platform</td><td><span[^>]*><input id=\"(chk\\d+)\"[^<]*</span></td><td><span[^>]*><input id=\"(chk\\d+)\"");
+				string read = platform.Groups[1].Value, write = platform.Groups[2].Value, url = page.Url.PathAndQuery;
+				Assert.False(Checked(page, read) || Checked(page, write), page.ToString());
 
-				page = c.Post(page, "btnSubmit", "chk1", "on", "chk4", "on");
+				page = c.Post(page, "btnSubmit", read, "on");
 				Assert.True(page.Shows(Strings.Get("Operation_Success")), page.ToString());
 				page = c.Get(url);
-				Assert.True(Checked(page, "chk1") && Checked(page, "chk4"), page.ToString());
-				Assert.False(Checked(page, "chk2") || Checked(page, "chk3"));
+				Assert.True(Checked(page, read), page.ToString());
+				Assert.False(Checked(page, write));
 
+				page = c.Post(AddForm(c, page, "viewusers"), "btnSubmit", "txtName", "rita", "txtPassword", "pw-rita",
+					"cmbGroups", url.Substring(url.IndexOf('=') + 1));
 				page = Tab(c, page, "viewgroups");
 				page = c.Post(Click(c, page, Row(page, "Reviewers")), "btnSubmit", "txtName", "Reviewers 2");
 				Assert.True(page.Shows(Strings.Get("Edit_Item_Success")), page.ToString());
 				Assert.NotNull(Row(page, "Reviewers 2"));
+			}
+			using (SiteClient c = site.Client())
+			{
+				// A member may list platforms but not add one.
+				WebPage page = Tab(c, SignInTests.SignIn(c, "rita", "pw-rita", "Admin"), "viewplatforms");
+				Assert.NotNull(Row(page, "Windows"));
+				page = Tab(c, page, "actionsadd");
+				Assert.True(page.Shows(Strings.Get("Not_Authorized_Operation")), page.ToString());
 			}
 		}
 
