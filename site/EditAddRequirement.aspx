@@ -21,7 +21,7 @@
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblDescription" runat="server">Description</asp:Label></td>
-		<td><asp:TextBox id="txtRequirementDesc" runat="server" Width="300px"></asp:TextBox></td>
+		<td><asp:TextBox id="txtRequirementDesc" runat="server" Width="300px" TextMode="MultiLine" Rows="4"></asp:TextBox></td>
 	</tr>
 	<tr>
 		<td class="buttons" colspan="2"><asp:Button id="btnSubmit" runat="server" Text="Submit" OnClick="btnSubmit_Click"></asp:Button></td>

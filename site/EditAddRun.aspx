@@ -9,7 +9,7 @@
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblSummary" runat="server">Summary</asp:Label></td>
-		<td><asp:TextBox id="txtSummary" runat="server" Width="300px"></asp:TextBox></td>
+		<td><asp:TextBox id="txtSummary" runat="server" Width="300px" TextMode="MultiLine" Rows="3"></asp:TextBox></td>
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblResult" runat="server">Result</asp:Label></td>

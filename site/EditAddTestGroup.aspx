@@ -9,12 +9,12 @@
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblTestsToAdd" runat="server">Tests to add</asp:Label></td>
-		<td><asp:DropDownList id="cmbTestsToAdd" runat="server" Width="300px"></asp:DropDownList></td>
+		<td><asp:ListBox id="cmbTestsToAdd" runat="server" Width="300px" SelectionMode="Multiple"></asp:ListBox></td>
 		<td><asp:Button id="btnAdd" runat="server" Text="Add" OnClick="btnAdd_Click"></asp:Button></td>
 	</tr>
 	<tr>
 		<td class="label"><asp:Label id="lblAddedTests" runat="server">Added tests</asp:Label></td>
-		<td><asp:DropDownList id="cmbAddedTests" runat="server" Width="300px"></asp:DropDownList></td>
+		<td><asp:ListBox id="cmbAddedTests" runat="server" Width="300px" SelectionMode="Multiple"></asp:ListBox></td>
 		<td>
 			<asp:Button id="btnRemove" runat="server" Text="Remove" OnClick="btnRemove_Click"></asp:Button>
 			<asp:Button id="btnUp" runat="server" Text="Up" OnClick="btnUp_Click"></asp:Button>

@@ -137,7 +137,7 @@ namespace qm
             temp["ACTIVE"] = active;
             temp.EndEdit();
 
-            if (comm.Update(ds, "TESTGROUP", new String[] { "TESTGROUPID", "TESTGROUPNAME", "TESTGROUPDESC", "TESTLIST", "ACTIVE" }, new String[] { "", "", "", "", "" }, new String[] { "TESTGROUPID = "}, new String[] { this.testGroupId.ToString() }, true, true) == 1) return true; else return false;
+            if (comm.Update(ds, "TESTGROUP", new String[] { "PROJID", "TESTGROUPNAME", "TESTGROUPDESC", "TESTLIST", "ACTIVE" }, new String[] { "", "", "", "", "" }, new String[] { "TESTGROUPID = "}, new String[] { this.testGroupId.ToString() }, true, true) == 1) return true; else return false;
         }
 
         public override string ToString()

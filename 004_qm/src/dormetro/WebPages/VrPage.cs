@@ -132,6 +132,16 @@ namespace dormetro.WebPages
 								"					return true;\r\n"+
 								"				}\r\n" +
 				"\r\n"+
+				"				function openReport(url)\r\n"+
+				"				{\r\n"+
+				"					window.open(url, 'report', 'resizable=yes,scrollbars=yes');\r\n"+
+				"				}\r\n"+
+				"\r\n"+
+				"				function openVtReport(testRunId)\r\n"+
+				"				{\r\n"+
+				"					openReport('EditAddRun.aspx?m=e&o=tr&id=' + testRunId + '&fullscreen=1');\r\n"+
+				"				}\r\n"+
+				"\r\n"+
 				"				function setCookie(name, value, expires, path, domain, secure) \r\n"+
 				"				{\r\n"+
 				"					var curCookie = name + \"=\" + escape(value) +\r\n"+

@@ -22,11 +22,11 @@ namespace qm.WebPages
       protected System.Web.UI.WebControls.Label lblName;
       protected System.Web.UI.WebControls.TextBox txtName;
       protected System.Web.UI.WebControls.Label lblTestsToAdd;
-      protected System.Web.UI.WebControls.DropDownList cmbTestsToAdd;
+      protected System.Web.UI.WebControls.ListBox cmbTestsToAdd;
       protected System.Web.UI.WebControls.Button btnAdd;
       protected System.Web.UI.WebControls.Button btnRemove;
       protected System.Web.UI.WebControls.Label lblAddedTests;
-      protected System.Web.UI.WebControls.DropDownList cmbAddedTests;
+      protected System.Web.UI.WebControls.ListBox cmbAddedTests;
       protected System.Web.UI.WebControls.Button btnUp;
       protected System.Web.UI.WebControls.Button btnDown;
       protected System.Web.UI.WebControls.Button btnSubmit;

@@ -83,6 +83,10 @@ public class TestRunList : ClientPage
 
 		}
 
+		catch (System.Threading.ThreadAbortException) {
+			throw;
+		}
+
 		catch (Exception ex) {
 			DisplayMessage(ex);
 			VrUtils.LogMessage(ex);
