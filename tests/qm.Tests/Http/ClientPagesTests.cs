@@ -165,6 +165,7 @@ namespace qm.Tests.Http
 				string group = "G" + projectId;
 				page = c.Post(page, "btnSubmit", "txtName", group, "cmbAddedTests", "" + second, "cmbAddedTests", "" + first);
 				AssertShows(page, "Add_TestGroup_Success");
+				AssertShows(c.Post(c.Get("EditAddTestGroup.aspx"), "btnSubmit", "txtName", group), "Add_TestGroup_Failure");
 				TestGroup saved = Array.Find(InDb(delegate(DataCmd cmd) { TestGroup g = new TestGroup(); g.SetDataCmd(cmd); return g.Get(); }),
 					delegate(TestGroup g) { return g.TestGroupName == group; });
 				Assert.Equal(first + "," + second, saved.TestList);
