@@ -71,6 +71,9 @@ namespace qm.Tests.Http
 			psi.EnvironmentVariables["QM_RUN"] = RunFolder;
 			psi.EnvironmentVariables["QM_PORT"] = port.ToString();
 			psi.EnvironmentVariables["QM_FCGI_PORT"] = fcgiPort.ToString();
+			// The site's own task folder and runner log, whatever another test set in this process.
+			psi.EnvironmentVariables["QM_TASK_FOLDER"] = Path.Combine(RunFolder, "tasks");
+			psi.EnvironmentVariables["QM_RUNNER_LOG"] = Path.Combine(RunFolder, "log/testrunner.log");
 			if (extra != null)
 			{
 				psi.EnvironmentVariables["QM_SITE_EXTRA"] = extra;
