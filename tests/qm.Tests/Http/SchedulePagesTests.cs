@@ -147,22 +147,22 @@ namespace qm.Tests.Http
 			using (SiteClient c = site.Client())
 			{
 				SignIn(c);
-				Assert.True(AddSchedule(c, "Sched A", "01-15-2031 10:30:00").Shows(Strings.Get("Add_Schedule_Success")));
-				Assert.True(AddSchedule(c, "Sched B", "02-20-2031 09:05:00").Shows(Strings.Get("Add_Schedule_Success")));
+				Assert.True(AddSchedule(c, "Sched A", "2031-01-15 10:30:00").Shows(Strings.Get("Add_Schedule_Success")));
+				Assert.True(AddSchedule(c, "Sched B", "2031-02-20 09:05:00").Shows(Strings.Get("Add_Schedule_Success")));
 				AssertTrigger("Sched A", 2031, 1, 15, 10, 30);
 				AssertTrigger("Sched B", 2031, 2, 20, 9, 5);
 
 				WebPage list = Tab(c, Schedules);
-				WebPage edit = Click(c, list, "E", "4-" + IdOf(list, "01-15-2031 10:30:00"));
-				Assert.True(c.Post(edit, "btnSubmit", "txtRunTime", "01-16-2031 11:45:00").Shows(Strings.Get("Edit_Schedule_Success")));
+				WebPage edit = Click(c, list, "E", "4-" + IdOf(list, "2031-01-15 10:30:00"));
+				Assert.True(c.Post(edit, "btnSubmit", "txtRunTime", "2031-01-16 11:45:00").Shows(Strings.Get("Edit_Schedule_Success")));
 				AssertTrigger("Sched A", 2031, 1, 16, 11, 45);
-				Assert.Contains("<td>01-16-2031 11:45:00</td>", Tab(c, Schedules).Html);
+				Assert.Contains("<td>2031-01-16 11:45:00</td>", Tab(c, Schedules).Html);
 
 				list = Tab(c, Schedules);
-				WebPage delete = Click(c, list, "D", "4-" + IdOf(list, "02-20-2031 09:05:00"));
+				WebPage delete = Click(c, list, "D", "4-" + IdOf(list, "2031-02-20 09:05:00"));
 				Assert.True(c.Post(delete, "btnYes").Shows(Strings.Get("Delete_Item_Success")));
 				Assert.False(File.Exists(Task("Sched B")));
-				Assert.DoesNotContain("02-20-2031 09:05:00", Tab(c, Schedules).Html);
+				Assert.DoesNotContain("2031-02-20 09:05:00", Tab(c, Schedules).Html);
 			}
 		}
 
@@ -173,13 +173,13 @@ namespace qm.Tests.Http
 			{
 				SignIn(c);
 				Tab(c, Schedules);
-				WebPage page = c.Post(c.Get("EditAddGroupSchedule.aspx?m=a"), "btnSubmit", "lstTest", tests["Sched B"].ToString(), "txtRunTime", "04-01-2031 07:15:00");
+				WebPage page = c.Post(c.Get("EditAddGroupSchedule.aspx?m=a"), "btnSubmit", "lstTest", tests["Sched B"].ToString(), "txtRunTime", "2031-04-01 07:15:00");
 				Assert.True(page.Shows(Strings.Get("Add_Schedule_Success")), page.ToString());
 				AssertTrigger("Sched B", 2031, 4, 1, 7, 15);
 
 				WebPage list = Tab(c, Schedules);
-				Click(c, list, "E", "4-" + IdOf(list, "04-01-2031 07:15:00"));
-				page = c.Post(c.Get("EditAddGroupSchedule.aspx?m=e"), "btnSubmit", "txtRunTime", "04-02-2031 08:05:00");
+				Click(c, list, "E", "4-" + IdOf(list, "2031-04-01 07:15:00"));
+				page = c.Post(c.Get("EditAddGroupSchedule.aspx?m=e"), "btnSubmit", "txtRunTime", "2031-04-02 08:05:00");
 				Assert.True(page.Shows(Strings.Get("Edit_Schedule_Success")), page.ToString());
 				AssertTrigger("Sched B", 2031, 4, 2, 8, 5);
 			}
@@ -187,7 +187,7 @@ namespace qm.Tests.Http
 
 		[Theory]
 		[InlineData("")]
-		[InlineData("13-45-2031 25:61:00")]
+		[InlineData("tomorrow at ten")]
 		public void ARunTimeThatDoesNotParseIsRefused(string runTime)
 		{
 			using (SiteClient c = site.Client())
@@ -206,9 +206,9 @@ namespace qm.Tests.Http
 			{
 				SignIn(c);
 				WebPage page = c.PostBack(Tab(c, Schedules), "Addactionsadd");
-				Assert.True(c.Post(page, "btnSubmit", "txtRunTime", "03-01-2031 06:00:00").Shows(Strings.Get("No_Test_Selected")));
-				Assert.True(AddSchedule(c, "Sched A", "03-01-2031 06:00:00").Shows(Strings.Get("Add_Schedule_Success")));
-				Assert.True(AddSchedule(c, "Sched A", "03-01-2031 06:00:00").Shows(Strings.Get("Add_Schedule_Failure")));
+				Assert.True(c.Post(page, "btnSubmit", "txtRunTime", "2031-03-01 06:00:00").Shows(Strings.Get("No_Test_Selected")));
+				Assert.True(AddSchedule(c, "Sched A", "2031-03-01 06:00:00").Shows(Strings.Get("Add_Schedule_Success")));
+				Assert.True(AddSchedule(c, "Sched A", "2031-03-01 06:00:00").Shows(Strings.Get("Add_Schedule_Failure")));
 			}
 		}
 	}
