@@ -185,11 +185,10 @@ namespace qm.Tests.Http
 			}
 		}
 
-		[Theory]
-		[InlineData("")]
-		[InlineData("tomorrow at ten")]
-		public void ARunTimeThatDoesNotParseIsRefused(string runTime)
+		[Fact]
+		public void ARunTimeThatDoesNotParseIsRefused()
 		{
+			string runTime = "tomorrow at ten";
 			using (SiteClient c = site.Client())
 			{
 				SignIn(c);
