@@ -140,6 +140,9 @@ namespace qm.Tests.Http
 				AssertShows(page, "Delete_Item_Success");
 				Assert.DoesNotContain("Child req", page.Html);
 				Assert.Contains("Parent req", page.Html);
+				// The edit form gives the description back as it was stored, nothing added.
+				Assert.Contains(new System.Collections.Generic.KeyValuePair<string, string>("txtRequirementDesc", "first\nsecond line"),
+					HtmlForm.Parse(Click(c, page, "E", 1, parent)).Values);
 			}
 		}
 
@@ -265,6 +268,9 @@ namespace qm.Tests.Http
 					"txtOldPassword", "old", "txtNewPassword", "new", "txtConfirmPassword", "other"), "Match_Password_Failure");
 				AssertShows(c.Post(c.Get("ChangePassword.aspx"), "btnSubmit",
 					"txtOldPassword", "old", "txtNewPassword", "new", "txtConfirmPassword", "new"), "Change_Password_Success");
+				// In the same session the old password is the new one now.
+				AssertShows(c.Post(c.Get("ChangePassword.aspx"), "btnSubmit",
+					"txtOldPassword", "old", "txtNewPassword", "old", "txtConfirmPassword", "old"), "Match_OldPassword_Failure");
 			}
 			using (SiteClient c = site.Client())
 			{

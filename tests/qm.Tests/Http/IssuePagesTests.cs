@@ -76,7 +76,7 @@ namespace qm.Tests.Http
 				}
 				WebPage view = Click(c, c.Get("Client.aspx"), "S", 3, "Crash");
 				Assert.Equal("Reopened|" + tag + "a", Field(view, "Status") + "|" + Field(view, "Assigned To"));
-				Assert.True(view.Shows("to " + tag + "b<br>look") && view.Shows("-- Pass") && view.Shows("seen again"), view.ToString());
+				Assert.True(view.Html.Contains("to " + tag + "b<br>look") && view.Shows("-- Pass") && view.Shows("seen again"), view.ToString());
 			}
 		}
 

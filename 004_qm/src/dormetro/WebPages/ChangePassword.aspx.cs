@@ -64,7 +64,10 @@ namespace dormetro.WebPages
 						currentUser.GroupId, currentUser.Email, 1);
 					
 					if (bSuccess)
+					{
+						currentUser.Password = txtConfirmPassword.Text;
 						DisplayMessage("Change_Password_Success", 0);
+					}
 					else
 						throw new VrException(VrPage.GetString("Change_Password_Failure"));
 				}

@@ -76,6 +76,12 @@ namespace dormetro.WebPages
 			set {pageTitle = value;}
 		}
 	
+		// Mono's writer puts its indent inside a <textarea>, where it becomes part of the text.
+		protected override System.Web.UI.HtmlTextWriter CreateHtmlTextWriter(System.IO.TextWriter tw)
+		{
+			return new System.Web.UI.HtmlTextWriter(tw, String.Empty);
+		}
+
 		protected override void OnInit(EventArgs e)
 		{
 			// The form is generated before base.OnInit so the controls from the derived page are

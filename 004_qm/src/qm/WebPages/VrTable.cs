@@ -367,9 +367,9 @@ namespace qm.WebPages
 			for(int i=0; i < sCols.Length; i++)
 			{
 				TableCell cell = new TableCell();
-				// Text is HTML-encoded here, except the report links the test run lists make.
-				// LoadViewState restores it as already encoded text.
-				cell.Text = System.Text.RegularExpressions.Regex.IsMatch("" + sCols[i], "^<a href=\"javascript:openVtReport\\(\\d+\\)\">[^<]*</a>$") ? sCols[i] : HttpUtility.HtmlEncode(sCols[i]);
+				// Text is HTML-encoded here, except the report links the test run lists make and the
+				// line breaks of the issue workflow. LoadViewState restores it as already encoded text.
+				cell.Text = System.Text.RegularExpressions.Regex.IsMatch("" + sCols[i], "^<a href=\"javascript:openVtReport\\(\\d+\\)\">[^<]*</a>$") ? sCols[i] : HttpUtility.HtmlEncode(sCols[i]).Replace("&lt;br&gt;", "<br>");
 				row.Controls.Add(cell);
 			}
 			AddRow(key, row);
