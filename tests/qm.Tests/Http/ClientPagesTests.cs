@@ -62,22 +62,6 @@ namespace qm.Tests.Http
 			return c.PostBack(c.Get("Client.aspx?id=" + projectId), tab);
 		}
 
-		/// <summary>Clicks a row's select (S), edit (E) or delete (D) image of an item table.</summary>
-		private static WebPage Click(SiteClient c, WebPage page, string action, int type, int id)
-		{
-			Match m = Regex.Match(page.Html, "name=\"([^\"]*\\." + action + "\\." + type + "-" + id + ")\"");
-			Assert.True(m.Success, page.ToString());
-			return c.Post(page, null, m.Groups[1].Value + ".x", "1", m.Groups[1].Value + ".y", "1");
-		}
-
-		/// <summary>The id shown in the item table row of this name.</summary>
-		private static int IdOf(WebPage page, string name)
-		{
-			Match m = Regex.Match(page.Html, "<td>(\\d+)</td><td>" + Regex.Escape(name) + "</td>");
-			Assert.True(m.Success, page.ToString());
-			return int.Parse(m.Groups[1].Value);
-		}
-
 		private static WebPage Add(SiteClient c, WebPage workspace, params string[] fields)
 		{
 			return c.Post(c.PostBack(workspace, "Addactionsadd"), "btnSubmit", fields);
@@ -92,8 +76,8 @@ namespace qm.Tests.Http
 		{
 			tests = Add(c, tests, "txtName", name, "txtDesc", "about\n" + name);
 			AssertShows(tests, "Add_Test_Success");
-			testId = IdOf(tests, name);
-			WebPage view = Click(c, tests, "S", 2, testId);
+			testId = tests.IdOf(name);
+			WebPage view = c.ClickRow(tests, "S", 2, testId);
 			WebPage step = c.Post(c.PostBack(view, "Add Stepactionsaddstep"), "btnSubmit",
 				"txtStep", "1", "txtAction", "open " + name, "txtExpectedResult", "shown");
 			AssertShows(step, "Add_TestStep_Success");
@@ -125,24 +109,24 @@ namespace qm.Tests.Http
 				page = Add(c, page, "txtRequirementName", "Parent req", "txtRequirementDesc", "first\nsecond line");
 				AssertShows(page, "Add_Requirement_Success");
 				page = Add(c, page, "txtRequirementName", "Child req", "cmbPriority", "2");
-				int parent = IdOf(page, "Parent req"), child = IdOf(page, "Child req");
+				int parent = page.IdOf("Parent req"), child = page.IdOf("Child req");
 
-				page = Click(c, page, "E", 1, child);
+				page = c.ClickRow(page, "E", 1, child);
 				Assert.Equal("EditAddRequirement.aspx", page.Name);
 				page = c.Post(page, "btnSubmit", "txtRequirementName", "Child req 2");
 				AssertShows(page, "Edit_Requirement_Success");
 
-				WebPage view = Click(c, page, "S", 1, parent);
+				WebPage view = c.ClickRow(page, "S", 1, parent);
 				Assert.True(view.Shows("Requirement " + parent + ": Parent req"), view.ToString());
 				Assert.True(view.Shows("first\nsecond line"), view.ToString());
 
-				page = c.Post(Click(c, view, "D", 1, child), "btnYes");
+				page = c.Post(c.ClickRow(view, "D", 1, child), "btnYes");
 				AssertShows(page, "Delete_Item_Success");
 				Assert.DoesNotContain("Child req", page.Html);
 				Assert.Contains("Parent req", page.Html);
 				// The edit form gives the description back as it was stored, nothing added.
 				Assert.Contains(new System.Collections.Generic.KeyValuePair<string, string>("txtRequirementDesc", "first\nsecond line"),
-					HtmlForm.Parse(Click(c, page, "E", 1, parent)).Values);
+					HtmlForm.Parse(c.ClickRow(page, "E", 1, parent)).Values);
 			}
 		}
 
@@ -157,7 +141,7 @@ namespace qm.Tests.Http
 				page = AddTestWithStep(c, page, "Logout test", out second);
 				Assert.Contains("open Logout test", page.Html);
 
-				page = Click(c, page, "E", 2, first);
+				page = c.ClickRow(page, "E", 2, first);
 				page = c.Post(page, "btnSubmit", "txtName", "Login test 2", "cmbStatus", "3");
 				AssertShows(page, "Edit_Test_Success");
 
@@ -193,14 +177,14 @@ namespace qm.Tests.Http
 					int stepId = int.Parse(Regex.Match(page.Html, "\\.E\\.101-(\\d+)\"").Groups[1].Value);
 
 					// No run yet: the run history opens the add form, without an error.
-					page = c.PostBack(Click(c, page, "S", 2, passing), "Run Historyactionstestrun");
+					page = c.PostBack(c.ClickRow(page, "S", 2, passing), "Run Historyactionstestrun");
 					Assert.True(page.Has("txtVersion"), page.ToString());
 					Assert.False(page.Shows(Strings.Get("Operation_Fail")), page.ToString());
 					page = c.Post(page, "btnSubmit", "txtSummary", "all good", "txtVersion", "1.0", "cmbResult", "2");
 					Assert.Contains("all good", page.Html);
 					int runId = int.Parse(Regex.Match(page.Html, "\\.E\\.102-(\\d+)\"").Groups[1].Value);
 
-					page = c.Post(Click(c, page, "E", 102, runId), "btnAddStep");
+					page = c.Post(c.ClickRow(page, "E", 102, runId), "btnAddStep");
 					page = c.Post(page, "btnSubmit", "cmbTestStep", "" + stepId, "txtSummary", "step fine", "cmbResult", "2");
 					page = c.Post(c.Post(page, "btnAddStep"), "btnSubmit", "cmbTestStep", "" + stepId, "txtSummary", "step broke", "cmbResult", "0");
 					Assert.Equal("EditAddRun.aspx", page.Name);
@@ -302,7 +286,7 @@ namespace qm.Tests.Http
 			{
 				int projectId;
 				WebPage page = Add(c, Workspace(c, "Requirementsviewrequirements", out projectId), "txtRequirementName", "By id");
-				int id = IdOf(page, "By id");
+				int id = page.IdOf("By id");
 				WebPage edit = c.Post(c.Get("SingleItem.aspx"), "btnSubmit", "txtID", "" + id);
 				Assert.True(edit.Has("txtRequirementName") && edit.Html.Contains("value=\"By id\""), edit.ToString());
 				AssertShows(c.Post(c.Get("SingleItem.aspx"), "btnSubmit", "txtID", "999999"), "Operation_Fail");

@@ -43,7 +43,7 @@ namespace qm.Tests.Http
 				Assert.True(p.Shows(Strings.Get("Edit_Issue_Success")), p.ToString());
 				p = Click(c, c.Get("Client.aspx"), "E", 3, "Wish list");
 				Assert.Equal("2|3|3", Selected(p, "cmbType") + "|" + Selected(p, "cmbSeverity") + "|" + Selected(p, "cmbPriority"));
-				Assert.True(Row(c.Get("Client.aspx"), "Crash") > 0);
+				Assert.True(c.Get("Client.aspx").IdOf("Crash") > 0);
 			}
 		}
 
@@ -142,8 +142,8 @@ namespace qm.Tests.Http
 					"lstStatus", "2", "lstPriority", "1", "txtFilterName", tag);
 				Assert.Equal("Client.aspx", p.Name);
 				p = Click(c, p, "S", 41, tag);
-				Assert.True(Row(p, "Crash") > 0, p.ToString());
-				Assert.Equal(-1, Row(p, "Hang") + Row(p, "Slow") + 1);
+				Assert.True(p.IdOf("Crash") > 0, p.ToString());
+				Assert.Equal(-1, p.IdOf("Hang") + p.IdOf("Slow") + 1);
 				// Opened from another tab, the filter page starts on that tab's items.
 				p = c.PostBack(c.PostBack(c.Get("Client.aspx"), "Requirementsviewrequirements"), "Filtersviewfilters");
 				Assert.Equal("1", Selected(p, "cmbObject"));
@@ -215,20 +215,6 @@ namespace qm.Tests.Http
 			return c.Post(c.PostBack(c.Get("Client.aspx"), toolbarTarget), "btnSubmit", fields);
 		}
 
-		/// <summary>The id in the item table's row named <paramref name="text"/>, or -1.</summary>
-		private static int Row(WebPage p, string text)
-		{
-			Match m = Regex.Match(p.Html, "<td>(\\d+)</td>(<td>[^<]*</td>)?<td>" + Regex.Escape(text) + "</td>");
-			return m.Success ? int.Parse(m.Groups[1].Value) : -1;
-		}
-
-		/// <summary>Clicks a row's image button: S(elect), E(dit) or D(elete) of a table row.</summary>
-		private static WebPage Click(SiteClient c, WebPage p, string action, int type, string text)
-		{
-			string key = Regex.Match(p.Html, "name=\"([^\"]*\\." + action + "\\." + type + "-" + Row(p, text) + ")\"").Groups[1].Value;
-			return c.PostBack(p, "", key + ".x", "1", key + ".y", "1");
-		}
-
 		private static string List(WebPage p, string name)
 		{
 			return Regex.Match(p.Html, "<select name=\"[^\"]*" + name + "\".*?</select>", RegexOptions.Singleline).Value;
@@ -237,6 +223,12 @@ namespace qm.Tests.Http
 		private static string Value(WebPage p, string text)
 		{
 			return Regex.Match(p.Html, "<option[^>]*value=\"([^\"]*)\">" + Regex.Escape(text) + "</option>").Groups[1].Value;
+		}
+
+		/// <summary>Clicks a row's image button: S(elect), E(dit) or D(elete) of the row named <paramref name="text"/>.</summary>
+		private static WebPage Click(SiteClient c, WebPage p, string action, int type, string text)
+		{
+			return c.ClickRow(p, action, type, p.IdOf(text));
 		}
 
 		/// <summary>A value of the item view's details table (ViewClientItem).</summary>

@@ -49,7 +49,7 @@ namespace qm.Tests.Http
 					string name = test.Split(':')[0];
 					page = c.PostBack(Tab(c, "Testsviewtests"), "Addactionsadd");
 					c.Post(page, "btnSubmit", "txtName", name, "cmbType", test.Split(':')[1], "txtDesc", "For " + name);
-					ids[name] = IdOf(Tab(c, "Testsviewtests"), name);
+					ids[name] = Tab(c, "Testsviewtests").IdOf(name);
 				}
 				tests = ids;
 			}
@@ -65,24 +65,9 @@ namespace qm.Tests.Http
 			return c.PostBack(c.Get("Client.aspx?id=" + project), tab);
 		}
 
-		/// <summary>The Id cell of the table row whose next cell is the text (a test's name, a run time).</summary>
-		private static int IdOf(WebPage page, string text)
-		{
-			Match m = Regex.Match(page.Html, "<td>(\\d+)</td><td>" + Regex.Escape(text) + "</td>");
-			Assert.True(m.Success, text + " not listed:\n" + page);
-			return int.Parse(m.Groups[1].Value);
-		}
-
-		/// <summary>A row's image button: S(elect), E(dit) or D(elete), for a key "type-id".</summary>
-		private static WebPage Click(SiteClient c, WebPage page, string action, string key)
-		{
-			string name = Regex.Match(page.Html, "name=\"([^\"]*\\." + action + "\\." + key + ")\"").Groups[1].Value;
-			return c.Post(page, name, name + ".x", "1", name + ".y", "1");
-		}
-
 		private static WebPage Execution(SiteClient c, string test)
 		{
-			return c.PostBack(Click(c, Tab(c, "Testsviewtests"), "S", "2-" + tests[test]), "Executeactionsexecute");
+			return c.PostBack(c.ClickRow(Tab(c, "Testsviewtests"), "S", 2, tests[test]), "Executeactionsexecute");
 		}
 
 		private static WebPage AddSchedule(SiteClient c, string test, string runTime)
@@ -153,13 +138,13 @@ namespace qm.Tests.Http
 				AssertTrigger("Sched B", 2031, 2, 20, 9, 5);
 
 				WebPage list = Tab(c, Schedules);
-				WebPage edit = Click(c, list, "E", "4-" + IdOf(list, "2031-01-15 10:30:00"));
+				WebPage edit = c.ClickRow(list, "E", 4, list.IdOf("2031-01-15 10:30:00"));
 				Assert.True(c.Post(edit, "btnSubmit", "txtRunTime", "2031-01-16 11:45:00").Shows(Strings.Get("Edit_Schedule_Success")));
 				AssertTrigger("Sched A", 2031, 1, 16, 11, 45);
 				Assert.Contains("<td>2031-01-16 11:45:00</td>", Tab(c, Schedules).Html);
 
 				list = Tab(c, Schedules);
-				WebPage delete = Click(c, list, "D", "4-" + IdOf(list, "2031-02-20 09:05:00"));
+				WebPage delete = c.ClickRow(list, "D", 4, list.IdOf("2031-02-20 09:05:00"));
 				Assert.True(c.Post(delete, "btnYes").Shows(Strings.Get("Delete_Item_Success")));
 				Assert.False(File.Exists(Task("Sched B")));
 				Assert.DoesNotContain("2031-02-20 09:05:00", Tab(c, Schedules).Html);
@@ -178,7 +163,7 @@ namespace qm.Tests.Http
 				AssertTrigger("Sched B", 2031, 4, 1, 7, 15);
 
 				WebPage list = Tab(c, Schedules);
-				Click(c, list, "E", "4-" + IdOf(list, "2031-04-01 07:15:00"));
+				c.ClickRow(list, "E", 4, list.IdOf("2031-04-01 07:15:00"));
 				page = c.Post(c.Get("EditAddGroupSchedule.aspx?m=e"), "btnSubmit", "txtRunTime", "2031-04-02 08:05:00");
 				Assert.True(page.Shows(Strings.Get("Edit_Schedule_Success")), page.ToString());
 				AssertTrigger("Sched B", 2031, 4, 2, 8, 5);

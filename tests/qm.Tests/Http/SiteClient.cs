@@ -51,6 +51,17 @@ namespace qm.Tests.Http
 			return Submit(page, null, eventTarget, fields);
 		}
 
+		/// <summary>Clicks a table row's image button: S(elect), E(dit) or D(elete) of the row keyed "type-id".</summary>
+		public WebPage ClickRow(WebPage page, string action, int type, int id)
+		{
+			Match m = Regex.Match(page.Html, "name=\"([^\"]*\\." + action + "\\." + type + "-" + id + ")\"");
+			if (!m.Success)
+			{
+				throw new InvalidOperationException("no " + action + " button for " + type + "-" + id + " on " + page);
+			}
+			return Post(page, null, m.Groups[1].Value + ".x", "1", m.Groups[1].Value + ".y", "1");
+		}
+
 		public string Cookie(string name)
 		{
 			Cookie c = Cookies.GetCookies(baseUri)[name];
@@ -199,6 +210,13 @@ namespace qm.Tests.Http
 				|| Html.Contains(WebUtility.HtmlEncode(message))
 				|| Html.Contains(System.Web.HttpUtility.JavaScriptStringEncode(message))
 				|| WebUtility.HtmlDecode(Html).Contains(message);
+		}
+
+		/// <summary>The id in the item table's row named <paramref name="text"/>, or -1.</summary>
+		public int IdOf(string text)
+		{
+			Match m = Regex.Match(Html, "<td>(\\d+)</td>(<td>[^<]*</td>)?<td>" + Regex.Escape(text) + "</td>");
+			return m.Success ? int.Parse(m.Groups[1].Value) : -1;
 		}
 
 		public override string ToString()

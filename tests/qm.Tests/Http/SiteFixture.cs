@@ -22,7 +22,7 @@ namespace qm.Tests.Http
 
 		public SiteFixture()
 		{
-			Root = FindRoot();
+			Root = qm.Tests.Data.DataSite.Root;
 			RunFolder = Path.Combine(Path.GetTempPath(), "qm-http-" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			string extra = Path.Combine(RunFolder, "extra");
 			Directory.CreateDirectory(extra);
@@ -94,20 +94,6 @@ namespace qm.Tests.Http
 				output = text + err.Result;
 				return p.ExitCode;
 			}
-		}
-
-		private static string FindRoot()
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (dir != null && !File.Exists(Path.Combine(dir.FullName, "scripts/start")))
-			{
-				dir = dir.Parent;
-			}
-			if (dir == null)
-			{
-				throw new InvalidOperationException("scripts/start not found above " + AppDomain.CurrentDomain.BaseDirectory);
-			}
-			return dir.FullName;
 		}
 
 		private static int FreePort()
