@@ -1,7 +1,7 @@
 <%@ Page language="c#" AutoEventWireup="true" Inherits="qm.WebPages.Intro" %>
 <table class="dialog" align="center" cellpadding="4" cellspacing="0">
 	<tr>
-		<td class="dialogcaption">Cylalio vManage</td>
+		<td class="dialogcaption">Quality management</td>
 	</tr>
 	<tr>
 		<td>Requirements, tests, test runs, schedules and issues of your projects in one place.</td>

@@ -1,7 +1,7 @@
 <%@ Page language="c#" AutoEventWireup="true" Inherits="qm.WebPages.Login" %>
 <table class="dialog" align="center" cellpadding="4" cellspacing="0">
 	<tr>
-		<td class="dialogcaption" colspan="2">Cylalio vManage</td>
+		<td class="dialogcaption" colspan="2">Quality management</td>
 	</tr>
 	<tr>
 		<td colspan="2"><asp:Label id="lblMessage" runat="server" CssClass="message"></asp:Label></td>

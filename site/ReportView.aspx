@@ -2,7 +2,7 @@
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN">
 <html>
 	<head>
-		<title>Cylalio vManage Report</title>
+		<title>Report</title>
 		<link href="vManage.css" type="text/css" rel="stylesheet">
 	</head>
 	<body>

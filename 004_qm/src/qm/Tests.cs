@@ -4,6 +4,7 @@ using System.Data;
 using System.Collections;
 using qm.config;
 using dormetro.db;
+using qm.components;
 using qm;
 using TaskScheduler;
 
@@ -14,6 +15,10 @@ namespace qm
 	/// </summary>
 	public class Test: DataItem
 	{
+		// Test types that Execution runs: a .test file asks for a machine, a .vtest file runs directly.
+		public const int TEST = (int)DefaultNames.TestTypeEnum.Rft;
+		public const int VTEST = (int)DefaultNames.TestTypeEnum.ManualTest;
+
 		private int testId;
 		private int testType;
 		private int owner;
@@ -411,11 +416,11 @@ namespace qm
 			string path = ScriptPath;
 			
 				// resolve the application based on the test type
-				if (TestType == 1)
+				if (TestType == (int)DefaultNames.TestTypeEnum.Manual)
 					return false;
-				else if (TestType == 2 ||
-					TestType == 3 ||
-					TestType == 4)
+				else if (TestType == (int)DefaultNames.TestTypeEnum.Rft ||
+					TestType == (int)DefaultNames.TestTypeEnum.ManualTest ||
+					TestType == (int)DefaultNames.TestTypeEnum.Robot)
 				{
 					appName = RegistryAccess.GetTestRunnerPath();
 								

@@ -30,11 +30,6 @@ namespace qm.Tests.Domain
 			return (int)Item(new Project(name, "", 1)).Save();
 		}
 
-		protected long Count(string sql)
-		{
-			return Convert.ToInt64(cmd.SelectRawDataTable(sql).Rows[0][0]);
-		}
-
 		/// <summary>An issue as EditAddIssue files it (status 2, the admin reporting).</summary>
 		protected Issue NewIssue(string name, int projectId, int priority, int moduleId)
 		{

@@ -30,7 +30,8 @@ namespace qm.Tests.Domain
 		{
 			int id = Item(new User(1, "tester", "s3cret", "t@example.org")).Add();
 			Assert.True(id > 0);
-			string stored = (string)cmd.SelectRawDataTable("SELECT PASS FROM BTUSER WHERE USERID = " + id).Rows[0][0];
+			string stored = (string)((System.Collections.ArrayList)cmd.SelectArrayList(new string[] { "PASS" },
+				new string[] { "BTUSER" }, new string[] { "USERID = " }, new string[] { id.ToString() })[0])[0];
 			Assert.NotEqual("s3cret", stored);
 			Assert.Equal(id, SignIn("tester", "s3cret").UserId);
 			Assert.Equal("s3cret", Item(new User()).GetFromKey(id).Password);

@@ -9,8 +9,8 @@ namespace qm.Tests.Http
 {
 	/// <summary>
 	/// Starts the web application with scripts/start --background in a run folder of its own,
-	/// on free ports, and stops it with scripts/start --stop. The run site also gets the
-	/// test-only sign-in page (TestSignIn.aspx), which is never part of site/.
+	/// on free ports, and stops it with scripts/start --stop. Once it answers, the test-only sign-in
+	/// page (TestSignIn.aspx), which is never part of site/, is written into the run site.
 	/// </summary>
 	public sealed class SiteFixture : IDisposable
 	{
@@ -24,9 +24,6 @@ namespace qm.Tests.Http
 		{
 			Root = qm.Tests.Data.DataSite.Root;
 			RunFolder = Path.Combine(Path.GetTempPath(), "qm-http-" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			string extra = Path.Combine(RunFolder, "extra");
-			Directory.CreateDirectory(extra);
-			File.WriteAllText(Path.Combine(extra, TestSignIn.FileName), TestSignIn.Markup);
 			port = FreePort();
 			fcgiPort = FreePort();
 			while (fcgiPort == port)
@@ -36,11 +33,12 @@ namespace qm.Tests.Http
 			BaseUrl = "http://127.0.0.1:" + port + "/";
 
 			string output;
-			int code = Start("--background", extra, out output);
+			int code = Start("--background", out output);
 			if (code != 0)
 			{
 				throw new InvalidOperationException("scripts/start --background failed (" + code + "):\n" + output);
 			}
+			File.WriteAllText(Path.Combine(RunFolder, "site", TestSignIn.FileName), TestSignIn.Markup);
 		}
 
 		public SiteClient Client()
@@ -51,7 +49,7 @@ namespace qm.Tests.Http
 		public void Dispose()
 		{
 			string output;
-			Start("--stop", null, out output);
+			Start("--stop", out output);
 			try
 			{
 				Directory.Delete(RunFolder, true);
@@ -61,7 +59,7 @@ namespace qm.Tests.Http
 			}
 		}
 
-		private int Start(string mode, string extra, out string output)
+		private int Start(string mode, out string output)
 		{
 			ProcessStartInfo psi = new ProcessStartInfo("bash", "scripts/start " + mode);
 			psi.WorkingDirectory = Root;
@@ -74,10 +72,6 @@ namespace qm.Tests.Http
 			// The site's own task folder and runner log, whatever another test set in this process.
 			psi.EnvironmentVariables["QM_TASK_FOLDER"] = Path.Combine(RunFolder, "tasks");
 			psi.EnvironmentVariables["QM_RUNNER_LOG"] = Path.Combine(RunFolder, "log/testrunner.log");
-			if (extra != null)
-			{
-				psi.EnvironmentVariables["QM_SITE_EXTRA"] = extra;
-			}
 			// The test build already made the assemblies; use them when they are all here.
 			string bin = AppDomain.CurrentDomain.BaseDirectory;
 			if (File.Exists(Path.Combine(bin, "qm.dll")) && File.Exists(Path.Combine(bin, "InstallConfig.exe"))

@@ -46,7 +46,7 @@ namespace qm.WebPages
                   Test testObject = (Test)dataitem;
 
                   // For a .vtest file, execute directly
-                  if (testObject.TestType == 3)
+                  if (testObject.TestType == Test.VTEST)
                   {
                      txtMachineName.Visible = false;
                      lblMachineName.Visible = false;
@@ -54,7 +54,7 @@ namespace qm.WebPages
                   }
 
                   // For a .test file, ask for machine, user/password
-                  else if (testObject.TestType == 2)
+                  else if (testObject.TestType == Test.TEST)
                   {
                      txtMachineName.Visible = true;
                      lblMachineName.Visible = true;                     
@@ -128,7 +128,7 @@ namespace qm.WebPages
 
                // Only TEST takes the typed machine name; every other type keeps
                // Environment.MachineName.
-               if (testObject.TestType == 2)
+               if (testObject.TestType == Test.TEST)
                   machineName = txtMachineName.Text;
 
                // Username and password are taken from the text boxes for every test type, even

@@ -283,7 +283,7 @@ namespace qm.WebPages
 				}
 				else
 				{
-					DisplayMessage("Operation_Fail", 1);
+					DisplayMessage("Operation_Failed", 1);
 				}
 			}
 			catch(Exception x)
@@ -365,7 +365,7 @@ namespace qm.WebPages
 				}
 				else
 				{
-					DisplayMessage("Operation_Fail", 1);
+					DisplayMessage("Operation_Failed", 1);
 				}
 			}
 			catch(Exception x)
