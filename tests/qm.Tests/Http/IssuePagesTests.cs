@@ -148,6 +148,12 @@ namespace qm.Tests.Http
 				p = c.PostBack(c.PostBack(c.Get("Client.aspx"), "Requirementsviewrequirements"), "Filtersviewfilters");
 				Assert.Equal("1", Selected(p, "cmbObject"));
 				Assert.True(p.Has("lstRequirementType") && !p.Has("lstSeverity"), p.ToString());
+				// From the Filters tab it starts on Issues with their lists; an assignee hidden by the
+				// switch to Requirements adds nothing, and without a name the Requirements tab opens.
+				p = c.PostBack(c.Get("Client.aspx"), "Filtersviewfilters");
+				Assert.True(p.Has("lstSeverity"), p.ToString());
+				p = c.Post(c.PostBack(p, "cmbObject", "lstAssignedTo", Value(p, tag + "b"), "cmbObject", "1"), "btnSubmit");
+				Assert.True(p.Shows(string.Format(Strings.Get("No_Items_Found"), "Requirement")), p.ToString());
 			}
 		}
 

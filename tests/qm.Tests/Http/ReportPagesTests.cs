@@ -115,6 +115,8 @@ namespace qm.Tests.Http
 				HashSet<int> colors = Chart(c, week);
 				Assert.Contains(Color.Green.ToArgb(), colors);
 				Assert.DoesNotContain(Color.Red.ToArgb(), colors);
+				// Back on the current state the pie chart is offered again.
+				Assert.True(c.PostBack(page, "rdoReportType", "rdoReportType", "0").Has("rdoGraphType_2"));
 			}
 		}
 
@@ -195,6 +197,9 @@ namespace qm.Tests.Http
 			r.SetDateRange(new DateTime(2025, 1, 1), new DateTime(2025, 3, 10));
 			Assert.Equal(new object[] {new DateTime(2025, 1, 10), new DateTime(2025, 2, 10), new DateTime(2025, 3, 10)},
 				r.GetReportDates(ReportData.TIME_MONTHLY).ToArray());
+			// 31 September does not exist: the month's last day stands in for it.
+			r.SetDateRange(new DateTime(2025, 9, 15), new DateTime(2025, 10, 31));
+			Assert.Equal(new DateTime(2025, 9, 30), r.GetReportDates(ReportData.TIME_MONTHLY)[0]);
 			r.SetDateRange(new DateTime(2025, 1, 1), new DateTime(2025, 1, 10));
 			Assert.Equal(new object[] {new DateTime(2025, 1, 1), new DateTime(2025, 1, 8), new DateTime(2025, 1, 15)},
 				r.GetReportDates(ReportData.TIME_WEEKLY).ToArray());

@@ -185,12 +185,16 @@ namespace dormetro.WebPages
 			if(type == 0)
 			{
 				lblHorizontal.Text = VrPage.GetString("Horizontal");
+				if(rdoGraphType.Items.Count < 3)
+				{
+					rdoGraphType.Items.Add(new ListItem("Pie chart", "2"));
+				}
 			}
 			else if(type == 1)
 			{
 				// Removes the third graph type, the pie chart when the list is in its declared
 				// order. The count check keeps a second switch to type 1 from removing another
-				// item. Nothing here adds it back when switching back to type 0.
+				// item; type 0 adds it back.
 				if(rdoGraphType.Items.Count > 2)
 				{
 					rdoGraphType.Items.RemoveAt(2);
@@ -323,9 +327,7 @@ namespace dormetro.WebPages
 				{
 					graph.Title = VrPage.GetString("Graph_State");
 					graph.YAxisLabel = VrPage.GetString(VrUtils.DecodeObject(vType));
-					// The horizontal axis shows the raw item value such as "AssignedTo", not the
-					// localized caption.
-					graph.XAxisLabel = hType;
+					graph.XAxisLabel = cmbHorizontal.SelectedItem.Text;
 				}
 				else if(reportType == 1)
 				{

@@ -90,8 +90,8 @@ namespace qm.WebPages
 					{
 						filterType = VrUtils.ISSUES_INDEX;
 					}
-					// If the type matches no combo item, the combo keeps its default pick, but the
-					// field visibility below still follows the requested type.
+					// If the type matches no combo item, the combo keeps its default pick, and the
+					// field visibility below follows the combo.
 					ListItem selectedItem = cmbObject.Items.FindByValue(System.Convert.ToString(filterType));
 					if (selectedItem != null)
 					{
@@ -100,9 +100,9 @@ namespace qm.WebPages
 					}
 
 					// Visibility is set before the lists are filled, and the lists are filled
-					// whether or not they are shown. Hidden lists still exist and are read on
-					// submit.
-					SetFilterObject(filterType);
+					// whether or not they are shown. Hidden lists are read on submit but have
+					// nothing selected.
+					SetFilterObject(Int32.Parse(cmbObject.SelectedItem.Value));
 
 					for(int i = 0; i < status.Length; i++)
 					{
@@ -208,7 +208,11 @@ namespace qm.WebPages
 			lblTestType.Visible = lstTestType.Visible = (objectType == VrUtils.TESTS_INDEX) ? true : false;
 			lblRequirementType.Visible = lstRequirementType.Visible = (objectType == VrUtils.REQUIREMENTS_INDEX) ? true : false;
 
-
+			foreach(ListBox list in new ListBox[] {lstSeverity, lstBuild, lstRelease, lstPlatform, lstFrequency, lstModule,
+				lstAssignedTo, lstReporter, lstIssueType, lstTestType, lstRequirementType})
+			{
+				if(!list.Visible) list.ClearSelection();
+			}
 		}
 
 		override protected void OnInit(EventArgs e)
@@ -255,7 +259,8 @@ namespace qm.WebPages
 				this.BuildWhereClause(lstReporter, "REPORTERID", ref condition);
 				
 				// The condition is kept in session whether or not a filter name was typed. A blank
-				// name only skips saving a named filter; the criteria still apply.
+				// name only skips saving a named filter; the criteria still apply to the chosen
+				// item type.
 				this.Session["Condition"] = condition;
 				
 				// An empty name box means no named filter is saved. Only a non-empty name creates
@@ -276,6 +281,10 @@ namespace qm.WebPages
 						throw new VrException(VrPage.GetString("Operation_Fail"));
 					}
 				
+				}
+				else
+				{
+					SetObjectType(Int32.Parse(cmbObject.SelectedItem.Value));
 				}
 				Commit();
 				this.LoadTable();
@@ -299,8 +308,8 @@ namespace qm.WebPages
 		}
 
 		/// <summary>
-		/// Changing the object only toggles which criteria are visible. Earlier picks in hidden
-		/// lists stay selected.
+		/// Changing the object toggles which criteria are visible; picks in lists it hides are
+		/// dropped.
 		/// </summary>
 		protected void cmbObject_SelectedIndexChanged(object sender, System.EventArgs e)
 		{

@@ -140,9 +140,9 @@ namespace qm.WebPages
 			if (frequency == TIME_MONTHLY)
 			{
 				// Monthly dates are pinned to the end date's day and time so every month lines up
-				// with it. This throws when that day does not exist in the start month, for
-				// example day 31 in a 30-day month.
-				sd = new DateTime(startDate.Year, startDate.Month, endDate.Day, endDate.Hour, 
+				// with it; when that day does not exist in the start month, its last day is used.
+				sd = new DateTime(startDate.Year, startDate.Month, Math.Min(endDate.Day,
+					DateTime.DaysInMonth(startDate.Year, startDate.Month)), endDate.Hour, 
 					endDate.Minute, endDate.Second);
 			}
 			else
