@@ -177,6 +177,7 @@ namespace qm
 				Test t = new Test();
 				t.SetDataCmd(comm);
 				t = t.Get(tId);
+				if (tId != testId) t.Get(testId).Unschedule();
 				t.Schedule(userId, dbName, systemUser, systemPassword, machineName, DateTime.Parse(time), false);
 				return true;
 			}

@@ -35,13 +35,13 @@ namespace qm.Tests.Http
 		}
 
 		/// <summary>The edit button of the listed row with this cell text; null when no row has it.</summary>
-		private static string Row(WebPage page, string cell)
+		internal static string Row(WebPage page, string cell)
 		{
 			Match m = Regex.Match(page.Html, "name=\"([^\"]+\\.E\\.\\d+-\\d+)\"[^\\n]*?<td>" + Regex.Escape(WebUtility.HtmlEncode(cell)) + "</td>");
 			return m.Success ? m.Groups[1].Value : null;
 		}
 
-		private static WebPage Click(SiteClient c, WebPage page, string imageButton)
+		internal static WebPage Click(SiteClient c, WebPage page, string imageButton)
 		{
 			Assert.True(imageButton != null, page.ToString());
 			return c.Post(page, null, imageButton + ".x", "1", imageButton + ".y", "1");
@@ -276,6 +276,22 @@ namespace qm.Tests.Http
 				WebPage home = c.Post(signIn, "btnLogin", "txtUserName", "admin", "txtPassword", "admin",
 					"cmbApplications", "Admin", "cmbDatabases", "second");
 				Assert.Equal("Admin.aspx", home.Name);
+			}
+		}
+
+		[Fact]
+		public void TheLastRequirementTypeIsNotDeleted()
+		{
+			using (SiteClient c = site.Client())
+			{
+				// A4 here, where the database keeps its two requirement types.
+				WebPage page = AdminPagesTests.Tab(c, SignInTests.SignIn(c, SignInTests.AdminName, SignInTests.AdminPassword, "Admin"), "viewrequirementtypes");
+				foreach (string type in new[] { "Non-functional", "Functional" })
+				{
+					page = c.Post(AdminPagesTests.Click(c, page, AdminPagesTests.Row(page, type).Replace(".E.", ".D.")), "btnYes");
+				}
+				Assert.True(page.Shows(Strings.Get("Need_One_Row")), page.ToString());
+				Assert.NotNull(AdminPagesTests.Row(page, "Functional"));
 			}
 		}
 	}

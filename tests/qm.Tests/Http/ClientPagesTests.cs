@@ -144,6 +144,16 @@ namespace qm.Tests.Http
 				page = c.ClickRow(page, "E", 2, first);
 				page = c.Post(page, "btnSubmit", "txtName", "Login test 2", "cmbStatus", "3");
 				AssertShows(page, "Edit_Test_Success");
+				// An edit by another member names that member as the creator.
+				string user = "u" + projectId;
+				InDb(delegate(DataCmd cmd) { User u = new User(1, user, "pw", ""); u.SetDataCmd(cmd); u.Add(); ProjectUser pu = new ProjectUser(); pu.SetDataCmd(cmd); return pu.Update(projectId, new int[] { 1, u.UserId }); });
+				using (SiteClient other = site.Client())
+				{
+					SignInTests.SignIn(other, user, "pw", "Client");
+					WebPage tests = other.PostBack(other.Get("Client.aspx?id=" + projectId), "Testsviewtests");
+					AssertShows(other.Post(other.ClickRow(tests, "E", 2, second), "btnSubmit"), "Edit_Test_Success");
+					Assert.Matches(Strings.Get("Created_By") + ":</td><td[^>]*>" + user + "<", other.Get("ViewClientItem.aspx?objecttype=2&id=" + second).Html);
+				}
 
 				// Both tests move to the group, one Add each: the lists hold several selected items.
 				page = c.Get("EditAddTestGroup.aspx");
@@ -225,6 +235,10 @@ namespace qm.Tests.Http
 				WebPage view = c.Get("ViewClientItem.aspx?objecttype=2&id=" + testId);
 				Assert.True(view.Shows("Test " + testId + ": Viewed") && view.Shows("about\nViewed"), view.ToString());
 				Assert.True(view.Shows(Strings.Get("Test_Run_History")) && view.Shows("ran once"), view.ToString());
+				// A click on a heading of the run table keeps one heading row and the run once.
+				WebPage sorted = c.PostBack(view, Regex.Match(view.Html, "id=\"([^\"]*\\.L\\.1)\"[^>]*>" + Strings.Get("Date") + "<").Groups[1].Value);
+				Assert.Single(Regex.Matches(sorted.Html, ">" + Strings.Get("Summary") + "</a>"));
+				Assert.Single(Regex.Matches(sorted.Html, "<td>ran once</td>"));
 				// The printable view link and the functions it and the run report links call.
 				Assert.Contains("javascript:openReport(&quot;ViewClientItem.aspx?objecttype=2&amp;id=" + testId + "&amp;fullscreen=1", view.Html);
 				Assert.Contains("function openReport(url)", view.Html);

@@ -66,11 +66,12 @@ namespace qm.Tests.Http
 				Assert.True(Act(c, "Reopenactionsissuereopen").Shows(Strings.Get("Reopen_Issue_Success")));
 				Assert.True(Act(c, "Commentactionsissueaddcomment", "txtNotes", "seen again").Shows(Strings.Get("Add_Comment_Success")));
 
-				// Assign and fix mail the assignee; the fix hands the issue back to its reporter.
+				// Assign mails the assignee; the fix hands the issue back to its reporter and mails him.
 				string a = "a@" + tag + ".test", b = "b@" + tag + ".test";
 				lock (mail.To)
 				{
-					Assert.Equal(new[] {b, b, a, a, a, a}, mail.To.ToArray());
+					Assert.Equal(new[] {b, a, a, a, a, a}, mail.To.ToArray());
+					Assert.Contains("Assigned To: " + tag + "a<", mail.Texts[1]);
 					Assert.Contains("Subject: [Issue ", mail.Texts[0]);
 					Assert.Contains("Action: Bug Assignment", mail.Texts[0]);
 				}
@@ -162,6 +163,7 @@ namespace qm.Tests.Http
 				WebPage p = c.PostBack(c.Get("Client.aspx"), "Attachactionsattachments");
 				p = Upload(c, Upload(c, p, "dump.bin", first), "run.log", second);
 				Assert.Contains(">dump.bin<", List(p, "lstAttachments"));
+				Assert.True(Upload(c, p, "run.log", first).Shows(Strings.Get("Attachment_Name_Exists")));
 				p = c.Post(p, "btnRemove", "lstAttachments", Value(p, "dump.bin"));
 				Assert.True(p.Shows(Strings.Get("Remove_Attachment_Success")), p.ToString());
 

@@ -148,6 +148,13 @@ namespace qm.Tests.Http
 				Assert.True(c.Post(delete, "btnYes").Shows(Strings.Get("Delete_Item_Success")));
 				Assert.False(File.Exists(Task("Sched B")));
 				Assert.DoesNotContain("2031-02-20 09:05:00", Tab(c, Schedules).Html);
+
+				// An edit to another test takes the trigger along; the old test's task goes.
+				list = Tab(c, Schedules);
+				edit = c.ClickRow(list, "E", 4, list.IdOf("2031-01-16 11:45:00"));
+				Assert.True(c.Post(edit, "btnSubmit", "lstTest", tests["Sched B"].ToString()).Shows(Strings.Get("Edit_Schedule_Success")));
+				Assert.False(File.Exists(Task("Sched A")));
+				AssertTrigger("Sched B", 2031, 1, 16, 11, 45);
 			}
 		}
 

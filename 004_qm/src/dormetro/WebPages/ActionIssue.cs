@@ -239,9 +239,8 @@ namespace dormetro.WebPages
 					
 					Issue issue = (Issue)GetActiveObject(true);
 					User modifiedByUser = GetActiveUser();
-					// This is loaded before any branch changes AssignedTo. A fix that hands the
-					// issue back to the reporter still mails the previous assignee; only assign
-					// reloads this user.
+					// This is loaded before any branch changes AssignedTo; assign and a fix that
+					// hands the issue back to the reporter load it again.
 					User assignedToUser = ((User)CreateDataItem(15)).GetFromKey(issue.AssignedTo);
 					
 					string cmd = Request.QueryString["cmd"];
@@ -298,6 +297,7 @@ namespace dormetro.WebPages
 						{
 							issue.StatusId = 5;
 							issue.AssignedTo = issue.Reporter;
+							assignedToUser = ((User)CreateDataItem(15)).GetFromKey(issue.AssignedTo);
 						}
 						else
 						{

@@ -36,8 +36,6 @@ namespace dormetro.WebPages
 			{
 				Response.Cache.SetNoStore ();
 				GetProjectId (true);
-				// On postback the map stays empty, so the duplicate check in btnAdd_Click finds no
-				// match.
 				if (!IsPostBack)
 				{
 					SetDialogCaption (GetString ("Add_Remove_Attachments"));
@@ -97,8 +95,7 @@ namespace dormetro.WebPages
 				BeginTransaction();
 				if (this.myfile.Value.Length > 0)
 				{
-					// Compares the client-side file value with the stored names, which hold only
-					// the file name without a path.
+					// The map is empty on postback; Add below refuses a name already attached.
 					if (m_attachmentMap.Contains (myfile.Value))
 					{
 						DisplayMessage ("Attachment_Name_Exists", VrPage.MSG_ERROR);
@@ -118,7 +115,10 @@ namespace dormetro.WebPages
 						"Database",
 						att);
 					attachment.SetDataCmd (GetDataCmd());
-					attachment.Add (Response);
+					if (attachment.Add (Response) < 0)
+					{
+						DisplayMessage ("Attachment_Name_Exists", VrPage.MSG_ERROR);
+					}
 					// Reloads the list so the new file appears and the duplicate map is current.
 					LoadAttachments ();
 				}

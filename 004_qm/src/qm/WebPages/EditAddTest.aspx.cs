@@ -198,7 +198,7 @@ namespace qm.WebPages
 				{
 					Test test = (Test)GetActiveObject(true);
 					int iterflag = cmbShouldIterate.SelectedItem.Text.Equals("Yes")?1:0;
-					if (test.Update(SelectedTestTypeId(), 1, txtName.Text, SelectedStatusId(),
+					if (test.Update(SelectedTestTypeId(), u.UserId, txtName.Text, SelectedStatusId(),
 						SelectedPriorityId(), "", txtScriptPath.Text, txtDesc.Text, 
 						txtFunctionality.Text, txtRisk.Text, iterflag))
 					{

@@ -228,9 +228,13 @@ namespace qm.WebPages
 			actionDelete = (bool) etr.Current;
 			etr.MoveNext();
 			int rows = (int) etr.Current;
+			// The saved rows replace any built before the load; row 0 is the header row again.
+			ClearRows();
+			// A table without actions saved no action cell, so its cells are columns from 1.
+			int first = (actionSelect || actionEdit || actionDelete) ? 0 : 1;
 			for(int i = 0; i < rows; i++)
 			{
-				TableRow row = new TableRow();
+				TableRow row = (i == 0) ? headerRow : new TableRow();
 				etr.MoveNext();
 				string key = (string) etr.Current;
 				// Rows are rebuilt on each postback with the same key-based IDs, so the button
@@ -247,10 +251,10 @@ namespace qm.WebPages
 
 					// Row 0 is the header. Its non-action cells become sort links again, with the
 					// same column index they had when first set.
-					if(i == 0 && j != 0)
+					if(i == 0 && j + first != 0)
 					{
 						//Add the sort button in headers
-						AddSortButton(cell, j, sText);
+						AddSortButton(cell, j + first, sText);
 					}
 					else
 					{
@@ -259,10 +263,9 @@ namespace qm.WebPages
 					row.Controls.Add(cell);
 
 					//Add the action cell to the table
-					if(j == 0)
+					if(j + first == 0)
 					{
-						// The first cell is treated as the action cell and gets its buttons
-						// recreated. This assumes it was saved as the action column.
+						// The action cell gets its buttons recreated.
 						AddActionCellContents(row, cell, (i == 0));
 					}
 				}
