@@ -230,15 +230,18 @@ namespace qm.Tests.Http
 			{
 				int projectId, testId;
 				WebPage page = AddTestWithStep(c, Workspace(c, "Testsviewtests", out projectId), "Viewed", out testId);
-				c.Post(c.PostBack(page, "Run Historyactionstestrun"), "btnSubmit", "txtSummary", "ran once", "txtVersion", "7");
+				page = c.Post(c.PostBack(page, "Run Historyactionstestrun"), "btnSubmit", "txtSummary", "ran once", "txtVersion", "7");
+				c.Post(c.Post(page, "btnAddTestRun"), "btnSubmit", "txtSummary", "ran twice", "txtVersion", "1");
 
 				WebPage view = c.Get("ViewClientItem.aspx?objecttype=2&id=" + testId);
 				Assert.True(view.Shows("Test " + testId + ": Viewed") && view.Shows("about\nViewed"), view.ToString());
 				Assert.True(view.Shows(Strings.Get("Test_Run_History")) && view.Shows("ran once"), view.ToString());
-				// A click on a heading of the run table keeps one heading row and the run once.
-				WebPage sorted = c.PostBack(view, Regex.Match(view.Html, "id=\"([^\"]*\\.L\\.1)\"[^>]*>" + Strings.Get("Date") + "<").Groups[1].Value);
+				// A click on a heading of the run table (no action cell) keeps one heading row, each run
+				// once, and sorts by that heading's column, not by Version beside it.
+				WebPage sorted = c.PostBack(view, Regex.Match(view.Html, "id=\"([^\"]*\\.L\\.3)\"[^>]*>" + Strings.Get("Summary") + "<").Groups[1].Value);
 				Assert.Single(Regex.Matches(sorted.Html, ">" + Strings.Get("Summary") + "</a>"));
 				Assert.Single(Regex.Matches(sorted.Html, "<td>ran once</td>"));
+				Assert.True(sorted.Html.IndexOf("<td>ran once</td>") < sorted.Html.IndexOf("<td>ran twice</td>"), sorted.ToString());
 				// The printable view link and the functions it and the run report links call.
 				Assert.Contains("javascript:openReport(&quot;ViewClientItem.aspx?objecttype=2&amp;id=" + testId + "&amp;fullscreen=1", view.Html);
 				Assert.Contains("function openReport(url)", view.Html);

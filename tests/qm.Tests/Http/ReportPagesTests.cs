@@ -115,8 +115,11 @@ namespace qm.Tests.Http
 				HashSet<int> colors = Chart(c, week);
 				Assert.Contains(Color.Green.ToArgb(), colors);
 				Assert.DoesNotContain(Color.Red.ToArgb(), colors);
-				// Back on the current state the pie chart is offered again.
-				Assert.True(c.PostBack(page, "rdoReportType", "rdoReportType", "0").Has("rdoGraphType_2"));
+				// Back on the current state the pie chart is offered again, and a history pick made
+				// before adds nothing to a requirements report.
+				WebPage state = c.PostBack(page, "rdoReportType", "rdoReportType", "0", "lstSeverity", "1");
+				Assert.True(state.Has("rdoGraphType_2"));
+				Assert.Contains("window.open('ReportView.aspx'", c.Post(state, "btnSubmit", "cmbVertical", "1").Html);
 			}
 		}
 

@@ -218,6 +218,11 @@ namespace dormetro.WebPages
 			lstPriority.Visible = (type == 1);
 			lstPlatform.Visible = (type == 1);
 			lstModule.Visible = (type == 1);
+			foreach(ListBox list in new ListBox[] {lstStatus, lstAssignedTo, lstSeverity, lstReporter, lstBuild,
+				lstRelease, lstFrequency, lstPriority, lstPlatform, lstModule})
+			{
+				if(!list.Visible) list.ClearSelection();
+			}
 			lblStatus.Visible = (type == 1);
 			lblAssignedTo.Visible = (type == 1);
 			lblSeverity.Visible = (type == 1);

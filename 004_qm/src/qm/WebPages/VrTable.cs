@@ -782,7 +782,9 @@ namespace qm.WebPages
 			}
 			
 			//Now sort the rows
-			IComparer sorter = new RowComparer(column, colType, bAscending);
+			// Header links count from 1; without an action cell the data cells count from 0.
+			int cellIndex = (actionSelect || actionEdit || actionDelete) ? column : column - 1;
+			IComparer sorter = new RowComparer(cellIndex, colType, bAscending);
 			// ArrayList.Sort is not stable, so rows with equal values may swap order.
 			ar.Sort(sorter);
 
