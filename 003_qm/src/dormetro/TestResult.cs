@@ -149,10 +149,11 @@ namespace dormetro
         
         public int Add()
         {
-            // Add inserts only when the select finds no active row at all; if any active result
-            // already exists it returns -1 and nothing is written.
-            if (comm.SelectDataSet(ds, false, new string[] {"*"}, new string[] {"TESTRESULT"}, new string[] {" ACTIVE   =  "}, new string[] {"1"}, new string[0], "TESTRESULT", true, true).TESTRESULT.Rows.Count == 0)
+            // Add inserts only when no active result has the same name; otherwise it returns -1
+            // and nothing is written.
+            if (comm.SelectDataSet(ds, false, new string[] {"*"}, new string[] {"TESTRESULT"}, new string[] {" ACTIVE   =  "}, new string[] {"1"}, new string[0], "TESTRESULT", true, true).TESTRESULT.Select("TESTRESULTNAME = '" + ("" + testResultName).Replace("'", "''") + "'").Length == 0)
             {
+                ds.TESTRESULT.Clear();
                 // The row gets id 0 and active 1 in the dataset; the id used afterwards is the one
                 // Insert returns.
                 ds.TESTRESULT.AddTESTRESULTRow(0, testResultName, testResultDesc, 1);
@@ -177,8 +178,13 @@ namespace dormetro
             ds = comm.SelectDataSet(ds, false, new string[] { "*"}, new string[] { "TESTRESULT" }, new string[] { " ACTIVE   =  " }, new string[] { "1" }, new string[0], "TESTRESULT", true, true);
 
             // FindByTESTRESULTID searches only the rows just loaded, which are the active ones, so
-            // this result must still be active to be found here.
-            ds.TESTRESULT.FindByTESTRESULTID(this.testResultId)["Active"] = 0;
+            // this result must still be active to be found here; otherwise false is returned.
+            DataRow activeRow = ds.TESTRESULT.FindByTESTRESULTID(this.testResultId);
+            if (activeRow == null)
+            {
+                return false;
+            }
+            activeRow["Active"] = 0;
             
             // Success means exactly one row changed; no match or several matches both give false.
             if (comm.Update(ds, "TESTRESULT", new string[] {"ACTIVE"},
@@ -195,9 +201,9 @@ namespace dormetro
         public bool Update(string name, string desc, int active)
         {
             DataRow row;
-            ds = comm.SelectDataSet(ds, false, new string[] { "*" }, new string[] { "TESTRESULT" }, new string[] { " ACTIVE   =  " }, new string[] { "1" }, new string[0], "TESTRESULT", true, true);
+            ds = comm.SelectDataSet(ds, false, new string[] { "*" }, new string[] { "TESTRESULT" }, new string[0], new string[0], new string[0], "TESTRESULT", true, true);
 
-            // Only active rows were loaded, so the row is found only while this result is active;
+            // All rows were loaded, so the row is found whether this result is active or not;
             // the new values are set on it before Update sends them.
             row = ds.TESTRESULT.FindByTESTRESULTID(this.testResultId);
             row.BeginEdit();
