@@ -384,6 +384,7 @@ namespace dormetro.db
                 {
                     Parameter = da.UpdateCommand.Parameters.Add("@" + fields[i], DbType.Binary);
                     Parameter.Value = new Byte[1];
+                    Parameter.SourceColumn = fields[i];
                 }
                 else
                 {
@@ -665,7 +666,7 @@ namespace dormetro.db
                     select += conditionFields[i] + " ";
                 }
             }
-            select = select.Substring(0, select.Length - 2);
+            select = select.TrimEnd();
 
             IDbCommand cmd = GetCommand(select, this.con);
             // This may assign a null transaction, which leaves the command unbound.
@@ -812,7 +813,7 @@ namespace dormetro.db
                     select += conditionFields[i] + " ";
                 }
             }
-            select = select.Substring(0, select.Length - 2);
+            select = select.TrimEnd();
 
             IDbCommand cmd = GetCommand(select, this.con);            
             for (int i = 0; i < conditionValues.Length; i++)
