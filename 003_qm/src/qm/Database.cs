@@ -226,7 +226,7 @@ namespace qm
         {
             string[] commands = null;
 
-            FileStream fs = new FileStream (path, FileMode.Open);
+            FileStream fs = new FileStream (path, FileMode.Open, FileAccess.Read);
             StreamReader sr = new StreamReader (fs);
             System.Collections.ArrayList scommands = new System.Collections.ArrayList();
 
