@@ -139,8 +139,8 @@ namespace qm
 		}
 
 		/// <summary>
-		/// Returns only active projects the user belongs to through projectuser; the columns are
-		/// cast to long, so they must come back as 64-bit integers.
+		/// Returns only active projects the user belongs to through projectuser; the id columns are
+		/// converted to long, so any integer width is accepted.
 		/// </summary>
 		public Project[] Get(long userId)
 		{
@@ -156,10 +156,10 @@ namespace qm
 
 			for (int i = 0; i <  dt.Rows.Count; i++)
 			{
-				long nProjId = (long)dt.Rows[i][0];
+				long nProjId = Convert.ToInt64(dt.Rows[i][0]);
 				string sProjName = (string)dt.Rows[i][1];
 				string sProjDesc = (string)dt.Rows[i][2];
-				long nOwner = (long)dt.Rows[i][3];
+				long nOwner = Convert.ToInt64(dt.Rows[i][3]);
 
 				list[i] = new Project(sProjName, sProjDesc, nOwner);
 				list[i].projectId = nProjId;
@@ -288,9 +288,9 @@ namespace qm
 				Requirement req = new Requirement();
 				req.SetDataCmd(comm);
 				Requirement[] reqList = req.Get((int) projectId);
-				foreach (Requirement r in reqList)
+				foreach (Requirement rq in reqList)
 				{
-					if (!r.Delete())
+					if (!rq.Delete())
 						return false;
 				}
 
