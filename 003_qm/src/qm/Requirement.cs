@@ -273,13 +273,13 @@ namespace qm
         public bool Delete(int id)
         {
             ds = comm.SelectDataSet(ds, true, new string[] { "*" }, new string[] { "Requirement" },
-                                  new string[] { " ProjectId = ", " AND Active   = " },
-                                  new string[] { projectId.ToString(), "1" }, new string[] { }, "Requirement", true, true);
+                                  new string[] { " RequirementId = " },
+                                  new string[] { id.ToString() }, new string[] { }, "Requirement", true, true);
 
-            ds.REQUIREMENT.FindByREQUIREMENTID(requirementId).Delete();
+            ds.REQUIREMENT.FindByREQUIREMENTID(id).Delete();
 
             int rows = comm.Delete(ds, "Requirement", new string[] { " RequirementId = " },
-                                  new string[] { requirementId.ToString() }, true, true);
+                                  new string[] { id.ToString() }, true, true);
 
             if (rows == 1)
                 return true;
