@@ -189,7 +189,7 @@ namespace qm
             dr.EndEdit();
             if(comm.Update(ds,"SCHEDULE" ,
                 new string[]{ "TESTID","RUNTIME", "ENABLED"},
-                new string[]{ testId.ToString(), runtime,enabled.ToString()},
+                new string[]{ tId.ToString(), time,enable.ToString()},
                 new string[]{ "SCHEDULEID  =  " },
                 new string[]{ scheduleId+"" },true,true ) == 1)
             {
@@ -197,7 +197,7 @@ namespace qm
                 //Gets test object with give testId,
                 Test tmpTest = new Test();
                 tmpTest.SetDataCmd(comm);
-                tmpTest = tmpTest.Get(testId);
+                tmpTest = tmpTest.Get(tId);
                 //schedules Test
                 tmpTest.Schedule(userId,dbName, systemUser, systemPassword, machineName, 
                     DateTime.Parse(time), false);
