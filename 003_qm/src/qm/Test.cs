@@ -271,7 +271,7 @@ namespace qm
 			if(existing.TEST.Rows.Count == 0)
 			{
 				ds.TEST.AddTESTRow(0,this.testType,  this.owner, this.customizedName, this.status, this.priority, this.scriptName, this.scriptPath, this.testDesc, this.functionality, this.risk, this.shouldIterate, this.parentId, this.projectId, 1);	
-				testId = (int)comm.Insert(ds, "TEST", new string[]{"TESTID", "TESTTYPEID", "OWNERID", "CUSTOMIZEDNAME", "STATUSID", "PRIORITYID", "SCRIPTNAME", "SCRIPTPATH", "TESTDESC", "FUNCTIONALITY", "RISK", "SHOULDITERATE", "PARENTID", "PROJID", "Active"}, new string[]{"0", this.testType.ToString(), this.owner.ToString(), this.customizedName, this.status.ToString(), this.priority.ToString(), this.scriptPath, this.testDesc, this.functionality, this.risk == null ? "" : this.risk, this.shouldIterate.ToString(), this.parentId.ToString(), this.projectId.ToString(), "1"}, null);
+				testId = (int)comm.Insert(ds, "TEST", new string[]{"TESTID", "TESTTYPEID", "OWNERID", "CUSTOMIZEDNAME", "STATUSID", "PRIORITYID", "SCRIPTNAME", "SCRIPTPATH", "TESTDESC", "FUNCTIONALITY", "RISK", "SHOULDITERATE", "PARENTID", "PROJID", "Active"}, new string[]{"0", this.testType.ToString(), this.owner.ToString(), this.customizedName, this.status.ToString(), this.priority.ToString(), this.scriptName, this.scriptPath, this.testDesc, this.functionality, this.risk == null ? "" : this.risk, this.shouldIterate.ToString(), this.parentId.ToString(), this.projectId.ToString(), "1"}, null);
 				return testId;
 			}
 			else return -1;
