@@ -90,18 +90,18 @@ namespace qm
 
 		public bool Delete (int testId)
 		{
-			// Loads the rows matching this instance's test and step name, then marks those of this
-			// test deleted. The final delete is keyed on TESTID alone, and success means at least
-			// one row was removed.
-			comm.SelectDataSet (ds, false, new string[]{"*"}, new string[]{"TESTSTEP"}, new string[]{"TESTID = ", " AND STEP = "}, new string[]{this.testId.ToString(), step}, new string[]{}, "TESTSTEP", true, true);
+			// Loads the rows matching the given test and this instance's step name, then marks those
+			// of the given test deleted. The final delete is keyed on TESTID alone, and success means
+			// at least one row was removed.
+			comm.SelectDataSet (ds, false, new string[]{"*"}, new string[]{"TESTSTEP"}, new string[]{"TESTID = ", " AND STEP = "}, new string[]{testId.ToString(), step}, new string[]{}, "TESTSTEP", true, true);
 			for (int i = 0; i < ds.TESTSTEP.Rows.Count; i++)
 			{
-				if (ds.TESTSTEP[i].TESTID == this.testId)
+				if (ds.TESTSTEP[i].TESTID == testId)
 				{
 					ds.TESTSTEP[i].Delete();
 				}
 			}
-			if (comm.Delete ((QM) ds.GetChanges (), "TESTSTEP", new string[] {"TESTID = "}, new string[] {this.testId.ToString()}, true, true) > 0)
+			if (comm.Delete ((QM) ds.GetChanges (), "TESTSTEP", new string[] {"TESTID = "}, new string[] {testId.ToString()}, true, true) > 0)
 			{
 				return true;
 			}
