@@ -51,7 +51,7 @@ namespace qm
       comm.SelectDataSet(ds, false,
                                     new string[] { "*" }, 
                                     new string[] { "TESTSTEPRUN" }, 
-                                    new string[] { "TESTID = " }, 
+                                    new string[] { "TESTSTEPRUN.TESTRUNID = " }, 
                                     new string[] { tStepRun + "" }, 
                                     new string[] {},                                         
                                     "TESTSTEPRUN", true, true);
