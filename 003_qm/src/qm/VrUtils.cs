@@ -145,16 +145,19 @@ namespace qm
 
     public static void DebugOutput(String sMessage)
     {
-      // The mutex is released only when the write succeeds; if opening or writing the file throws,
-      // the mutex stays held.
+      // The mutex is released whether or not opening or writing the file throws.
       m_mutex.WaitOne();
-
-      FileStream fsTemp = new FileStream(m_logPath, FileMode.Append);
-      StreamWriter swWriter = new StreamWriter(fsTemp);
-      swWriter.WriteLine(sMessage);
-      swWriter.Close();
-
-      m_mutex.ReleaseMutex();
+      try
+      {
+        FileStream fsTemp = new FileStream(m_logPath, FileMode.Append);
+        StreamWriter swWriter = new StreamWriter(fsTemp);
+        swWriter.WriteLine(sMessage);
+        swWriter.Close();
+      }
+      finally
+      {
+        m_mutex.ReleaseMutex();
+      }
     }
 
     public static int GetCurrentTimeSeconds()
