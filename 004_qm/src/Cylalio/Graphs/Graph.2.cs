@@ -115,7 +115,7 @@ namespace Cylalio.Graphs {
 				else {
 					int		negativeRange	= 0 - xBegin;
 					if (negativeRange > xEnd) {
-						x					= (x + xBegin) / (-xBegin);
+						x					= (x - xBegin) / (-xBegin);
 					}
 					else {
 						if (x == 0) {
@@ -151,7 +151,7 @@ namespace Cylalio.Graphs {
 				else {
 					int		negativeRange	= 0 - (int)yBegin;
 					if (negativeRange > yEnd) {
-						y					= (y + yBegin) / (-yBegin);
+						y					= (y - yBegin) / (-yBegin);
 					}
 					else {
 						if (y == 0) {
