@@ -1,6 +1,6 @@
 #region References
 using System;
-using TaskScheduler.TaskSchedulerInterop;
+using TaskSchedulerInterop;
 #endregion
 
 namespace TaskScheduler
