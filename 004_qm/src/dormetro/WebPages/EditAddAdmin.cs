@@ -299,6 +299,7 @@ namespace dormetro.WebPages
 				{
 					txtName.Text = group.Name;
 					txtDescription.Text = group.Desc;
+					cmbActive.SelectedIndex = (group.Active == 1) ? 0 : 1;
 				}
                 
 				// In add mode group is null, but bEdit short-circuits the comparison so group is
