@@ -252,6 +252,7 @@ namespace qm.Tests.Http
 
 				WebPage assoc = c.Get("ViewClientItem.aspx?associatedobjecttype=1&objecttype=2&id=" + testId);
 				AssertShows(assoc, "No_Associated_Requirements");
+				Assert.Contains("ViewClientItem.aspx?associatedobjecttype=1&amp;objecttype=2&amp;id=" + testId + "&amp;fullscreen=1", assoc.Html);
 			}
 		}
 

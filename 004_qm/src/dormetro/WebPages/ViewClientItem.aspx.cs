@@ -77,6 +77,9 @@ namespace dormetro.WebPages
 
 				String strAssociatedObjectType = Request.QueryString["associatedobjecttype"];
 
+				if (strAssociatedObjectType != null)
+					m_nAssociatedObjectType = int.Parse(strAssociatedObjectType);
+
 				if (m_nObjectType			== VS_TEST)
 				{
 					Test test = new Test();
@@ -118,8 +121,6 @@ namespace dormetro.WebPages
 
 				if (strAssociatedObjectType != null)
 				{
-					m_nAssociatedObjectType = int.Parse(strAssociatedObjectType);
-
 					if ((m_nObjectType == VS_TEST      && m_nAssociatedObjectType == VS_ISSUE)      ||
 						(m_nObjectType == VS_ISSUE     && m_nAssociatedObjectType == VS_TEST))
 					{
@@ -240,7 +241,7 @@ namespace dormetro.WebPages
 			cell.Text						= String.Format("{0} {1}: {2}", 
 											VrPage.GetString(VrUtils.DecodeObject(m_nObjectType)), 
 											m_nId,
-											sName);
+											HttpUtility.HtmlEncode(sName));
 			cell.Font.Size					= FontUnit.Point(10);
 			cell.Font.Bold					= false;
 			row.Controls.Add(cell);
@@ -446,7 +447,7 @@ namespace dormetro.WebPages
 				cell.Font.Size				= FontUnit.Point(8);
 				cell.Font.Bold				= false;
 
-				cell2.Text					= (String)listValues[i];
+				cell2.Text					= HttpUtility.HtmlEncode((String)listValues[i]);
 				cell2.Width					= Unit.Percentage(80);
 				cell2.Font.Size				= FontUnit.Point(8);
 				cell2.Font.Bold				= false;
