@@ -825,14 +825,14 @@ namespace dormetro.WebPages
 		}
 		
 		/// <summary>
-		/// Takes the part before the last '-', e.g. "3-17" gives 3, which is the object type part
+		/// Takes the part after the last '-', e.g. "3-17" gives 17, which is the id part
 		/// of a MakeKey key; a key with no '-' is converted as a whole.
 		/// </summary>
 		public int GetIdFromKey( string key )
 		{
 			int nPos = key.LastIndexOf( "-" );
 			if ( nPos > 0 )
-				key = key.Substring( 0, nPos );
+				key = key.Substring( nPos+1 );
 
 			int id = System.Convert.ToInt32( key );
 			return id;
