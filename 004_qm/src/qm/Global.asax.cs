@@ -101,7 +101,7 @@ namespace qm
 
 		protected void Application_PreRequestHandlerExecute(Object sender, EventArgs e)
 		{
-			if( Session[ "Username" ] != null )
+			if( Context.Session != null && Session[ "Username" ] != null )
 			{
 				string uName = ((string)Session[ "Username"] );
 				string s = (string)System.Web.HttpContext.Current.Cache[ uName ];
