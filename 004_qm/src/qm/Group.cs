@@ -209,7 +209,13 @@ namespace qm
                                 new string [] {"","","",""},
                                 new string [] {"GID = "},
                 new string [] {groupId.ToString()}, true, true) == 1)
+			{
+				this.groupTypeId = gTypeId;
+				this.name = gName;
+				this.description = desc;
+				this.active = active;
 				return true;
+			}
 			return false;
 		}
 
