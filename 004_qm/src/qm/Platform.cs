@@ -135,12 +135,12 @@ namespace qm
             return false;
         }
         /// <summary>
-        /// The row is looked up among active rows only, so an inactive platform gives a null row
-        /// and the edit throws.
+        /// The row is looked up by its id whether active or not, so an inactive platform can be
+        /// edited and reactivated.
         /// </summary>
         public bool Update(string name, string desc, int active)
         {
-            ds = comm.SelectDataSet(ds, false, new string[] { "*" }, new string[] { "PLATFORM" }, new string[] { " ACTIVE   =  " }, new string[] { "1" }, new string[] { }, "PLATFORM", true, true);
+            ds = comm.SelectDataSet(ds, false, new string[] { "*" }, new string[] { "PLATFORM" }, new string[] { " PLATFORMID = " }, new string[] { platformId + "" }, new string[] { }, "PLATFORM", true, true);
             System.Data.DataRow dr = ds.PLATFORM.FindByPLATFORMID(platformId);
             dr.BeginEdit();
             dr["PLATFORMNAME"] = name;
