@@ -206,6 +206,10 @@ namespace qm {
 			// True only when exactly one row was changed.
 			if(comm.Update((QM)ds.GetChanges(), "TESTSTEP", new string[]{"STEP","ACTIONS","COMMENT","EXPECTEDRESULT"}, new string[]{"","","","",},new string[]{" TESTSTEPID = "}, new string[]{testStepId+""}, true, true) == 1)
 			{
+				this.step = step;
+				this.actions = actions;
+				this.comment = comment;
+				this.expectedResult = expectedResult;
 				return true;
 			}
 			return false;
