@@ -177,12 +177,11 @@ namespace qm
 
 		public bool Update( string name, string desc,int active )
 		{
-			// Only active rows are loaded, so once an item is saved with active 0 it cannot be
-			// updated through this method again.
+			// The row is loaded by id, whether it is active or not.
 			ds = comm.SelectDataSet( ds, false,
 				new string[] {"*"},
 				new string[] {"TESTTYPE"},
-				new string[]{" ACTIVE   =  "},new string[]{"1"},
+				new string[]{" TESTTYPEID = "},new string[]{""+testTypeId},
 				new string[]{}, "TESTTYPE", true, true );
 			DataRow row  = ds.TESTTYPE.FindByTESTTYPEID( testTypeId );
 			row.BeginEdit();								
