@@ -294,12 +294,12 @@ namespace qm
 			ds = comm.SelectDataSet(ds, true, 
 									new string[] {"*"},
 									new string[] {"TEST"},
-									new string[] {" PROJID = ", " AND Active   = "}, 
-									new string[] {projectId + "", "1"}, new string[0], "TEST", true, true);
+									new string[] {" TESTID = "}, 
+									new string[] {id + ""}, new string[0], "TEST", true, true);
 
-			ds.TEST.FindByTESTID(testId).Delete();
+			ds.TEST.FindByTESTID(id).Delete();
 			if (comm.Delete(ds, "TEST", new string[1] {" TESTID = "}, 
-									 new string[1] {testId+""}, true, true) == 1)
+									 new string[1] {id+""}, true, true) == 1)
 				return true;
 			else
 				return false;
