@@ -259,8 +259,8 @@ namespace qm
 		public bool Edit(string uName, string password, int gId, string eMail, int active){
 			this.comm.SelectDataSet(this.ds, true, new string[]{"*"}
 				,new string[]{"BTUSER"}
-				,new string[]{" Active   = "}
-				,new string[]{"1"} 
+				,new string[]{" USERID = "}
+				,new string[]{userId + ""} 
 				,new string[]{},"BTUSER",true,true);
 
 			System.Data.DataRow rul = this.ds.BTUSER.FindByUSERID(userId);
