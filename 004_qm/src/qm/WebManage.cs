@@ -340,11 +340,11 @@ namespace qm {
         public int Add() {
             QM table;
 
-            // The permission is inserted only when the select finds no active permission at all;
-            // once any active one exists, Add returns -1 without inserting.
+            // The permission is inserted only when the select finds no active permission with this
+            // name; if one exists, Add returns -1 without inserting.
             if((table = this.comm.SelectDataSet(ds, false, new string[1]{"*"},
-                                 new string[1]{"BTPERMISSION"}, new string[1]{" ACTIVE   =  "},
-                                 new string[1]{"1"}, new string[0], "BTPERMISSION", true, true)).BTPERMISSION.Rows.Count == 0) {
+                                 new string[1]{"BTPERMISSION"}, new string[2]{"PNAME = ", " AND ACTIVE   =  "},
+                                 new string[2]{name, "1"}, new string[0], "BTPERMISSION", true, true)).BTPERMISSION.Rows.Count == 0) {
                 // The local row is added with PID 0 and the insert passes "0" for PID and
                 // SYSTEMPERMISSION; the returned id becomes permissionId, so the new permission is
                 // never a system one.
@@ -369,11 +369,11 @@ namespace qm {
         public bool Edit(string name, string desc, int type, int active) {
             DataRow		dr;
 
-            // Edit loads only active permissions, so FindByPID returns null for an inactive id and
-            // the next line throws; a deactivated permission cannot be edited back to active here.
+            // Edit loads the permission by its id, active or not, so a deactivated permission can
+            // be edited back to active here.
             ds = this.comm.SelectDataSet(this.ds, false, new string[1]{"*"},
-                                new string[1]{"BTPERMISSION"}, new string[1]{" ACTIVE   =  "}, 
-                                new string[1]{"1"}, new string[0], "BTPERMISSION", true, true);
+                                new string[1]{"BTPERMISSION"}, new string[1]{"PID = "}, 
+                                new string[1]{this.permissionId.ToString()}, new string[0], "BTPERMISSION", true, true);
             dr = ds.BTPERMISSION.FindByPID(this.permissionId);
 
             dr.BeginEdit();
