@@ -223,7 +223,7 @@ namespace qm.WebPages
                 if (IsEditMode())
                 {
                     Schedule schedule = (Schedule)GetActiveObject(true);
-                    if (schedule.Update(selectedTest,GetDateTime(),(cmbEnabled.SelectedItem.Text.Equals("Yes"))?1:0,projectId,user.UserId, dbName, txtUsername.Text, txtPassword.Text, txtMachineName.Text))
+                    if (schedule.Update(selectedTest,GetDateTime(),(cmbEnabled.SelectedItem.Text.Equals(VrPage.GetString("Yes")))?1:0,projectId,user.UserId, dbName, txtUsername.Text, txtPassword.Text, txtMachineName.Text))
                     {
                         DisplayMessage("Edit_Schedule_Success", VrPage.MSG_INFO);
                     }
@@ -235,7 +235,7 @@ namespace qm.WebPages
                 }
                 else
                 {
-                    Schedule schedule = new Schedule(selectedTest, GetDateTime(), (cmbEnabled.SelectedItem.Text.Equals("Yes")) ? 1 : 0, projectId, user.UserId);
+                    Schedule schedule = new Schedule(selectedTest, GetDateTime(), (cmbEnabled.SelectedItem.Text.Equals(VrPage.GetString("Yes"))) ? 1 : 0, projectId, user.UserId);
                     schedule.SetDataCmd(GetDataCmd());
                     // Add returns the new id; zero or less counts as failure.
                     if (schedule.Add(dbName, txtUsername.Text, txtPassword.Text, machine) > 0)
