@@ -122,6 +122,10 @@ namespace qm.Tests.Http
 				WebPage page = Execution(c, "Sched M");
 				Assert.True(page.Shows(Strings.Get("Manual_Test_No_Execution")), page.ToString());
 				Assert.False(page.Has("btnSubmit"));
+				// A form opened for an automated test runs nothing once the manual one is selected.
+				page = Execution(c, "Sched B");
+				c.ClickRow(Tab(c, "Testsviewtests"), "S", 2, tests["Sched M"]);
+				Assert.True(c.Post(page, "btnSubmit").Shows(Strings.Get("Manual_Test_No_Execution")), page.ToString());
 			}
 			Assert.False(File.Exists(Task("Sched M")));
 		}

@@ -126,10 +126,12 @@ namespace qm.WebPages
                // Machine name
                string machineName = Environment.MachineName;
 
-               // Only TEST takes the typed machine name; every other type keeps
-               // Environment.MachineName.
+               // Only TEST takes the typed machine name; VTEST keeps
+               // Environment.MachineName, and any other type is not executed.
                if (testObject.TestType == Test.TEST)
                   machineName = txtMachineName.Text;
+               else if (testObject.TestType != Test.VTEST)
+                  throw new VrException(VrPage.GetString("Manual_Test_No_Execution"));
 
                // Username and password are taken from the text boxes for every test type, even
                // when the machine field is hidden.
