@@ -45,18 +45,20 @@ namespace qm.WebPages
 					iWidth = iWidth - 50;
 					iHeight = iHeight - 50;
 
-					Bitmap b = new Bitmap(iWidth, iHeight);
-					Graphics canvas = Graphics.FromImage(b);
-					Rectangle r = new Rectangle(0, 0, iWidth, iHeight);
+					using (Bitmap b = new Bitmap(iWidth, iHeight))
+					using (Graphics canvas = Graphics.FromImage(b))
+					{
+						Rectangle r = new Rectangle(0, 0, iWidth, iHeight);
 
-					g.Draw(canvas, r);
+						g.Draw(canvas, r);
 
-					string sessionID = Convert.ToString(Session.SessionID);
-					string sFile = "staging/" + sessionID + ".png";
-					string spath = Server.MapPath(sFile);
+						string sessionID = Convert.ToString(Session.SessionID);
+						string sFile = "staging/" + sessionID + ".png";
+						string spath = Server.MapPath(sFile);
 
-					b.Save(spath, ImageFormat.Png);
-					imgGraph.Src = sFile + "?version=" + Guid.NewGuid().ToString();
+						b.Save(spath, ImageFormat.Png);
+						imgGraph.Src = sFile + "?version=" + Guid.NewGuid().ToString();
+					}
 				}
 			}
 			catch(Exception x)
