@@ -323,7 +323,9 @@ namespace qm.WebPages
 		public void ClearButtons()
 		{
 			btnInfoList.Clear();
+			tableRow.Controls.Clear();
 			Controls.Clear();
+			Controls.Add(tableRow);
 		}
 
 		public void AddSpacing()
