@@ -29,6 +29,7 @@ namespace qm.mail
                     // Credentials are added as CDO message fields only when a user name is given.
                     if (user.Length > 0)
                     {
+                        msg.MMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpauthenticate", 1);
                         msg.MMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", user);
                         msg.MMessage.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendpassword", password);
                     }
