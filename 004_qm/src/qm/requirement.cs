@@ -253,11 +253,11 @@ namespace qm
 		public bool Delete(int id)
 		{			
 			ds = comm.SelectDataSet(ds, true, new string[] {"*"}, new string[] {"Requirement"}, 
-																  new string[] {" ProjectId = ", " AND Active   = "}, new string[] {projectId + "", "1"}, 
+																  new string[] {" RequirementId = "}, new string[] {id + ""}, 
 				                                                   new string[] {}, "Requirement", true, true);			
-			ds.REQUIREMENT.FindByREQUIREMENTID(requirementId).Delete();
+			ds.REQUIREMENT.FindByREQUIREMENTID(id).Delete();
 			if(comm.Delete(ds, "Requirement", new string[] {" RequirementId = "}, 
-														     new string[] {requirementId + ""}, true, true) == 1)
+														     new string[] {id + ""}, true, true) == 1)
 			{
 				return true;
 			}
