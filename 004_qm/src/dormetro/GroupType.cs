@@ -175,11 +175,10 @@ namespace dormetro
 			this.comm.SelectDataSet(ds, false,
 				new string[] {"*"}, 
 				new string[] {"GROUPTYPE"},
-				new string[] {" ACTIVE   =  "}, new string[]{"1"},
+				new string[] {" GROUPTYPEID = "}, new string[]{groupTypeId + ""},
 				new string[0], "GROUPTYPE", true, true );
 
-			// Edit relies on the loaded rows, so this instance's groupTypeId must name a row that
-			// is still active.
+			// The row is loaded by its id, active or not, so an inactive group type can be edited.
 			DataRow aRow = ds.GROUPTYPE.FindByGROUPTYPEID( groupTypeId );
 			aRow.BeginEdit();
 			aRow["GROUPTYPE"] = name;

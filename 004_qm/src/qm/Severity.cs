@@ -193,8 +193,8 @@ namespace qm
 		public bool Update(string name ,string desc ,int active){
 			this.ds = (QM)this.comm.SelectDataSet(this.ds, false, new string[]{"*"}
 				,new string[]{"SEVERITY"}
-				,new string[]{" ACTIVE   =  "}
-				,new string[]{"1"} 
+				,new string[]{" SEVERITYID = "}
+				,new string[]{severityId + ""} 
 				,new string[]{},"SEVERITY",true,true);
 			System.Data.DataRow rul = this.ds.SEVERITY.FindBySEVERITYID(severityId);
 			rul.BeginEdit();

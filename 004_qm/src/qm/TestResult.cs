@@ -150,9 +150,12 @@ namespace qm
 		public bool Delete()
 		{
 			ds = comm.SelectDataSet(ds, false, new string[]{"*"}, new string[]{"TESTRESULT"}, new string[]{" ACTIVE   =  "}, new string[]{"1"}, new string[0], "TESTRESULT", true, true);
-			// This is a soft delete that sets Active to 0. Only active rows are loaded, so the row
-			// must currently be active or the lookup returns null.
-			ds.TESTRESULT.FindByTESTRESULTID(testResultId)["Active"] = 0;
+			// This is a soft delete that sets Active to 0. Only active rows are loaded, so an
+			// inactive result is not found and false is returned.
+			System.Data.DataRow activeRow = ds.TESTRESULT.FindByTESTRESULTID(testResultId);
+			if (activeRow == null)
+				return false;
+			activeRow["Active"] = 0;
 			// True only when exactly one row was changed.
 			if ((comm.Update(ds, "TESTRESULT", new string[]{"ACTIVE"}, new string[]{"0"}, new string[]{" TESTRESULTID = "}, new string[]{testResultId + ""}, true, true)) == 1) 
 			{
@@ -169,8 +172,8 @@ namespace qm
 		/// <returns></returns>
 		public bool Update(string name,string desc,int active)
 		{
-			// Only active rows are loaded, so an inactive result cannot be found and edited here.
-			ds = comm.SelectDataSet(ds, false, new string[]{"*"}, new string[]{"TESTRESULT"}, new string[]{" ACTIVE   =  "}, new string[]{"1"}, new string[0], "TESTRESULT", true, true);
+			// The row is loaded by its id, active or not, so an inactive result can be reactivated.
+			ds = comm.SelectDataSet(ds, false, new string[]{"*"}, new string[]{"TESTRESULT"}, new string[]{" TESTRESULTID = "}, new string[]{testResultId + ""}, new string[0], "TESTRESULT", true, true);
 			System.Data.DataRow thisRow = ds.TESTRESULT.FindByTESTRESULTID(testResultId);
 			thisRow.BeginEdit();
 			thisRow["TESTRESULTNAME"] = name;
