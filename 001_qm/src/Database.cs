@@ -399,7 +399,7 @@ namespace qm
 			// Returns one element per line of the file, in order.
 			string[] commands = null;
 
-			FileStream file = new FileStream(path, FileMode.Open);
+			FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read);
 			StreamReader reader = new StreamReader(file);
 			ArrayList arry = new ArrayList();
         

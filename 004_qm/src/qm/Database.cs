@@ -282,7 +282,7 @@ namespace qm
 		public static string [] ReadCommand (string path)
 		{
 			String [] commandS = null;
-			FileStream file = new FileStream (path, FileMode.Open);
+			FileStream file = new FileStream (path, FileMode.Open, FileAccess.Read);
 			StreamReader reader = new StreamReader (file);
 
 			ArrayList list = new ArrayList();
