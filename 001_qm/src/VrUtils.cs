@@ -153,17 +153,21 @@ namespace qm
 			// Held for the whole open-append-close sequence so that two threads never open the log
 			// file at the same time.
 			m_mutex.WaitOne();
+			try
+			{
+				FileStream file = new FileStream(m_logPath, System.IO.FileMode.Append);
+				StreamWriter writer = new StreamWriter(file);
 
-			FileStream file = new FileStream(m_logPath, System.IO.FileMode.Append);
-			StreamWriter writer = new StreamWriter(file);
+				writer.WriteLine(sMessage);
 
-			writer.WriteLine(sMessage);
-
-			// Closing the writer also closes the file stream; if the write throws, the stream
-			// stays open and the mutex is not released.
-			writer.Close();
-
-			m_mutex.ReleaseMutex();
+				// Closing the writer also closes the file stream; the mutex is released even
+				// when opening or writing the file throws.
+				writer.Close();
+			}
+			finally
+			{
+				m_mutex.ReleaseMutex();
+			}
 		}
 
 		/// <summary>
