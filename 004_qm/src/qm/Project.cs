@@ -120,10 +120,10 @@ namespace qm
 		  Project[] projects = new Project[subset.Rows.Count];
 		  for(int i=0;  i < subset.Rows.Count; i++)
 		  {
-			long projId = (long)(subset.Rows[i][0]);
+			long projId = Convert.ToInt64(subset.Rows[i][0]);
 			String projName = (String)(subset.Rows[i][1]);
 			String description = (String)subset.Rows[i][2];
-			long owner = (long)subset.Rows[i][3];
+			long owner = Convert.ToInt64(subset.Rows[i][3]);
 			projects[i] = new Project(projName, description,owner);
 			projects[i].projectId = projId;
 			projects[i].SetDataCmd(comm);
