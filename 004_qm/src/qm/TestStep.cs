@@ -150,19 +150,18 @@ namespace qm {
 		/// <returns></returns>
 		public bool Delete(int testId)
 		{
-			// The testId argument is not used; this.testId is used instead. The final delete
-			// removes every step of that test, not just this one.
-			comm.SelectDataSet(ds, false, new string[]{"*"}, new string[]{"TESTSTEP"}, new string[]{"TESTID = "," AND STEP = "}, new string[]{this.testId + "",step}, new string[0], "TESTSTEP", true, true);
+			// The final delete removes every step of the given test, not just this one.
+			comm.SelectDataSet(ds, false, new string[]{"*"}, new string[]{"TESTSTEP"}, new string[]{"TESTID = "," AND STEP = "}, new string[]{testId + "",step}, new string[0], "TESTSTEP", true, true);
 
 			for(int i = 0 ; i < ds.TESTSTEP.Rows.Count ; i++)
 			{
-				if(ds.TESTSTEP[i].TESTID == this.testId)
+				if(ds.TESTSTEP[i].TESTID == testId)
 				{
 					ds.TESTSTEP[i].Delete();
 				}
 			}
 			// We get all with the given testid, delete and store them, then comm.delete with the testid.
-			if (comm.Delete((QM)ds.GetChanges(), "TESTSTEP", new string[]{"TESTID = "}, new string[]{this.testId+""}, true, true) > 0)
+			if (comm.Delete((QM)ds.GetChanges(), "TESTSTEP", new string[]{"TESTID = "}, new string[]{testId+""}, true, true) > 0)
 			{
 				return true;
 			}
