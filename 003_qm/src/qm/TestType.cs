@@ -189,9 +189,9 @@ namespace qm
 		/// <returns>True if the update succeeds, false if it fails.</returns>
 		public bool Update(String name, String desc, int active)
 		{
-			// As in Delete, only active rows are loaded, so the id must belong to an active row.
-			// The method returns true only when exactly one row is updated.
-			this.ds = comm.SelectDataSet(this.ds,false,new String[]{"*"},new String[]{"TESTTYPE"},new String[]{" ACTIVE   =  "},new String[]{"1"},new String[0],"TESTTYPE", true,true);
+			// The row is loaded by its id, active or not. The method returns true only when exactly
+			// one row is updated.
+			this.ds = comm.SelectDataSet(this.ds,false,new String[]{"*"},new String[]{"TESTTYPE"},new String[]{" TESTTYPEID = "},new String[]{testTypeId+""},new String[0],"TESTTYPE", true,true);
 			DataRow row = this.ds.TESTTYPE.FindByTESTTYPEID(testTypeId);
 			row.BeginEdit();
 			row["TESTTYPENAME"] = name;

@@ -130,7 +130,7 @@ namespace qm
         }
         public bool Edit(string uName, string password, int gId, string eMail, int active)
         {
-            comm.SelectDataSet(ds, true, new string[] { "*" }, new string[] { "BTUSER" }, new string[] { " Active   = " }, new string[] { "1" }, new string[] { }, "BTUSER", true, true);
+            comm.SelectDataSet(ds, true, new string[] { "*" }, new string[] { "BTUSER" }, new string[] { " USERID = " }, new string[] { userId.ToString() }, new string[] { }, "BTUSER", true, true);
             DataRow dr = ds.BTUSER.FindByUSERID(userId);
             dr.BeginEdit();
             dr["GROUPID"] = gId;
