@@ -189,7 +189,7 @@ namespace qm.WebPages
 				{
 					Schedule sc = (Schedule)GetActiveObject(true);
 					if (sc.Update(testid, this.GetDateTime(), 
-						cmbEnabled.SelectedItem.Text.Equals("Yes")?1:0, projid, u.UserId, 
+						cmbEnabled.SelectedItem.Text.Equals(VrPage.GetString("Yes"))?1:0, projid, u.UserId, 
 						database, txtUsername.Text, txtPassword.Text, machineName))
 					{
 						DisplayMessage("Edit_Schedule_Success", 0);
@@ -202,7 +202,7 @@ namespace qm.WebPages
 				else
 				{
 					Schedule sc = new Schedule(testid, this.GetDateTime(), 
-						cmbEnabled.SelectedItem.Text.Equals("Yes")?1:0, projid, u.UserId);
+						cmbEnabled.SelectedItem.Text.Equals(VrPage.GetString("Yes"))?1:0, projid, u.UserId);
 					sc.SetDataCmd(GetDataCmd());
 					if (sc.Add(database, txtUsername.Text, txtPassword.Text, machineName) > 0)
 					{
