@@ -1,5 +1,5 @@
 // A stand-in for the interop part (TaskSchedulerInterop) of the Task Scheduler wrapper library: only
-// the trigger data the library pieces in 003/004 use. No COM is called; the data is kept in a file
+// the trigger data the library pieces in src/TaskScheduler use. No COM is called; the data is kept in a file
 // by Task.Save (see ScheduledTasks.cs).
 using System;
 

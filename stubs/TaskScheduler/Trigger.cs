@@ -1,5 +1,5 @@
 // A stand-in for the triggers of the Task Scheduler wrapper library: the base classes the library
-// pieces in 003/004 derive from, RunOnceTrigger and the trigger list of a task.
+// pieces in src/TaskScheduler derive from, RunOnceTrigger and the trigger list of a task.
 using System;
 using System.Collections;
 using TaskSchedulerInterop;

@@ -6,7 +6,7 @@ namespace TaskScheduler
     #region Enumerations
 
 #pragma warning disable 1591
-#if TASKSCHEDULER2_ENUMS // TaskStatus and WhichWeek are built from 003 TaskScheduler/Task.cs
+#if TASKSCHEDULER2_ENUMS // TaskStatus and WhichWeek are built from TaskScheduler/Task.cs
 
     // This enumeration indicates the current state of a scheduled task. 
     public enum TaskStatus
