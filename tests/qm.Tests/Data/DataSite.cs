@@ -10,7 +10,7 @@ namespace qm.Tests.Data
 	/// One run folder per test run (data-run in the test output, made anew): Mono's registry
 	/// store in it (MONO_REGISTRY_PATH, set here before anything reads the registry; Mono reads
 	/// it on first use), the settings written by scripts/registry, and the "Default" database
-	/// made by the InstallConfig program (P1) from site/resources. Tests that change data work
+	/// made by the InstallConfig program from site/resources. Tests that change data work
 	/// on copies of that database.
 	/// </summary>
 	public static class DataSite

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace qm.Tests.Data
 {
-	/// <summary>P1: the InstallConfig program on the real scripts (site/resources).</summary>
+	/// <summary>The InstallConfig program on the real scripts (site/resources).</summary>
 	public class InstallConfigTest
 	{
 		public InstallConfigTest()

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace qm.Tests.Domain
 {
-	/// <summary>Attachments (C11): the uploaded bytes come back unchanged, and removal unlinks them.</summary>
+	/// <summary>Attachments: the uploaded bytes come back unchanged, and removal unlinks them.</summary>
 	public class AttachmentTest : DomainDb
 	{
 		private static readonly byte[] Bytes = {0, 1, 2, 127, 128, 255, 0, 10, 13};

@@ -6,7 +6,7 @@ using qm.Tests.Data;
 namespace qm.Tests.Domain
 {
 	/// <summary>
-	/// A fresh copy of the Default database (made by P1 from site/resources) for each test, used
+	/// A fresh copy of the Default database (made by the InstallConfig program from site/resources) for each test, used
 	/// through the domain classes the way the pages use them: new object, SetDataCmd, call.
 	/// </summary>
 	public abstract class DomainDb : IDisposable

@@ -3,7 +3,7 @@ using Xunit;
 namespace qm.Tests.Domain
 {
 	/// <summary>
-	/// Group permissions (A5) as PermissionManager checks them for each toolbar command: reads
+	/// Group permissions as PermissionManager checks them for each toolbar command: reads
 	/// and writes per object kind, granted by the group's BTGROUPPERMISSION rows.
 	/// </summary>
 	public class GroupTest : DomainDb

@@ -6,7 +6,7 @@ using Xunit;
 namespace qm.Tests.Domain
 {
 	/// <summary>
-	/// Issues (C7, C9, C13): Add and Update each write an ISSUELOG row, the history report counts
+	/// Issues: Add and Update each write an ISSUELOG row, the history report counts
 	/// the project's issues logged by each date, the state report counts them per category, and
 	/// a linked test and issue find each other.
 	/// </summary>

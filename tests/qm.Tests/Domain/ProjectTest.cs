@@ -3,8 +3,8 @@ using Xunit;
 namespace qm.Tests.Domain
 {
 	/// <summary>
-	/// Project creation (A2): Project.Save with its Unspecified module, release and build, and the
-	/// members' project list that OpenProject (C1) shows.
+	/// Project creation: Project.Save with its Unspecified module, release and build, and the
+	/// members' project list that OpenProject shows.
 	/// </summary>
 	public class ProjectTest : DomainDb
 	{

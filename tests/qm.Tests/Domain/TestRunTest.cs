@@ -4,8 +4,8 @@ using Xunit;
 namespace qm.Tests.Domain
 {
 	/// <summary>
-	/// Test runs (C4): a run is stored with its step runs, and a failing run or step files an
-	/// issue only while the OPTIONS AUTOISSUECREATION option is on (A7).
+	/// Test runs: a run is stored with its step runs, and a failing run or step files an
+	/// issue only while the OPTIONS AUTOISSUECREATION option is on.
 	/// </summary>
 	public class TestRunTest : DomainDb
 	{

@@ -4,8 +4,8 @@ using Xunit;
 namespace qm.Tests.Domain
 {
 	/// <summary>
-	/// Requirement and test trees (C2, C3) read parents before their children, and the state
-	/// reports (C13) count active items per category of the project.
+	/// Requirement and test trees read parents before their children, and the state
+	/// reports count active items per category of the project.
 	/// </summary>
 	public class TreeTest : DomainDb
 	{

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace qm.Tests.Domain
 {
-	/// <summary>Sign-in (W2) through UserManager and users kept with encrypted passwords (A3).</summary>
+	/// <summary>Sign-in through UserManager and users kept with encrypted passwords.</summary>
 	public class UserTest : DomainDb
 	{
 		private User SignIn(string name, string password)

@@ -8,7 +8,7 @@ using Xunit;
 namespace qm.Tests.Hosts
 {
 	/// <summary>
-	/// Test.Schedule/Execute/Unschedule (C5, C6) through the task scheduler stand-in: the task
+	/// Test.Schedule/Execute/Unschedule through the task scheduler stand-in: the task
 	/// folder (QM_TASK_FOLDER) and the runner's log (QM_RUNNER_LOG) are in the run folder, and the
 	/// registry's TestRunner points, the Windows way, at stubs/testrunner.
 	/// </summary>

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace qm.Tests.Http
 {
-	/// <summary>A1-A7, the administration pages, behind the licence check (TestSignIn).</summary>
+	/// <summary>The administration pages, behind the licence check (TestSignIn).</summary>
 	[Collection("site")]
 	public class AdminPagesTests
 	{
@@ -246,7 +246,7 @@ namespace qm.Tests.Http
 	}
 
 	/// <summary>
-	/// A6 on a site of its own: a new database joins the sign-in list, whose first entry the
+	/// On a site of its own: a new database joins the sign-in list, whose first entry the
 	/// other tests sign in to.
 	/// </summary>
 	public class NewDatabaseTests : IClassFixture<SiteFixture>
@@ -284,7 +284,7 @@ namespace qm.Tests.Http
 		{
 			using (SiteClient c = site.Client())
 			{
-				// A4 here, where the database keeps its two requirement types.
+				// Here, where the database keeps its two requirement types.
 				WebPage page = AdminPagesTests.Tab(c, SignInTests.SignIn(c, SignInTests.AdminName, SignInTests.AdminPassword, "Admin"), "viewrequirementtypes");
 				foreach (string type in new[] { "Non-functional", "Functional" })
 				{

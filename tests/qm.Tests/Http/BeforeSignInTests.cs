@@ -2,7 +2,7 @@ using Xunit;
 
 namespace qm.Tests.Http
 {
-	/// <summary>W1-W4: the pages anyone reaches, with the licensing stand-in refusing.</summary>
+	/// <summary>The pages anyone reaches, with the licensing stand-in refusing.</summary>
 	[Collection("site")]
 	public class BeforeSignInTests
 	{

@@ -7,7 +7,7 @@ using Xunit;
 namespace qm.Tests.Http
 {
 	/// <summary>
-	/// C1-C4, C12, C14-C16, C18: the client workspace used from the started site, behind the
+	/// The client workspace used from the started site, behind the
 	/// licence check (TestSignIn). Projects and users are made in the site's database the way the
 	/// administration saves them (Project.Save, ProjectUser.Update, User.Add).
 	/// </summary>

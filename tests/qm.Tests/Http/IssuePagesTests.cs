@@ -12,7 +12,7 @@ using Xunit;
 namespace qm.Tests.Http
 {
 	/// <summary>
-	/// C7-C11 from the started site: issues added and edited, the issue actions with their
+	/// From the started site: issues added and edited, the issue actions with their
 	/// workflow and mail, links, filters and attachments. Each test makes its own two users and
 	/// project through the admin pages and works as the first user.
 	/// </summary>

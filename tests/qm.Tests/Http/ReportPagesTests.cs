@@ -13,7 +13,7 @@ using Xunit;
 namespace qm.Tests.Http
 {
 	/// <summary>
-	/// C13 reports (CustomReports.aspx -> ReportView.aspx -> staging/SessionID.png) and C17 the
+	/// Reports (CustomReports.aspx -> ReportView.aspx -> staging/SessionID.png) and the
 	/// message refresher, on a project whose issues the domain classes file in the site's database.
 	/// </summary>
 	[Collection("site")]

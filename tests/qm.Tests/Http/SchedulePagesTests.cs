@@ -8,7 +8,7 @@ using Xunit;
 namespace qm.Tests.Http
 {
 	/// <summary>
-	/// C5 (Execution.aspx) and C6 (EditAddSchedule.aspx, EditAddGroupSchedule.aspx, delete) from the
+	/// Execution (Execution.aspx) and schedules (EditAddSchedule.aspx, EditAddGroupSchedule.aspx, delete) from the
 	/// client workspace, through the task scheduler stand-in (tasks "test name.job" in the run
 	/// folder's tasks/) and the test runner stand-in (its arguments in log/testrunner.log). One
 	/// project, made once through the admin and test pages, holds tests of type 2, 3 and 1 (manual).
@@ -37,7 +37,7 @@ namespace qm.Tests.Http
 			using (SiteClient c = site.Client())
 			{
 				WebPage page = c.PostBack(SignInTests.SignIn(c, SignInTests.AdminName, SignInTests.AdminPassword, "Admin"), "Projectsviewprojects");
-				c.Post(c.PostBack(page, "Addactionsadd"), "btnSubmit", "txtName", "Scheduling", "txtDescription", "C5 C6", "lstUsers", "1");
+				c.Post(c.PostBack(page, "Addactionsadd"), "btnSubmit", "txtName", "Scheduling", "txtDescription", "execution and schedules", "lstUsers", "1");
 			}
 			using (SiteClient c = site.Client())
 			{

@@ -3,7 +3,7 @@ using Xunit;
 namespace qm.Tests.Http
 {
 	/// <summary>
-	/// W2 behind the licence check: the tests sign in through the test-only TestSignIn.aspx,
+	/// Sign-in behind the licence check: the tests sign in through the test-only TestSignIn.aspx,
 	/// which sets the session as Login.btnLogin_Click does after CheckLicense.
 	/// </summary>
 	[Collection("site")]
