@@ -271,7 +271,7 @@ namespace dormetro.WebPages
 							// update above is rolled back with it.
 							if (issueWF.Add() > 0)
 							{
-								DisplayMessage("Assign_Issue_Success", 0);
+								DisplayMessage("Assign_Issue_Success", VrPage.MSG_INFO);
 							}
 							else
 							{
@@ -321,7 +321,7 @@ namespace dormetro.WebPages
 							
 							if (issueWF.Add() > 0)
 							{
-								DisplayMessage("Fix_Issue_Success", 0);
+								DisplayMessage("Fix_Issue_Success", VrPage.MSG_INFO);
 							}
 							else
 							{
@@ -364,7 +364,7 @@ namespace dormetro.WebPages
 
 							if (issueWF.Add() > 0)
 							{
-								DisplayMessage("Verify_Issue_Success", 0);
+								DisplayMessage("Verify_Issue_Success", VrPage.MSG_INFO);
 							}
 							else
 							{
@@ -397,7 +397,7 @@ namespace dormetro.WebPages
 
 							if (issueWF.Add() > 0)
 							{
-								DisplayMessage("Close_Issue_Success", 0);
+								DisplayMessage("Close_Issue_Success", VrPage.MSG_INFO);
 							}
 							else
 							{
@@ -428,7 +428,7 @@ namespace dormetro.WebPages
 							
 							if (issueWF.Add() > 0)
 							{
-								DisplayMessage("Reopen_Issue_Success", 0);
+								DisplayMessage("Reopen_Issue_Success", VrPage.MSG_INFO);
 							}
 							else
 							{
@@ -450,7 +450,7 @@ namespace dormetro.WebPages
 
 						if (issueWF.Add() > 0)
 						{
-							DisplayMessage("Add_Comment_Success", 0);
+							DisplayMessage("Add_Comment_Success", VrPage.MSG_INFO);
 						}
 						else
 						{

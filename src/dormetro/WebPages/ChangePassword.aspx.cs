@@ -66,7 +66,7 @@ namespace dormetro.WebPages
 					if (bSuccess)
 					{
 						currentUser.Password = txtConfirmPassword.Text;
-						DisplayMessage("Change_Password_Success", 0);
+						DisplayMessage("Change_Password_Success", VrPage.MSG_INFO);
 					}
 					else
 						throw new VrException(VrPage.GetString("Change_Password_Failure"));

@@ -202,11 +202,11 @@ namespace dormetro.WebPages
 					GetLocation(type), txtServer.Text, txtUser.Text, txtPassword.Text);
 				if (status == true)
 				{
-					DisplayMessage("Database_Operation_Success", 0);
+					DisplayMessage("Database_Operation_Success", VrPage.MSG_INFO);
 				}
 				else
 				{
-					DisplayMessage("Database_Operation_Failure", 1);
+					DisplayMessage("Database_Operation_Failure", VrPage.MSG_ERROR);
 				}
 			}
 			catch(OleDbException ex)

@@ -81,7 +81,7 @@ namespace dormetro.WebPages
 				// before the option flag is touched.
 				if(smtpSetting.Update() <= 0)
 				{
-					DisplayMessage("Update_SmtpSetting_Failure", 1);
+					DisplayMessage("Update_SmtpSetting_Failure", VrPage.MSG_ERROR);
 					return;
 				}
 
@@ -93,11 +93,11 @@ namespace dormetro.WebPages
 				option.AutoIssueCreation = chkAutomaticIssueCreation.Checked ? 1 : 0;
 				if(option.Update())
 				{
-					DisplayMessage("Update_Options_Success", 0);
+					DisplayMessage("Update_Options_Success", VrPage.MSG_INFO);
 				}
 				else
 				{
-					DisplayMessage("Update_Options_Failure", 1);
+					DisplayMessage("Update_Options_Failure", VrPage.MSG_ERROR);
 				}
 			}
 			catch(Exception exc)

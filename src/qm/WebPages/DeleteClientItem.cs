@@ -76,7 +76,7 @@ namespace qm.WebPages
 
 				if(bSuccess)
 				{
-					DisplayMessage("Delete_Item_Success", 0);
+					DisplayMessage("Delete_Item_Success", MSG_INFO);
 				}
 				else
 				{

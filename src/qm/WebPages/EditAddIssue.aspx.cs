@@ -423,7 +423,7 @@ namespace qm.WebPages
                         issue.StatusId,
                         CurUser.UserId))
                         {
-                            DisplayMessage("Edit_Issue_Success", 0);
+                            DisplayMessage("Edit_Issue_Success", VrPage.MSG_INFO);
                         }
                         else
                             throw new VrException(VrPage.GetString("Edit_Issue_Failure"));
@@ -472,7 +472,7 @@ namespace qm.WebPages
                         // issue added just before is undone with it.
                         if (workflow.Add() > 0)
                         {
-                            DisplayMessage("Add_Issue_Success", 0);
+                            DisplayMessage("Add_Issue_Success", VrPage.MSG_INFO);
                         }
                         else
                             throw new VrException(VrPage.GetString("Add_Issue_Failure"));

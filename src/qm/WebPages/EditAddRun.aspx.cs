@@ -263,7 +263,7 @@ namespace qm.WebPages
 							obj.ResultFile
 							))
 						{
-							DisplayMessage("Edit_Test_Run_Success", 0);
+							DisplayMessage("Edit_Test_Run_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
@@ -282,7 +282,7 @@ namespace qm.WebPages
 							txtSummary.Text
 							))
 						{
-							DisplayMessage("Edit_Test_Step_Run_Success", 0);
+							DisplayMessage("Edit_Test_Step_Run_Success", VrPage.MSG_INFO);
 						}
 						else
 						{
@@ -394,7 +394,7 @@ namespace qm.WebPages
 			if (obj.Delete())
 			{
 				testStepRunTable.DeleteRow(tsrKey);
-				DisplayMessage("Delete_Test_Step_Run_Success", 0);
+				DisplayMessage("Delete_Test_Step_Run_Success", VrPage.MSG_INFO);
 			}
 			else
 			{

@@ -173,7 +173,7 @@ namespace qm.WebPages
 
 				if (!IsEditMode() && testid == -1)
 				{
-					DisplayMessage("No_Test_Selected", 1);
+					DisplayMessage("No_Test_Selected", VrPage.MSG_ERROR);
 					return;
 				}
 				try
@@ -192,7 +192,7 @@ namespace qm.WebPages
 						cmbEnabled.SelectedItem.Text.Equals(VrPage.GetString("Yes"))?1:0, projid, u.UserId, 
 						database, txtUsername.Text, txtPassword.Text, machineName))
 					{
-						DisplayMessage("Edit_Schedule_Success", 0);
+						DisplayMessage("Edit_Schedule_Success", VrPage.MSG_INFO);
 					}
 					else
 					{
@@ -206,7 +206,7 @@ namespace qm.WebPages
 					sc.SetDataCmd(GetDataCmd());
 					if (sc.Add(database, txtUsername.Text, txtPassword.Text, machineName) > 0)
 					{
-						DisplayMessage("Add_Schedule_Success", 0);
+						DisplayMessage("Add_Schedule_Success", VrPage.MSG_INFO);
 					}
 					else
 					{

@@ -202,7 +202,7 @@ namespace qm.WebPages
 						SelectedPriorityId(), "", txtScriptPath.Text, txtDesc.Text, 
 						txtFunctionality.Text, txtRisk.Text, iterflag))
 					{
-						DisplayMessage("Edit_Test_Success", 0);
+						DisplayMessage("Edit_Test_Success", VrPage.MSG_INFO);
 					}
 					else
 					{
@@ -219,7 +219,7 @@ namespace qm.WebPages
 					test.SetDataCmd(GetDataCmd());
 					if (test.Add() > 0)
 					{
-						DisplayMessage("Add_Test_Success", 0);
+						DisplayMessage("Add_Test_Success", VrPage.MSG_INFO);
 					}
 					else
 					{

@@ -88,7 +88,7 @@ namespace qm.WebPages
 					ti.SetDataCmd(GetDataCmd());
 					if (ti.Add() > 0)
 					{
-						DisplayMessage("Add_TestStep_Success", 0);
+						DisplayMessage("Add_TestStep_Success", VrPage.MSG_INFO);
 					}
 					else
 					{
@@ -100,7 +100,7 @@ namespace qm.WebPages
 					TestStep ti = (TestStep)GetActiveSubObject();
 					if (ti.Update(txtStep.Text, txtAction.Text, txtComment.Text, txtExpectedResult.Text))
 					{
-						DisplayMessage("Edit_TestStep_Success", 0);
+						DisplayMessage("Edit_TestStep_Success", VrPage.MSG_INFO);
 					}
 					else
 					{

@@ -163,14 +163,14 @@ namespace qm.WebPages
                         thePassword = ((User)GetObjectFromId(user.UserId)).Password;
 
                     if (user.Edit(theUser, thePassword, theGroupId, theEmail, theActive))
-                        DisplayMessage("Edit_Item_Success", 0);
+                        DisplayMessage("Edit_Item_Success", VrPage.MSG_INFO);
                     else
                         throw new VrException(VrPage.GetString("Edit_Item_Failure"));
                 }
                 else
                 {
                     if (user.Add() > 0)
-                        DisplayMessage("Add_User_Success", 0);
+                        DisplayMessage("Add_User_Success", VrPage.MSG_INFO);
                     else
                         throw new VrException(VrPage.GetString("Add_Item_Failure"));
                 }

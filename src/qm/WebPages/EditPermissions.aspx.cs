@@ -154,7 +154,7 @@ namespace qm.WebPages
                         if(!perm2.SetGroupPermission(gid, perms[ii].PermissionId, add))
                             throw new VrException(GetString("Operation_Fail"));
                     }
-                    DisplayMessage("Operation_Success", 0);
+                    DisplayMessage("Operation_Success", MSG_INFO);
                 }catch(Exception ex){
                     Rollback();
                     DisplayMessage(ex);

@@ -279,11 +279,11 @@ namespace qm.WebPages
 				}
 				if (result)
 				{
-					DisplayMessage("Operation_Success", 0);
+					DisplayMessage("Operation_Success", VrPage.MSG_INFO);
 				}
 				else
 				{
-					DisplayMessage("Operation_Failed", 1);
+					DisplayMessage("Operation_Failed", VrPage.MSG_ERROR);
 				}
 			}
 			catch(Exception x)
@@ -361,11 +361,11 @@ namespace qm.WebPages
 				}
 				if (result)
 				{
-					DisplayMessage("Operation_Success", 0);
+					DisplayMessage("Operation_Success", VrPage.MSG_INFO);
 				}
 				else
 				{
-					DisplayMessage("Operation_Failed", 1);
+					DisplayMessage("Operation_Failed", VrPage.MSG_ERROR);
 				}
 			}
 			catch(Exception x)

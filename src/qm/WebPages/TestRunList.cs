@@ -152,10 +152,10 @@ public class TestRunList : ClientPage
 
 			if (bResult) {
 				testRunTable.DeleteRow(key);
-				DisplayMessage("Delete_Test_Run_Success", 0);
+				DisplayMessage("Delete_Test_Run_Success", VrPage.MSG_INFO);
 			}
 			else {
-				DisplayMessage("Delete_Test_Run_Failure", 1);
+				DisplayMessage("Delete_Test_Run_Failure", VrPage.MSG_ERROR);
 			}
 		}
 
