@@ -28,7 +28,7 @@ namespace dormetro.WebPages
 				if (!IsPostBack)
 				{
 					Issue issue = (Issue)GetActiveObject(true);
-					User[] users = ((User)CreateDataItem(15)).Get();
+					User[] users = ((User)CreateDataItem(VrUtils.USERS_INDEX)).Get();
 					
 					string caption = "";
 					string cmd = Request.QueryString["cmd"];
@@ -241,13 +241,13 @@ namespace dormetro.WebPages
 					User modifiedByUser = GetActiveUser();
 					// This is loaded before any branch changes AssignedTo; assign and a fix that
 					// hands the issue back to the reporter load it again.
-					User assignedToUser = ((User)CreateDataItem(15)).GetFromKey(issue.AssignedTo);
+					User assignedToUser = ((User)CreateDataItem(VrUtils.USERS_INDEX)).GetFromKey(issue.AssignedTo);
 					
 					string cmd = Request.QueryString["cmd"];
 					if (cmd.Equals("actionsissueassign"))
 					{
 						int assignedTo = Convert.ToInt32(cmbOne.SelectedItem.Value);
-						assignedToUser = ((User)CreateDataItem(15)).GetFromKey(assignedTo);
+						assignedToUser = ((User)CreateDataItem(VrUtils.USERS_INDEX)).GetFromKey(assignedTo);
 	
 						// Assign sets status 3 whatever the current status is. It passes the
 						// acting user where the other branches pass issue.AssignedBy, and it takes
@@ -297,7 +297,7 @@ namespace dormetro.WebPages
 						{
 							issue.StatusId = 5;
 							issue.AssignedTo = issue.Reporter;
-							assignedToUser = ((User)CreateDataItem(15)).GetFromKey(issue.AssignedTo);
+							assignedToUser = ((User)CreateDataItem(VrUtils.USERS_INDEX)).GetFromKey(issue.AssignedTo);
 						}
 						else
 						{

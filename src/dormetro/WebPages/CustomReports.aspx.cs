@@ -75,15 +75,15 @@ namespace dormetro.WebPages
 					// the lists are filled only on the first one.
 					SetDialogCaption(VrPage.GetString("Reports"));
 					int projectId = GetProjectId(true);
-					User[] users = ((User)CreateDataItem(15)).Get();
-					Status[] status =  ((Status)CreateDataItem(25)).Get();
-					Priority[] priorities = ((Priority)CreateDataItem(22)).Get();
-					Severity[] severity = ((Severity)CreateDataItem(24)).Get();
-					Frequency[] frequency = ((Frequency)CreateDataItem(23)).Get();
-					Platform[] platforms = ((Platform)CreateDataItem(26)).Get();
-					Module[] modules = ((Module)CreateDataItem(12)).Get(projectId);
-					Release[] releases = ((Release)CreateDataItem(14)).Get(projectId);
-					Build[] builds = ((Build)CreateDataItem(13)).Get((long)projectId);
+					User[] users = ((User)CreateDataItem(VrUtils.USERS_INDEX)).Get();
+					Status[] status =  ((Status)CreateDataItem(VrUtils.STATUS_INDEX)).Get();
+					Priority[] priorities = ((Priority)CreateDataItem(VrUtils.PRIORITY_INDEX)).Get();
+					Severity[] severity = ((Severity)CreateDataItem(VrUtils.SEVERITY_INDEX)).Get();
+					Frequency[] frequency = ((Frequency)CreateDataItem(VrUtils.FREQUENCY_INDEX)).Get();
+					Platform[] platforms = ((Platform)CreateDataItem(VrUtils.PLATFORM_INDEX)).Get();
+					Module[] modules = ((Module)CreateDataItem(VrUtils.MODULES_INDEX)).Get(projectId);
+					Release[] releases = ((Release)CreateDataItem(VrUtils.RELEASES_INDEX)).Get(projectId);
+					Build[] builds = ((Build)CreateDataItem(VrUtils.BUILDS_INDEX)).Get((long)projectId);
 					//Initialize the lists when the page is opened the first time, otherwise, they retain their contents
 					if (!IsPostBack)
 					{

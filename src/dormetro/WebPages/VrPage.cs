@@ -1047,7 +1047,7 @@ namespace dormetro.WebPages
 		
 		public void HandleTableAndLabelVisibility( int objectType )
 		{
-			if ( objectType == 0 )
+			if ( objectType == VrUtils.UNKNOWN_INDEX )
 				return;
 
 			if ( mainVrTable.GetRowCount() == 0)
@@ -1157,59 +1157,59 @@ namespace dormetro.WebPages
 		{
 			DataItem item = null;
 
-			if ( objectType == 3 )
+			if ( objectType == VrUtils.ISSUES_INDEX )
 				item = new Issue();
-			else if ( objectType == 1 )
+			else if ( objectType == VrUtils.REQUIREMENTS_INDEX )
 				item = new Requirement();
-			else if ( objectType == 2 )
+			else if ( objectType == VrUtils.TESTS_INDEX )
 				item = new Test();
-			else if ( objectType == 4 )
+			else if ( objectType == VrUtils.SCHEDULES_INDEX )
 				item = new Schedule();
-			else if ( objectType == 11 )
+			else if ( objectType == VrUtils.PROJECTS_INDEX )
 				item = new Project();
-			else if ( objectType == 12 )
+			else if ( objectType == VrUtils.MODULES_INDEX )
 				item = new qm.Module();
-			else if ( objectType == 13 )
+			else if ( objectType == VrUtils.BUILDS_INDEX )
 				item = new Build();
-			else if ( objectType == 14 )
+			else if ( objectType == VrUtils.RELEASES_INDEX )
 				item = new Release();
-			else if ( objectType == 15 )
+			else if ( objectType == VrUtils.USERS_INDEX )
 				item = new User();
-			else if ( objectType == 16 )
+			else if ( objectType == VrUtils.GROUPS_INDEX )
 				item = new Group();
-			else if ( objectType == 17 )
+			else if ( objectType == VrUtils.GROUPTYPES_INDEX )
 				item = new GroupType();
-			else if ( objectType == 18 )
+			else if ( objectType == VrUtils.PERMISSIONS_INDEX )
 				item = new Permission();
-			else if ( objectType == 19 )
+			else if ( objectType == VrUtils.REQUIREMENTTYPE_INDEX )
 				item = new RequirementType();
-			else if ( objectType == 20 )
+			else if ( objectType == VrUtils.TESTTYPE_INDEX )
 				item = new TestType();
-			else if ( objectType == 21 )
+			else if ( objectType == VrUtils.ISSUETYPE_INDEX )
 				item = new IssueType();
-			else if ( objectType == 22 )
+			else if ( objectType == VrUtils.PRIORITY_INDEX )
 				item = new Priority();
-			else if ( objectType == 23 )
+			else if ( objectType == VrUtils.FREQUENCY_INDEX )
 				item = new Frequency();
-			else if ( objectType == 24 )
+			else if ( objectType == VrUtils.SEVERITY_INDEX )
 				item = new Severity();
-			else if ( objectType == 25 )
+			else if ( objectType == VrUtils.STATUS_INDEX )
 				item = new Status();
-			else if ( objectType == 26 )
+			else if ( objectType == VrUtils.PLATFORM_INDEX )
 				item = new Platform();
-			else if ( objectType == 27 )
+			else if ( objectType == VrUtils.TESTRESULT_INDEX )
 				item = new TestResult();
-			else if ( objectType == 28 )
+			else if ( objectType == VrUtils.RESOLUTIONS_INDEX )
 				item = new Resolution();
-			else if ( objectType == 102 )
+			else if ( objectType == VrUtils.TESTRUN_INDEX )
 				item = new TestRun();
-			else if ( objectType == 101 )
+			else if ( objectType == VrUtils.TESTSTEP_INDEX )
 				item = new TestStep();
-			else if ( objectType == 103 )
+			else if ( objectType == VrUtils.TESTSTEPRUN_INDEX )
 				item = new TestStepRun();
-			else if ( objectType == 6 )
+			else if ( objectType == VrUtils.ISSUEWORKFLOW_INDEX )
 				item = new IssueWorkflow();
-			else if ( objectType == 41 )
+			else if ( objectType == VrUtils.FILTERS_INDEX )
 				item = new Filter();
 			
 			item.SetDataCmd( GetDataCmd() );

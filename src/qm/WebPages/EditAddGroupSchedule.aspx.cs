@@ -61,7 +61,7 @@ namespace qm.WebPages
                     if (projId < 0) return;
 
                     //Load the Test list that the current user has rights to
-                    Test[] tests = ((Test)CreateDataItem(2)).Get();
+                    Test[] tests = ((Test)CreateDataItem(VrUtils.TESTS_INDEX)).Get();
                     lstTest.Items.Clear();
                     cmbEnabled.Items.Clear();
                     cmbEnabled.Items.Add(VrPage.GetString("Yes"));

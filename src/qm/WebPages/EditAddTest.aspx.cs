@@ -59,9 +59,9 @@ namespace qm.WebPages
 						return;
 					}
 
-					TestType tt = (TestType)this.CreateDataItem(20);
-					Priority pr = (Priority)this.CreateDataItem(22);
-					Status st = (Status)this.CreateDataItem(25);
+					TestType tt = (TestType)this.CreateDataItem(VrUtils.TESTTYPE_INDEX);
+					Priority pr = (Priority)this.CreateDataItem(VrUtils.PRIORITY_INDEX);
+					Status st = (Status)this.CreateDataItem(VrUtils.STATUS_INDEX);
 
 					TestType[] typs = tt.Get();
 					Priority[] prs = pr.Get();

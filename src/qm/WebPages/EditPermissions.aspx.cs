@@ -25,7 +25,7 @@ namespace qm.WebPages
                 // The group list and the table are built only on the first request. On a postback
                 // the list comes back from view state.
                 if(!IsPostBack) {
-                    Group group = (Group)CreateDataItem(16);
+                    Group group = (Group)CreateDataItem(VrUtils.GROUPS_INDEX);
                     Group[] groups = (Group[])group.Get();
 
                     foreach(Group gp in groups){

@@ -29,7 +29,7 @@ public class TestRunList : ClientPage
 		try {
 			SetDialogCaption(VrPage.GetString("Test_Run_History"));
 			int testCaseId		= GetActiveId(true);
-			TestRun testRun		= (TestRun) CreateDataItem(102);
+			TestRun testRun		= (TestRun) CreateDataItem(VrUtils.TESTRUN_INDEX);
 
 			TestRun[] testRuns	= testRun.Get(testCaseId);
 
@@ -145,7 +145,7 @@ public class TestRunList : ClientPage
 			int type, id;
 			ParseKey(key, out type, out id);
 
-			TestRun testRun	= (TestRun) CreateDataItem(102);
+			TestRun testRun	= (TestRun) CreateDataItem(VrUtils.TESTRUN_INDEX);
 			testRun			= testRun.GetFromKey(id);
 
 			bool bResult	= testRun.Delete();
