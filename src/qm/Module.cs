@@ -196,7 +196,7 @@ namespace qm
 			row["PROJECTID"] = project;
 			row["ACTIVE"] = active;
 			row.EndEdit();
-			if (comm.Update((QM)ds, "MODULES", 
+			if (comm.Update(ds, "MODULES", 
 								new String[4]{"MODULENAME", "MODULEDESC", "PROJECTID", "ACTIVE"},
 								new String[4]{"", "", "", ""}, 
 								new String[1]{"MODULEID = "}, 

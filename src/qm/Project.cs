@@ -116,7 +116,7 @@ namespace qm
 		  query += "where project.projid = projectuser.projectid ";
 		  query += "and projectuser.userid = {0} and project.active = 1";
 		  string commandText = String.Format(query,userId);
-		  DataTable subset = (DataTable)comm.SelectRawDataTable(commandText);
+		  DataTable subset = comm.SelectRawDataTable(commandText);
 		  Project[] projects = new Project[subset.Rows.Count];
 		  for(int i=0;  i < subset.Rows.Count; i++)
 		  {

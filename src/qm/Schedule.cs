@@ -111,7 +111,7 @@ namespace qm
 				ds.SCHEDULE.AddSCHEDULERow (0, testId, runtime, enabled, 
 					projectId, userId);
 
-				scheduleId = (int)comm.Insert ((QM)ds, "SCHEDULE", 
+				scheduleId = (int)comm.Insert (ds, "SCHEDULE", 
 					new String[]{"SCHEDULEID", "TESTID", "RUNTIME", "ENABLED", 
 						"PROJECTID", "USERID"}, 
 					new String[]{"0", ""+testId, runtime, ""+enabled, ""+projectId, ""+userId}, null);

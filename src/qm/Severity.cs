@@ -102,7 +102,7 @@ namespace qm
 		 */
 		public System.Data.DataTable ViewSeverity(){
 
-			this.ds = (QM)this.comm.SelectDataSet(this.ds, false, new string[]{"SEVERITY.SEVERITYID"
+			this.ds = this.comm.SelectDataSet(this.ds, false, new string[]{"SEVERITY.SEVERITYID"
 				,"SEVERITY.SEVERITYNAME"
 				,"SEVERITY.SEVERITYDESC"
 				,"SEVERITY.ACTIVE"}
@@ -115,7 +115,7 @@ namespace qm
 
 		public ArrayList ViewUser(){
 			ArrayList list = new ArrayList();
-			this.ds = (QM)this.comm.SelectDataSet(this.ds
+			this.ds = this.comm.SelectDataSet(this.ds
 				, false 
 				, new string[]{"BTUSER.USERID" ,"BTGROUP.GNAME" , "BTUSER.UNAME" , "BTUSER.PASS" 
 				,"BTUSER.EMAIL" , "BTUSER.ACTIVE","BTUSER.TOKEN","BTUSER.SALT","BTUSER.ENCRYPTEDKEY"}
@@ -139,7 +139,7 @@ namespace qm
 		 */
 		public int Add(){
 			// need to check if the severity name already exists
-			QM t1 = (QM)this.comm.SelectDataSet(ds, false, new string[]{"*"}
+			QM t1 = this.comm.SelectDataSet(ds, false, new string[]{"*"}
 				,new string[]{"SEVERITY"}
 				,new string[]{"SEVERITYNAME = " 
 				,           " AND ACTIVE   =  "}
@@ -191,7 +191,7 @@ namespace qm
 		 * will edit the severity in the database
 		 */
 		public bool Update(string name ,string desc ,int active){
-			this.ds = (QM)this.comm.SelectDataSet(this.ds, false, new string[]{"*"}
+			this.ds = this.comm.SelectDataSet(this.ds, false, new string[]{"*"}
 				,new string[]{"SEVERITY"}
 				,new string[]{" SEVERITYID = "}
 				,new string[]{severityId + ""} 

@@ -215,7 +215,7 @@ namespace qm
 		 */
 		public int Add(){
 			// need to check if the user name already exists
-			QM t1 = (QM)this.comm.SelectDataSet(ds, false, new string[]{"*"}
+			QM t1 = this.comm.SelectDataSet(ds, false, new string[]{"*"}
 				,new string[]{"BTUSER"}
 				,new string[]{"GROUPID = "
 				,           " AND UNAME = "
@@ -292,7 +292,7 @@ namespace qm
 		 * will 'delete' the user with user id 'userId' from the database
 		 */
 		public bool Delete(){
-			this.ds = (QM)this.comm.SelectDataSet(ds, true, new string[]{"*"}
+			this.ds = this.comm.SelectDataSet(ds, true, new string[]{"*"}
 				,new string[]{"BTUSER"}
 				,new string[]{" Active   = "}
 				,new string[]{"1"} 

@@ -222,7 +222,7 @@ namespace qm
 				ds.REQUIREMENT.AddREQUIREMENTRow(0, requirementType, owner, customizedName, status, priority, requirementDesc, parentId, projectId, creationDate, 1);			
 				requirementId = (int)comm.Insert(ds, "Requirement", new string[] {"requirementid", "requirementtypeid", "ownerid", "customizedname", "statusid",
 																				  "priorityid", "requirementdesc", "ParentId", "ProjectId", "CreationDate", "Active" },
-				   				   new string[] {((Int32)0).ToString(), requirementType.ToString(), owner.ToString(), customizedName, status.ToString(), priority.ToString(), requirementDesc, parentId + "", projectId + "", creationDate, "" + 1}, null);			
+				   				   new string[] {0.ToString(), requirementType.ToString(), owner.ToString(), customizedName, status.ToString(), priority.ToString(), requirementDesc, parentId + "", projectId + "", creationDate, "" + 1}, null);			
      
 				return requirementId;
 			}

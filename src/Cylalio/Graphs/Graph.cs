@@ -98,10 +98,10 @@ namespace Cylalio.Graphs
 				GraphPoints gr = this.GetFirstGraphPoints();
 				gr.GetMax(out maxX, out maxY);
 					xBegin = 0;
-					xEnd = (float)(maxX);
+					xEnd = maxX;
 					if (xEnd == xBegin) xEnd ++;
-					xTickGap = (float)(1);
-					xValueGap = (float)(1);
+					xTickGap = 1;
+					xValueGap = 1;
 
 					yBegin = 0;
 					yEnd = Convert.ToSingle(10 * Math.Ceiling(maxY / 10));
@@ -274,12 +274,12 @@ namespace Cylalio.Graphs
 			// This is a linear map from graph units to pixels inside the margins. For width 500,
 			// gaps 75 and 50, and range 0 to 100, m is 3.75, so x = 40 lands at 225. The y slope
 			// is negative so that larger values sit higher. A zero range divides by zero.
-			float m = (float)(rect.Width - (leftGap + rightGap))/(float)(xEnd - xBegin); 
+			float m = (rect.Width - (leftGap + rightGap))/(float)(xEnd - xBegin); 
 			float c = leftGap - m * xBegin;
 			float xTemp = m * x + c;
 			x = xTemp;
 			
-			m = (float)(rect.Height - (topGap + bottomGap))/(float)(yBegin - yEnd);
+			m = (rect.Height - (topGap + bottomGap))/(float)(yBegin - yEnd);
 			c = topGap - m * yEnd;
 			float yTemp = m*y + c;
 			y = yTemp;

@@ -536,9 +536,9 @@ namespace dormetro.WebPages
 					tableHistory.AddRow(MakeKey(TEST_RUNS, testruns[i].TestRunId), 
 										new string [] {VrUtils.GetDate(testruns[i].TestRunDate).ToString(),
 																 (string)  hashtable[testruns[i].TestUser], 
-																 (string)  testruns[i].Summary, 
-																 (string)  testruns[i].Version, 
-																 (string)  GetResult(testruns[i].TestResult)});
+																 testruns[i].Summary, 
+																 testruns[i].Version, 
+																 GetResult(testruns[i].TestResult)});
 				}
 				else
 				{
@@ -552,10 +552,10 @@ namespace dormetro.WebPages
 					tableHistory.AddRow(MakeKey(TEST_RUNS, testruns[i].TestRunId), 
 										new string [] {VrUtils.GetDate(testruns[i].TestRunDate).ToString(),
 																 (string)  hashtable[testruns[i].TestUser], 
-																 (string)  testruns[i].Summary, 
-																 (string)  testruns[i].Version, 
-																 (string)  GetResult(testruns[i].TestResult), 
-																 (string)  vtReportStr
+																 testruns[i].Summary, 
+																 testruns[i].Version, 
+																 GetResult(testruns[i].TestResult), 
+																 vtReportStr
 													});
 				}
 			}

@@ -137,8 +137,8 @@ namespace qm.WebPages
 
 		public virtual void LoadTableData()
 		{
-			int objType = (int)GetObjectType();
-			long projectId = (int)GetProjectId();
+			int objType = GetObjectType();
+			long projectId = GetProjectId();
 			if (GetProjectId() < 0)
 			{
 				return;	
@@ -361,7 +361,7 @@ namespace qm.WebPages
 		{
 			if (bToolbar)
 			{
-				int objType = (int)GetObjectType();
+				int objType = GetObjectType();
 				mainToolbar.InitTable();
 				mainToolbar.ImagePath = GetImagePath();
 				mainToolbar.AddButton(VrPage.GetString("Open"), "open-project.gif", "fileopen");
@@ -410,7 +410,7 @@ namespace qm.WebPages
 		#region Event Handlers
 		private void mainToolbar_Click(object sender, System.EventArgs e)
 		{
-			int objType = (int)GetObjectType();
+			int objType = GetObjectType();
 			string cmdName = "";
 			if(sender is ImageButton)
 			{
@@ -592,8 +592,8 @@ namespace qm.WebPages
 		}
 		private bool GetTableItem(object sender, out int projectId, out int objectType, out int id)
 		{
-			objectType = (int)VrUtils.UNKNOWN_INDEX;
-			id = (int)VrPage.INVALID_OBJECT_ID;
+			objectType = VrUtils.UNKNOWN_INDEX;
+			id = VrPage.INVALID_OBJECT_ID;
 			projectId = GetProjectId();
 			if(projectId < 0)
 			{
@@ -624,7 +624,7 @@ namespace qm.WebPages
 			{
 				LoadTestStepsList(id);
 			}
-			ViewItem((int)objectType, id, projectId);
+			ViewItem(objectType, id, projectId);
 		}
 
 		private void mainTable_EditCommand(object sender, System.EventArgs e)
@@ -683,7 +683,7 @@ namespace qm.WebPages
 				ParseKey(lineKey, out subObjectType, out subObjectId);
 				TestStep ts = new TestStep();
 				ts.SetDataCmd(GetDataCmd());
-				ts = (TestStep)ts.Get((long)subObjectId);
+				ts = ts.Get((long)subObjectId);
 				if(ts.Delete())
 				{
 					testStepsTable.DeleteRow(lineKey);
@@ -707,7 +707,7 @@ namespace qm.WebPages
 			Control ctrl = (Control)sender;
 			string id = attachmentTable.GetKey(ctrl);
 
-			int objType = (int)GetObjectType();
+			int objType = GetObjectType();
 			string s = "OpenAttachment.aspx?ty=" + Convert.ToString(objType) + "&i=" + id;
 			Server.Transfer(s);
 		}
@@ -748,14 +748,14 @@ namespace qm.WebPages
 		
 		public override object GetObjectFromId(int id)
 		{
-			int objType = (int)GetObjectType();
-			return qm.ClientUtils.GetObjectFromId(GetDataCmd(), (int)objType, id);
+			int objType = GetObjectType();
+			return qm.ClientUtils.GetObjectFromId(GetDataCmd(), objType, id);
 		}
 
 		public override object GetObjectFromSubId(int id)
 		{
-			int objType = (int)GetSubObjectType();
-			return qm.ClientUtils.GetObjectFromSubId(GetDataCmd(), (int)objType, id);
+			int objType = GetSubObjectType();
+			return qm.ClientUtils.GetObjectFromSubId(GetDataCmd(), objType, id);
 		}
 		
 		public void SetProjectId(string projectId)

@@ -301,8 +301,8 @@ namespace qm.WebPages
 							Int32.Parse(cmbResult.SelectedItem.Value),
 							txtSummary.Text,
 							txtVersion.Text,
-							(byte[])null,
-							(TestStepRun[])null
+							null,
+							null
 							);
 
 						tr.SetDataCmd(GetDataCmd());

@@ -26,7 +26,7 @@ namespace qm.WebPages
                 // the list comes back from view state.
                 if(!IsPostBack) {
                     Group group = (Group)CreateDataItem(VrUtils.GROUPS_INDEX);
-                    Group[] groups = (Group[])group.Get();
+                    Group[] groups = group.Get();
 
                     foreach(Group gp in groups){
                         ListItem i = new ListItem(gp.Name, Convert.ToString(gp.GroupId));

@@ -176,7 +176,7 @@ namespace qm.WebPages
 			{
 				Requirement req = new Requirement();
 				req.SetDataCmd(GetDataCmd());
-				Requirement[] reqs = (Requirement[]) req.Get(projID);
+				Requirement[] reqs = req.Get(projID);
 				for (int i=0;i<reqs.Length;i++)
 				{
 					if (associations[reqs[i].RequirmentId] == null)
@@ -190,7 +190,7 @@ namespace qm.WebPages
 			{
 				Test test = new Test();
 				test.SetDataCmd(GetDataCmd());
-				Test[] ts = (Test[]) test.Get((long)projID);
+				Test[] ts = test.Get((long)projID);
 				for (int i=0;i<ts.Length;i++)
 				{
 					if (associations[ts[i].TestId] == null)
@@ -204,7 +204,7 @@ namespace qm.WebPages
 			{
 				Issue iss = new Issue();
 				iss.SetDataCmd(GetDataCmd());
-				Issue[] issues = (Issue[]) iss.Get(projID);
+				Issue[] issues = iss.Get(projID);
 				for (int i=0;i<issues.Length;i++)
 				{
 					if (associations[issues[i].IssueId] == null)

@@ -112,7 +112,7 @@ namespace qm.WebPages
                 lblProject.NavigateUrl = "Client.aspx?id=" + dataitem.ProjecId;
 
                 lblProject = (HyperLink)e.Item.FindControl("lblProjectName");
-                lblProject.Text = HttpUtility.HtmlEncode((string)dataitem.Name);
+                lblProject.Text = HttpUtility.HtmlEncode(dataitem.Name);
                 lblProject.Style.Add("text-decoration", "none");
                 // linkColor is applied only to the name link.
                 lblProject.ForeColor = linkColor;

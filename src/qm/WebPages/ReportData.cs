@@ -103,7 +103,7 @@ namespace qm.WebPages
 				{
 					// Category counts arrive boxed as long and must be unboxed as long before the
 					// float cast, or the cast throws.
-					gps.AddPoint((string) categories[i], (float)(long) values[i]);
+					gps.AddPoint((string) categories[i], (long) values[i]);
 				}
 			}
 			else if (type == TIME_WEEKLY)
@@ -119,7 +119,7 @@ namespace qm.WebPages
 					DateTime dt = (DateTime) dates[i];
 					// History counts are boxed ints here, unlike the longs above, so each unbox
 					// must match its source type.
-					gps.AddPoint(dt.ToShortDateString(), (float)(int) values[i]);
+					gps.AddPoint(dt.ToShortDateString(), (int) values[i]);
 				}
 			}
 			graph.AddGraphPoints(gps);
