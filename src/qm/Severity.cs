@@ -196,12 +196,12 @@ namespace qm
 				,new string[]{" SEVERITYID = "}
 				,new string[]{severityId + ""} 
 				,new string[]{},"SEVERITY",true,true);
-			System.Data.DataRow rul = this.ds.SEVERITY.FindBySEVERITYID(severityId);
-			rul.BeginEdit();
-			rul["SEVERITYNAME"] = name;
-			rul["SEVERITYDESC"] = desc;
-			rul["ACTIVE"]       = active;
-			rul.EndEdit();
+			System.Data.DataRow row = this.ds.SEVERITY.FindBySEVERITYID(severityId);
+			row.BeginEdit();
+			row["SEVERITYNAME"] = name;
+			row["SEVERITYDESC"] = desc;
+			row["ACTIVE"]       = active;
+			row.EndEdit();
 			if(
 				comm.Update(		this.ds
 				, "SEVERITY"

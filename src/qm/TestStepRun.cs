@@ -39,20 +39,20 @@ namespace qm
       {
         return null;
       }
-      TestStepRun tetStepRun = new TestStepRun(ds.TESTSTEPRUN[0].TESTRUNID, ds.TESTSTEPRUN[0].TESTSTEPID, ds.TESTSTEPRUN[0].RESULT,
+      TestStepRun testStepRun = new TestStepRun(ds.TESTSTEPRUN[0].TESTRUNID, ds.TESTSTEPRUN[0].TESTSTEPID, ds.TESTSTEPRUN[0].RESULT,
                                             ds.TESTSTEPRUN[0].SUMMARY);
-      tetStepRun.TestStepRunId = ds.TESTSTEPRUN[0].TESTSTEPRUNID;
-      tetStepRun.SetDataCmd(comm);
-      return tetStepRun;
+      testStepRun.TestStepRunId = ds.TESTSTEPRUN[0].TESTSTEPRUNID;
+      testStepRun.SetDataCmd(comm);
+      return testStepRun;
     }
-    public TestStepRun[] Get(int tStepRun)
+    public TestStepRun[] Get(int testRunId)
     {
       TestStepRun[] tstepRun = null;
       comm.SelectDataSet(ds, false,
                                     new string[] { "*" }, 
                                     new string[] { "TESTSTEPRUN" }, 
                                     new string[] { "TESTSTEPRUN.TESTRUNID = " }, 
-                                    new string[] { tStepRun + "" }, 
+                                    new string[] { testRunId + "" }, 
                                     new string[] {},                                         
                                     "TESTSTEPRUN", true, true);
       tstepRun = new TestStepRun[ds.TESTSTEPRUN.Rows.Count];

@@ -263,14 +263,14 @@ namespace qm
 				,new string[]{userId + ""} 
 				,new string[]{},"BTUSER",true,true);
 
-			System.Data.DataRow rul = this.ds.BTUSER.FindByUSERID(userId);
-			rul.BeginEdit();
-			rul["GROUPID"]   = gId;
-			rul["UNAME"]     = uName;
-			rul["PASS"]      = this.PasswordEncrypt(password);
-			rul["EMAIL"]     = eMail;
-			rul["ACTIVE"]    = active;
-			rul.EndEdit();
+			System.Data.DataRow row = this.ds.BTUSER.FindByUSERID(userId);
+			row.BeginEdit();
+			row["GROUPID"]   = gId;
+			row["UNAME"]     = uName;
+			row["PASS"]      = this.PasswordEncrypt(password);
+			row["EMAIL"]     = eMail;
+			row["ACTIVE"]    = active;
+			row.EndEdit();
 			
 			if(
 				comm.Update(		this.ds
