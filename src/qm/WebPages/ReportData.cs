@@ -101,8 +101,8 @@ namespace qm.WebPages
 
 				for (int i=0; i<categories.Count; i++)
 				{
-					// Category counts arrive boxed as long and must be unboxed as long before the
-					// float cast, or the cast throws.
+					// Category counts arrive boxed as long and must be unboxed as long before they
+					// widen to float, or the unboxing throws.
 					gps.AddPoint((string) categories[i], (long) values[i]);
 				}
 			}
