@@ -151,9 +151,8 @@ namespace dormetro
         {
             // Add inserts only when no active result has the same name; otherwise it returns -1
             // and nothing is written.
-            if (comm.SelectDataSet(ds, false, new string[] {"*"}, new string[] {"TESTRESULT"}, new string[] {" ACTIVE   =  "}, new string[] {"1"}, new string[0], "TESTRESULT", true, true).TESTRESULT.Select("TESTRESULTNAME = '" + ("" + testResultName).Replace("'", "''") + "'").Length == 0)
+            if (comm.SelectDataSet(ds, false, new string[] {"*"}, new string[] {"TESTRESULT"}, new string[] {" TESTRESULTNAME = ", " AND ACTIVE   =  "}, new string[] {"" + testResultName, "1"}, new string[0], "TESTRESULT", true, true).TESTRESULT.Rows.Count == 0)
             {
-                ds.TESTRESULT.Clear();
                 // The row gets id 0 and active 1 in the dataset; the id used afterwards is the one
                 // Insert returns.
                 ds.TESTRESULT.AddTESTRESULTRow(0, testResultName, testResultDesc, 1);
