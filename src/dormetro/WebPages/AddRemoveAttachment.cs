@@ -82,8 +82,7 @@ namespace dormetro.WebPages
 			{
 				ListItem item = new ListItem (list [ndx].Name, Convert.ToString (list [ndx].AttachmentId));
 				lstAttachments.Items.Add (item);
-				// Hashtable.Add throws if two attachments share a name.
-				m_attachmentMap.Add (list [ndx].Name, "1");
+				m_attachmentMap [list [ndx].Name] = "1";
 			}
 		}
 

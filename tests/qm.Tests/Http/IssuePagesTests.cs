@@ -172,6 +172,15 @@ namespace qm.Tests.Http
 				Assert.True(Upload(c, p, "run.log", first).Shows(Strings.Get("Attachment_Name_Exists")));
 				p = c.Post(p, "btnRemove", "lstAttachments", Value(p, "dump.bin"));
 				Assert.True(p.Shows(Strings.Get("Remove_Attachment_Success")), p.ToString());
+				// A second run.log of the issue, stored under another path, is listed beside the first.
+				qm.Tests.Data.DataSite.Ready();
+				dormetro.db.DataCmd cmd = new dormetro.db.DataCmd();
+				cmd.Open("", Path.Combine(site.RunFolder, "db", "Default.db"), "", "", "");
+				Attachment copy = new Attachment(3, c.Get("Client.aspx").IdOf("Crash"), "run.log", "Archive", second);
+				copy.SetDataCmd(cmd);
+				Assert.True(copy.Add() > 0);
+				cmd.Close();
+				Assert.Equal(2, Regex.Matches(List(c.PostBack(c.Get("Client.aspx"), "Attachactionsattachments"), "lstAttachments"), ">run\\.log<").Count);
 
 				// The Attachments table of the workspace: selecting the row downloads the file.
 				p = c.Get("Client.aspx");
