@@ -150,7 +150,6 @@ namespace qm {
 		/// <returns></returns>
 		public bool Delete(int testId)
 		{
-			// The final delete removes every step of the given test, not just this one.
 			comm.SelectDataSet(ds, false, new string[]{"*"}, new string[]{"TESTSTEP"}, new string[]{"TESTID = "," AND STEP = "}, new string[]{testId + "",step}, new string[0], "TESTSTEP", true, true);
 
 			for(int i = 0 ; i < ds.TESTSTEP.Rows.Count ; i++)
@@ -160,8 +159,8 @@ namespace qm {
 					ds.TESTSTEP[i].Delete();
 				}
 			}
-			// We get all with the given testid, delete and store them, then comm.delete with the testid.
-			if (comm.Delete((QM)ds.GetChanges(), "TESTSTEP", new string[]{"TESTID = "}, new string[]{testId+""}, true, true) > 0)
+			// We get the steps with the given testid and this step text, delete and store them, each by its own id.
+			if (comm.Delete((QM)ds.GetChanges(), "TESTSTEP", new string[]{"TESTSTEPID = "}, new string[]{testStepId+""}, true, true) > 0)
 			{
 				return true;
 			}

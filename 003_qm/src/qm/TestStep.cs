@@ -91,8 +91,8 @@ namespace qm
 		public bool Delete (int testId)
 		{
 			// Loads the rows matching the given test and this instance's step name, then marks those
-			// of the given test deleted. The final delete is keyed on TESTID alone, and success means
-			// at least one row was removed.
+			// of the given test deleted. The final delete is keyed on each row's TESTSTEPID, and success
+			// means at least one row was removed.
 			comm.SelectDataSet (ds, false, new string[]{"*"}, new string[]{"TESTSTEP"}, new string[]{"TESTID = ", " AND STEP = "}, new string[]{testId.ToString(), step}, new string[]{}, "TESTSTEP", true, true);
 			for (int i = 0; i < ds.TESTSTEP.Rows.Count; i++)
 			{
@@ -101,7 +101,7 @@ namespace qm
 					ds.TESTSTEP[i].Delete();
 				}
 			}
-			if (comm.Delete ((QM) ds.GetChanges (), "TESTSTEP", new string[] {"TESTID = "}, new string[] {testId.ToString()}, true, true) > 0)
+			if (comm.Delete ((QM) ds.GetChanges (), "TESTSTEP", new string[] {"TESTSTEPID = "}, new string[] {testStepId.ToString()}, true, true) > 0)
 			{
 				return true;
 			}
