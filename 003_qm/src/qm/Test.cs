@@ -297,9 +297,9 @@ namespace qm
 		/// <returns></returns>
 		public bool Delete(int id)
 		{
-			ds = comm.SelectDataSet(ds, true, new String[]{"*"}, new String[]{"TEST"}, new String[]{" PROJID = ", " AND Active   = "}, new String[]{this.projectId.ToString(), "1"}, new string[0], "TEST", true, true);
-			ds.TEST.FindByTESTID(testId).Delete();
-			if(comm.Delete(ds, "TEST", new string[]{" TESTID = "}, new String[]{testId.ToString()}, true, true) == 1)
+			ds = comm.SelectDataSet(ds, true, new String[]{"*"}, new String[]{"TEST"}, new String[]{" TESTID = "}, new String[]{id.ToString()}, new string[0], "TEST", true, true);
+			ds.TEST.FindByTESTID(id).Delete();
+			if(comm.Delete(ds, "TEST", new string[]{" TESTID = "}, new String[]{id.ToString()}, true, true) == 1)
 				return true;
 			return false;
 		}
