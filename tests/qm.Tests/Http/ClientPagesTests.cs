@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Text.RegularExpressions;
 using dormetro.db;
 using Xunit;
@@ -23,9 +22,7 @@ namespace qm.Tests.Http
 
 		private T InDb<T>(Func<DataCmd, T> work)
 		{
-			qm.Tests.Data.DataSite.Ready();
-			DataCmd cmd = new DataCmd();
-			cmd.Open("", Path.Combine(site.RunFolder, "db", "Default.db"), "", "", "");
+			DataCmd cmd = site.OpenDb();
 			try
 			{
 				return work(cmd);

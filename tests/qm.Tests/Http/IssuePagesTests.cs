@@ -173,9 +173,7 @@ namespace qm.Tests.Http
 				p = c.Post(p, "btnRemove", "lstAttachments", Value(p, "dump.bin"));
 				Assert.True(p.Shows(Strings.Get("Remove_Attachment_Success")), p.ToString());
 				// A second run.log of the issue, stored under another path, is listed beside the first.
-				qm.Tests.Data.DataSite.Ready();
-				dormetro.db.DataCmd cmd = new dormetro.db.DataCmd();
-				cmd.Open("", Path.Combine(site.RunFolder, "db", "Default.db"), "", "", "");
+				dormetro.db.DataCmd cmd = site.OpenDb();
 				Attachment copy = new Attachment(3, c.Get("Client.aspx").IdOf("Crash"), "run.log", "Archive", second);
 				copy.SetDataCmd(cmd);
 				Assert.True(copy.Add() > 0);

@@ -5,7 +5,6 @@ using System.IO;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Cylalio.Graphs;
-using qm.Tests.Data;
 using qm.Tests.Domain;
 using qm.WebPages;
 using Xunit;
@@ -34,9 +33,7 @@ namespace qm.Tests.Http
 		/// <summary>Issues New, New, Assigned, Closed of three priorities, as EditAddIssue files them.</summary>
 		private static int FileIssues(SiteFixture site)
 		{
-			DataSite.Ready();
-			dormetro.db.DataCmd cmd = new dormetro.db.DataCmd();
-			cmd.Open("", Path.Combine(site.RunFolder, "db/Default.db"), "", "", "");
+			dormetro.db.DataCmd cmd = site.OpenDb();
 			Project p = new Project("Reports", "", 1);
 			p.SetDataCmd(cmd);
 			int id = (int)p.Save();

@@ -46,6 +46,15 @@ namespace qm.Tests.Http
 			return new SiteClient(BaseUrl);
 		}
 
+		/// <summary>Opens the run site's database, as the pages open it.</summary>
+		public dormetro.db.DataCmd OpenDb()
+		{
+			qm.Tests.Data.DataSite.Ready();
+			dormetro.db.DataCmd cmd = new dormetro.db.DataCmd();
+			cmd.Open("", Path.Combine(RunFolder, "db", "Default.db"), "", "", "");
+			return cmd;
+		}
+
 		public void Dispose()
 		{
 			string output;
